@@ -1,0 +1,7 @@
+using GBX.NET.Interfaces.Control;
+
+namespace GBX.NET.Engines.Control;
+
+public partial class CControlScriptEditor : IControlScriptEditorMP3
+{
+}

@@ -1,0 +1,40 @@
+using GBX.NET.Engines.MwFoundations;
+
+namespace GBX.NET.Engines.Hms;
+
+public partial class CHmsLightMap
+{
+	public partial class Chunk0602101E : Chunk<CHmsLightMap>
+	{
+		public readonly struct NodeRefView
+		{
+			private readonly Chunk0602101E owner;
+
+			internal NodeRefView(Chunk0602101E owner) => this.owner = owner;
+
+			/// <summary>
+			/// Null when the chunk's U01 is null, otherwise the same reference list the chunk
+			/// holds.
+			/// </summary>
+			public IReadOnlyList<NodeRef<CMwNod>>? U01 => owner.U01?.References;
+		}
+
+		public IEnumerable<KeyValuePair<string, NodeRef>> NodeRefsView()
+		{
+			foreach (var nodeRefView in base.NodeRefsView())
+			{
+				yield return nodeRefView;
+			}
+
+			if (U01 is not null)
+			{
+				for (var i = 0; i < U01.Count; i++)
+				{
+					// Keys carry the element index, so an n-element U01 yields "U01[0]" through
+					// "U01[n-1]".
+					yield return new($"U01[{i}]", (NodeRef)U01.Get(i));
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,21 @@
+namespace GBX.NET.Engines.Plug;
+
+/// <summary>
+/// CPlug class 09075000
+/// </summary>
+public abstract class CPlugFileGPUV : CPlugFileGPU, IClass
+{
+    /// <summary>
+    /// Abstract class; `new` hides the Id inherited from CPlugFileGPU.
+    /// </summary>
+    public static new uint Id => 0x09075000;
+
+    internal override uint GetId()
+    {
+        return Id;
+    }
+    internal override void DeepCloneFields(CMwNod clone, DeepCloneContext context)
+    {
+        base.DeepCloneFields(clone, context);
+    }
+}

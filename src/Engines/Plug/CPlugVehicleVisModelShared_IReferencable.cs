@@ -1,0 +1,12 @@
+using GBX.NET.Engines.Function;
+using GBX.NET.Interfaces.Plug;
+
+namespace GBX.NET.Engines.Plug;
+
+public partial class CPlugVehicleVisModelShared :
+    IPlugVehicleVisModelSharedMembers6<CPlugParticleMaterialImpactModel, CPlugParticleEmitterModel, CPlugLocatedSound, CPlugVehicleVisEmitterModel>,
+    IPlugVehicleVisModelSharedMembers7<CPlugVehicleVisEmitterModel>,
+    IPlugVehicleVisModelSharedMembers8<CFuncKeysReal?>,
+    IPlugVehicleVisModelSharedMembers9<CPlugVehicleMaterialGroup>
+{
+}

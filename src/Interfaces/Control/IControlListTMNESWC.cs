@@ -1,0 +1,52 @@
+#pragma warning disable CS0108 // Member hides inherited member; missing new keyword
+
+namespace GBX.NET.Interfaces.Control;
+
+using GBX.NET.Engines.Control;
+using GBX.NET.Engines.MwFoundations;
+using GBX.NET.Engines.Motion;
+using GBX.NET.Engines.Scene;
+using GBX.NET.Exceptions;
+using GBX.NET.Interfaces.MwFoundations;
+using GBX.NET.Interfaces.Motion;
+using GBX.NET.Interfaces.Scene;
+using System.Collections.Generic;
+
+/// <summary>
+/// View of a list node for one game version. Every member casts this to CControlList, so only that
+/// node type may implement it; other implementers fail with InvalidCastException on any access.
+/// </summary>
+public interface IControlListTMNESWC
+{
+    IMwCmdBlockMainTMNESWC CreateScript
+    {
+        get => (IMwCmdBlockMainTMNESWC)((CControlList)this).CreateScript;
+        // Null clears the script. Any other value must be the library's own CMwCmdBlockMain,
+        // otherwise an ArgumentException names the value.
+        set => ((CControlList)this).CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new ArgumentException($"A GBX.NET node is required.", nameof(value));
+    }
+    IControlLayoutTMNESWC Layout
+    {
+        get => (IControlLayoutTMNESWC)((CControlList)this).Layout;
+        set => ((CControlList)this).Layout = value is null ? null : value as CControlLayout ?? throw new ArgumentException($"A GBX.NET node is required.", nameof(value));
+    }
+    IControlStyleTMNESWC LegacyStyle
+    {
+        get => (IControlStyleTMNESWC)((CControlList)this).LegacyStyle;
+        set => ((CControlList)this).LegacyStyle = value is null ? null : value as CControlStyle ?? throw new ArgumentException($"A GBX.NET node is required.", nameof(value));
+    }
+    IMotionTMNESWC Motion
+    {
+        get => (IMotionTMNESWC)((CControlList)this).Motion;
+        set => ((CControlList)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException($"A GBX.NET node is required.", nameof(value));
+    }
+    IReadOnlyList<ISceneObjectLinkTMNESWC>? ObjectLink
+    {
+        // Null when the node holds no list. Otherwise a new wrapper is made on each read, so two
+        // reads are never the same instance.
+        get => ((CControlList)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CControlList)this).GetObjectLinkInterfaceReferences, canRemove: true, propertyName: nameof(ObjectLink));
+        // Assigning builds and stores a new list from the given items instead of editing the old
+        // one; null clears it.
+        set => ((CControlList)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(value));
+    }
+}

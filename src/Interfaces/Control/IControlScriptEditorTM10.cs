@@ -1,0 +1,60 @@
+using GBX.NET.Engines.Control;
+using GBX.NET.Engines.Motion;
+using GBX.NET.Engines.Scene;
+using GBX.NET.Interfaces.Motion;
+using GBX.NET.Interfaces.Scene;
+
+namespace GBX.NET.Interfaces.Control;
+
+/// <summary>
+/// TM10 CControlScriptEditor interface.
+/// </summary>
+public partial interface IControlScriptEditorTM10
+{
+	/// <inheritdoc cref="GBX.NET.Engines.Control.CControlScriptEditor.Layout"/>
+	public new IControlLayoutTM10 Layout
+	{
+		// A hard cast, so a stored layout that lacks this interface throws InvalidCastException; a
+		// null layout comes back as null.
+		get => (IControlLayoutTM10)((CControlScriptEditor)this).Layout;
+		// Null clears the layout. Any other value must be the concrete CControlLayout node, since
+		// the editor can only store the library's own node type.
+		set => ((CControlScriptEditor)this).Layout = value is not null ? value is not CControlLayout giftable
+			? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
+			: giftable
+			: null;
+	}
+
+	/// <inheritdoc cref="GBX.NET.Engines.Control.CControlScriptEditor.LegacyStyle"/>
+	public new IControlStyleTM10 LegacyStyle
+	{
+		get => (IControlStyleTM10)((CControlScriptEditor)this).LegacyStyle;
+		set => ((CControlScriptEditor)this).LegacyStyle = value is not null ? value is not CControlStyle giftable
+			? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
+			: giftable
+			: null;
+	}
+
+	/// <inheritdoc cref="GBX.NET.Engines.Control.CControlScriptEditor.Motion"/>
+	public new IMotionTM10 Motion
+	{
+		get => (IMotionTM10)((CControlScriptEditor)this).Motion;
+		set => ((CControlScriptEditor)this).Motion = value is not null ? value is not CMotion giftable
+			? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
+			: giftable
+			: null;
+	}
+
+	/// <inheritdoc cref="GBX.NET.Engines.Control.CControlScriptEditor.ObjectLink"/>
+	public new IReadOnlyList<ISceneObjectLinkTM10>? ObjectLink
+	{
+		// Each read builds a new wrapper over the current references, so callers should not cache
+		// it across changes; a null list stays null rather than empty.
+		get => ((CControlScriptEditor)this).ObjectLink is not null
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CControlScriptEditor)this).GetObjectLinkInterfaceReferences, disposeNodeRefList: true, nameof(ObjectLink))
+			: null;
+		// The setter replaces the whole list with a new NodeRefList instead of editing the old
+		// one; null clears it.
+		set => ((CControlScriptEditor)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value, false));
+	}
+}

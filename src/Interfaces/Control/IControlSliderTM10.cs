@@ -1,0 +1,40 @@
+using GBX.NET.Interfaces.Motion;
+using GBX.NET.Interfaces.Scene;
+
+namespace GBX.NET.Interfaces.Control;
+
+/// <summary>
+/// CControlSlider Control Family interface
+/// </summary>
+public interface IControlSliderTM10
+{
+	/// <summary>
+	/// Setting to null clears the layout. Any other value must be a CControlLayout, or
+	/// ArgumentException is thrown.
+	/// </summary>
+	IControlLayoutTM10 Layout
+	{
+		// The cast of this assumes CControlSlider implements the view. A null layout comes back as
+		// null despite the non-nullable type.
+		get => (IControlLayoutTM10)((GBX.NET.Engines.Control.CControlSlider)this).Layout!;
+		set => ((GBX.NET.Engines.Control.CControlSlider)this).Layout = value is null ? null : value as GBX.NET.Engines.Control.CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
+	}
+	IControlStyleTM10 LegacyStyle
+	{
+		get => (IControlStyleTM10)((GBX.NET.Engines.Control.CControlSlider)this).LegacyStyle!;
+		set => ((GBX.NET.Engines.Control.CControlSlider)this).LegacyStyle = value is null ? null : value as GBX.NET.Engines.Control.CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
+	}
+	IMotionTM10? Motion
+	{
+		get => (IMotionTM10?)((GBX.NET.Engines.Control.CControlSlider)this).Motion;
+		set => ((GBX.NET.Engines.Control.CControlSlider)this).Motion = value is null ? null : value as GBX.NET.Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
+	}
+	IReadOnlyList<ISceneObjectLinkTM10>? ObjectLink
+	{
+		// Each read builds a new read-only wrapper, or returns null when the underlying list is
+		// null, so writes through it are rejected.
+		get => ((GBX.NET.Engines.Control.CControlSlider)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, ISceneObjectLinkTM10>(((GBX.NET.Engines.Control.CControlSlider)this).GetObjectLinkInterfaceReferences, isReadOnly: true, nameof(ObjectLink)) : null;
+		// The whole list is replaced, never merged. Passing null clears it.
+		set => ((GBX.NET.Engines.Control.CControlSlider)this).ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, ISceneObjectLinkTM10>(value, false));
+	}
+}

@@ -1,0 +1,66 @@
+using GBX.NET;
+using GBX.NET.Engines.Control;
+using GBX.NET.Engines.Game;
+using GBX.NET.Engines.MwFoundations;
+using GBX.NET.Engines.Motion;
+using GBX.NET.Engines.Scene;
+using GBX.NET.Interfaces.Control;
+using GBX.NET.Interfaces.Motion;
+using GBX.NET.Interfaces.MwFoundations;
+using GBX.NET.Interfaces.Scene;
+using System;
+using System.Collections.Generic;
+
+namespace GBX.NET.Interfaces.Game;
+
+/// <summary>
+/// GameControlCardCtnGhostInfo node interface for TM10.
+/// </summary>
+public interface IGameControlCardCtnGhostInfoTM10
+{
+    /// <summary>
+    /// Every member casts this to CGameControlCardCtnGhostInfo, so only that node class may
+    /// implement the interface; other implementers fail with InvalidCastException.
+    /// </summary>
+    IMwCmdBlockMainTM10? CreateScript
+    {
+        get => (IMwCmdBlockMainTM10?)((CGameControlCardCtnGhostInfo)this).CreateScript;
+        // Null clears the script; a non-null value that is not a CMwCmdBlockMain throws
+        // ArgumentException, and the same rule holds for the other node setters below.
+        set => ((CGameControlCardCtnGhostInfo)this).CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
+    }
+
+    IControlLayoutTM10? Layout
+    {
+        get => (IControlLayoutTM10?)((CGameControlCardCtnGhostInfo)this).Layout;
+        set => ((CGameControlCardCtnGhostInfo)this).Layout = value is null ? null : value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
+    }
+
+    IControlStyleTM10? LegacyStyle
+    {
+        get => (IControlStyleTM10?)((CGameControlCardCtnGhostInfo)this).LegacyStyle;
+        set => ((CGameControlCardCtnGhostInfo)this).LegacyStyle = value is null ? null : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
+    }
+
+    IMotionTM10? Motion
+    {
+        get => (IMotionTM10?)((CGameControlCardCtnGhostInfo)this).Motion;
+        set => ((CGameControlCardCtnGhostInfo)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
+    }
+
+    /// <summary>
+    /// The getter gives null when the node has no list, otherwise a fresh ScopedNodeList over the
+    /// node's references on each read.
+    /// </summary>
+    IReadOnlyList<ISceneObjectLinkTM10>? ObjectLink
+    {
+        get => ((CGameControlCardCtnGhostInfo)this).ObjectLink is not null
+            ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CGameControlCardCtnGhostInfo)this).GetObjectLinkInterfaceReferences, true, nameof(ObjectLink))
+            : null;
+        // Assigning copies the given items into a new NodeRefList, so later changes to the passed
+        // list do not reach the node; null clears the list.
+        set => ((CGameControlCardCtnGhostInfo)this).ObjectLink = value is null
+            ? null
+            : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value, false));
+    }
+}

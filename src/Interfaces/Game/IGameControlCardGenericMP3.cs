@@ -1,0 +1,54 @@
+using GBX.NET.Engines.Control;
+using GBX.NET.Engines.Game;
+using GBX.NET.Engines.Motion;
+using GBX.NET.Engines.Scene;
+using GBX.NET.Interfaces.Control;
+using GBX.NET.Interfaces.Motion;
+using GBX.NET.Interfaces.MwFoundations;
+using GBX.NET.Interfaces.Scene;
+
+namespace GBX.NET.Interfaces.Game;
+
+/// <summary>
+/// This view has no CreateScript or Layout; every member casts this to CGameControlCardGeneric, so
+/// other implementers throw InvalidCastException.
+/// </summary>
+public interface IGameControlCardGenericMP3
+{
+	IControlStyleMP3 LegacyStyle
+	{
+		get => (IControlStyleMP3)((CGameControlCardGeneric)this).LegacyStyle;
+		// Null clears the style; an interface implementation that is not a CControlStyle is
+		// rejected with ArgumentException.
+		set => ((CGameControlCardGeneric)this).LegacyStyle = value switch
+		{
+			null => null,
+			CControlStyle node => node,
+			_ => throw new ArgumentException("A GBX.NET node is required.", nameof(value))
+		};
+	}
+
+	IMotionMP3 Motion
+	{
+		get => (IMotionMP3)((CGameControlCardGeneric)this).Motion;
+		set => ((CGameControlCardGeneric)this).Motion = value switch
+		{
+			null => null,
+			CMotion node => node,
+			_ => throw new ArgumentException("A GBX.NET node is required.", nameof(value))
+		};
+	}
+
+	IReadOnlyList<ISceneObjectLinkMP3>? ObjectLink
+	{
+		// A null underlying list stays null; otherwise each read wraps the node's references in a
+		// new ScopedNodeList.
+		get => ((CGameControlCardGeneric)this).ObjectLink is null
+			? null
+			: new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CGameControlCardGeneric)this).GetObjectLinkInterfaceReferences, true, "ObjectLink");
+		// The given items are copied into a new NodeRefList, so the caller's list is not kept.
+		set => ((CGameControlCardGeneric)this).ObjectLink = value is null
+			? null
+			: new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value, false));
+	}
+}

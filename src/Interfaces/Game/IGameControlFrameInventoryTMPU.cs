@@ -1,0 +1,73 @@
+using GBX.NET.Engines.Control;
+using GBX.NET.Engines.Game;
+using GBX.NET.Engines.Motion;
+using GBX.NET.Engines.MwFoundations;
+using GBX.NET.Engines.Scene;
+using GBX.NET.Interfaces.Control;
+using GBX.NET.Interfaces.Motion;
+using GBX.NET.Interfaces.MwFoundations;
+using GBX.NET.Interfaces.Scene;
+using System;
+using System.Collections.Generic;
+
+namespace GBX.NET.Interfaces.Game;
+
+/// <summary>
+/// Interface for <see cref="CGameControlFrameInventory"/> in <b>TMPU</b>.
+/// </summary>
+/// <remarks>
+/// <para>
+/// For writable access, use the implemented class type instead.
+/// </para>
+/// </remarks>
+public interface IGameControlFrameInventoryTMPU : IGameControlFrameInventory
+{
+	/// <inheritdoc cref="CGameControlFrameInventory.CreateScript"/>
+	new IMwCmdBlockMainTMPU? CreateScript
+	{
+		// The stored script must implement the TMPU interface, or the cast throws. A null script
+		// stays null.
+		get => (IMwCmdBlockMainTMPU?)((CGameControlFrameInventory)this).CreateScript;
+		// Null clears the script. Anything that is not a real CMwCmdBlockMain node throws an
+		// ArgumentException. The typed null gives both branches of the conditional one type.
+		set => ((CGameControlFrameInventory)this).CreateScript = value is null ? (CMwCmdBlockMain?)null : value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
+	}
+
+	/// <inheritdoc cref="CGameControlFrameInventory.Layout"/>
+	new IControlLayoutTMPU? Layout
+	{
+		get => (IControlLayoutTMPU?)((CGameControlFrameInventory)this).Layout;
+		// Same rule as CreateScript: null clears, and anything that is not a real CControlLayout
+		// node is rejected.
+		set => ((CGameControlFrameInventory)this).Layout = value is null ? (CControlLayout?)null : value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
+	}
+
+	/// <inheritdoc cref="CGameControlFrameInventory.LegacyStyle"/>
+	new IControlStyleTMPU? LegacyStyle
+	{
+		get => (IControlStyleTMPU?)((CGameControlFrameInventory)this).LegacyStyle;
+		set => ((CGameControlFrameInventory)this).LegacyStyle = value is null ? (CControlStyle?)null : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
+	}
+
+	/// <inheritdoc cref="CGameControlFrameInventory.Motion"/>
+	new IMotionTMPU? Motion
+	{
+		get => (IMotionTMPU?)((CGameControlFrameInventory)this).Motion;
+		set => ((CGameControlFrameInventory)this).Motion = value is null ? (CMotion?)null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
+	}
+
+	/// <inheritdoc cref="CGameControlFrameInventory.ObjectLink"/>
+	new IReadOnlyList<ISceneObjectLinkTMPU>? ObjectLink
+	{
+		// Returns null when no list is stored. Otherwise it returns a typed view over the link
+		// references, keyed by the property name.
+		get => ((CGameControlFrameInventory)this).ObjectLink is not null
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CGameControlFrameInventory)this).GetObjectLinkInterfaceReferences, true, nameof(ObjectLink))
+			: null;
+		// Null removes the list. Otherwise the items are converted back to real nodes and the
+		// stored list is replaced as a whole.
+		set => ((CGameControlFrameInventory)this).ObjectLink = value is null
+			? null
+			: new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value, false));
+	}
+}

@@ -1,0 +1,29 @@
+namespace GBX.NET.Interfaces.Game;
+
+/// <summary>
+/// Typed view over a CGameControlGridCard for this edition; every member casts this to that class,
+/// so only that class or a subclass may implement it.
+/// </summary>
+public interface IGameControlGridCardTMF
+{
+	/// <summary>
+	/// Null clears the script; any non-null value that is not a CMwCmdBlockMain throws
+	/// ArgumentException before the field changes.
+	/// </summary>
+	public Interfaces.MwFoundations.IMwCmdBlockMainTMF? CreateScript { get => (Interfaces.MwFoundations.IMwCmdBlockMainTMF?)((Engines.Game.CGameControlGridCard)this).CreateScript; set => ((Engines.Game.CGameControlGridCard)this).CreateScript = value is null ? null : value as Engines.MwFoundations.CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+
+	/// <summary>
+	/// Setter rule: null clears, anything not a CControlLayout is rejected.
+	/// </summary>
+	public Interfaces.Control.IControlLayoutTMF? Layout { get => (Interfaces.Control.IControlLayoutTMF?)((Engines.Game.CGameControlGridCard)this).Layout; set => ((Engines.Game.CGameControlGridCard)this).Layout = value is null ? null : value as Engines.Control.CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+
+	public Interfaces.Control.IControlStyleTMF? LegacyStyle { get => (Interfaces.Control.IControlStyleTMF?)((Engines.Game.CGameControlGridCard)this).LegacyStyle; set => ((Engines.Game.CGameControlGridCard)this).LegacyStyle = value is null ? null : value as Engines.Control.CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+
+	public Interfaces.Motion.IMotionTMF? Motion { get => (Interfaces.Motion.IMotionTMF?)((Engines.Game.CGameControlGridCard)this).Motion; set => ((Engines.Game.CGameControlGridCard)this).Motion = value is null ? null : value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+
+	/// <summary>
+	/// Getter builds a fresh ScopedNodeList on every read and returns null only when the field is
+	/// null; setter converts each element to its node, and null clears.
+	/// </summary>
+	public IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMF>? ObjectLink { get => ((Engines.Game.CGameControlGridCard)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(((Engines.Game.CGameControlGridCard)this).GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ((Engines.Game.CGameControlGridCard)this).ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(value, false)) : null; }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.ComponentModel;
+using GBX.NET.Engines.Game;
+
+namespace GBX.NET.Interfaces.Game;
+
+/// <summary>
+/// Hidden from IntelliSense, and only usable when the implementer is a CGameCtnDecoration.
+/// </summary>
+[EditorBrowsable(EditorBrowsableState.Never)]
+public interface IGameCtnDecorationMembers3<T0>
+	where T0 : class
+{
+	/// <summary>
+	/// Only null or a CPlugDecoratorSolid is accepted.
+	/// </summary>
+	public T0? DecoratorSolidWarp { get => (T0?)(object?)((CGameCtnDecoration)(object)this).DecoratorSolidWarp; set => ((CGameCtnDecoration)(object)this).DecoratorSolidWarp = value is null ? null : value as GBX.NET.Engines.Plug.CPlugDecoratorSolid ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+}

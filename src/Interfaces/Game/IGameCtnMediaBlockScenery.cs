@@ -1,0 +1,32 @@
+using GBX.NET.Engines.Game;
+using GBX.NET.Engines.Plug;
+using GBX.NET.Interfaces.Plug;
+
+namespace GBX.NET.Interfaces.Game;
+
+[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+public partial interface IGameCtnMediaBlockSceneryMembers1<T0> where T0 : class {
+	/// <summary>
+	/// Gets or sets the data tape.
+	/// </summary>
+	public T0 DataTape
+	{
+		// The cast goes through object because T0 has no compile-time link to CPlugDataTape.
+		get => (T0)(object)((CGameCtnMediaBlockScenery)this).DataTape;
+		// Null clears the tape; any value that is not a CPlugDataTape node throws
+		// ArgumentException and the field is unchanged.
+		set => ((CGameCtnMediaBlockScenery)this).DataTape = value is null ? null : (value as CPlugDataTape ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+	}
+}
+
+public partial interface IGameCtnMediaBlockScenery {
+	/// <summary>
+	/// Gets or sets the data tape.
+	/// </summary>
+	public IPlugDataTape DataTape {
+		// Non-generic form typed as IPlugDataTape.
+		get => (IPlugDataTape)((CGameCtnMediaBlockScenery)this).DataTape;
+		// Only a CPlugDataTape or null is accepted.
+		set => ((CGameCtnMediaBlockScenery)this).DataTape = value is null ? null : (value as CPlugDataTape ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+	}
+}

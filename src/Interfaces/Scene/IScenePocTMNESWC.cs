@@ -1,0 +1,15 @@
+using GBX.NET.Engines.Motion;
+using GBX.NET.Engines.Scene;
+
+namespace GBX.NET.Interfaces.Scene;
+
+public interface IScenePocTMNESWC
+{
+    public new Interfaces.Motion.IMotionTMNESWC? Motion
+    {
+        get => (Interfaces.Motion.IMotionTMNESWC?)((CScenePoc)this).Motion;
+        // Null clears the motion; any value that is not a CMotion throws ArgumentException.
+        set => ((CScenePoc)this).Motion = value is null ? null : value as CMotion
+            ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
+    }
+}

@@ -1,0 +1,15 @@
+using GBX.NET.Engines.Motion;
+using GBX.NET.Engines.Scene;
+
+namespace GBX.NET.Interfaces.Scene;
+
+public interface IScenePocVSK5
+{
+    public new Interfaces.Motion.IMotionVSK5? Motion
+    {
+        get => (Interfaces.Motion.IMotionVSK5?)((CScenePoc)this).Motion;
+        // Null clears the motion; any value that is not a CMotion throws ArgumentException.
+        set => ((CScenePoc)this).Motion = value is null ? null : value as CMotion
+            ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
+    }
+}

@@ -1,0 +1,36 @@
+using GBX.NET.Engines.Motion;
+using GBX.NET.Engines.Scene;
+using GBX.NET.Interfaces.Motion;
+using System;
+using System.Collections.Generic;
+
+namespace GBX.NET.Interfaces.Scene;
+
+/// <summary>
+/// The implementing node must derive from CSceneVehicle. Every member casts this to that class, so
+/// any other implementer throws on first access.
+/// </summary>
+public interface ISceneVehicleMP3
+{
+    IMotionMP3? Motion
+    {
+        // The getter casts directly, so a motion that is not an IMotionMP3 throws rather than
+        // returning null.
+        get => (IMotionMP3)((CSceneVehicle)this).Motion;
+        // A null value clears the motion. A non-CMotion value throws ArgumentException and stores
+        // nothing.
+        set => ((CSceneVehicle)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
+    }
+
+    IReadOnlyList<ISceneObjectLinkMP3>? ObjectLink
+    {
+        // Null stays null. Otherwise the returned list is a live view over the node's references,
+        // not a copy.
+        get => ((CSceneVehicle)this).ObjectLink is null
+            ? null
+            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CSceneVehicle)this).GetObjectLinkInterfaceReferences, true, "ObjectLink");
+        // The items become nodes in a fresh list, so the caller's list stays detached from the
+        // vehicle.
+        set => ((CSceneVehicle)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value, false));
+    }
+}
