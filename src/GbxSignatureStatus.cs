@@ -1,0 +1,8 @@
+namespace GBX.NET;
+
+public enum GbxSignatureStatus
+{
+    Valid,
+    Missing,
+    Invalid,
+}

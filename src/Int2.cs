@@ -1,0 +1,3 @@
+namespace GBX.NET;
+
+public readonly record struct Int2(int X, int Y);

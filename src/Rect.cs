@@ -1,0 +1,3 @@
+namespace GBX.NET;
+
+public readonly record struct Rect(float X, float Y, float X2, float Y2);

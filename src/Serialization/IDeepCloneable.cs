@@ -1,0 +1,6 @@
+namespace GBX.NET.Serialization;
+
+public interface IDeepCloneable
+{
+    object DeepClone(DeepCloneContext context);
+}

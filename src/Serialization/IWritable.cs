@@ -1,0 +1,6 @@
+namespace GBX.NET.Serialization;
+
+public interface IWritable
+{
+    void Write(GbxWriter w, int v = 0);
+}
