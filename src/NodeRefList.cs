@@ -19,10 +19,12 @@ public class NodeRefList<T> : IEnumerable<T?>, IDeepCloneable where T : CMwNod
         references = nodes.Select(node => new NodeRef<T>(node)).ToList();
     }
 
-    internal NodeRefList(List<NodeRef<T>> references)
+    private NodeRefList(List<NodeRef<T>> references)
     {
         this.references = references;
     }
+
+    internal static NodeRefList<T> FromReferences(List<NodeRef<T>> references) => new(references);
 
     public int Count => references.Count;
 
@@ -40,5 +42,5 @@ public class NodeRefList<T> : IEnumerable<T?>, IDeepCloneable where T : CMwNod
 
     IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
-    object IDeepCloneable.DeepClone(DeepCloneContext context) => new NodeRefList<T>(references.Select(context.Clone).ToList());
+    object IDeepCloneable.DeepClone(DeepCloneContext context) => FromReferences(references.Select(context.Clone).ToList());
 }

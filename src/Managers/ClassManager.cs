@@ -205,7 +205,8 @@ public static partial class ClassManager
             [typeof(CGameControlCardLeague)] = 0x030BE000,
             [typeof(CGameControlCardCtnNetServerInfo)] = 0x030BF000,
             [typeof(CGameControlCardNetOnlineNews)] = 0x030C0000,
-            [typeof(CGameCtnMediaBlockLightmap)] = 0x030C0000,
+            // CGameCtnMediaBlockLightmap is left out: its id is not known here, and 0x030C0000 is the id of
+            // CGameControlCardNetOnlineNews, which that class declares itself.
             [typeof(CGameControlCardLadderRanking)] = 0x030C1000,
             [typeof(CGameControlCardMessage)] = 0x030C2000,
             [typeof(CGameControlCardProfile)] = 0x030C7000,
@@ -408,8 +409,8 @@ public static partial class ClassManager
             [typeof(CMotionEmitterLeaves)] = 0x0804C000,
             [typeof(CMotionManagerLeaves)] = 0x0804D000,
             [typeof(CMotionManaged)] = 0x0804E000,
-            [typeof(CMotionEmitterFlock)] = 0x0804F000,
-            [typeof(CMotionEmitterTrails)] = 0x0804F000,
+            // CMotionEmitterFlock and CMotionEmitterTrails are left out: their ids are not known here, and
+            // 0x0804F000 is the id of CMotionManagerTrails, whose chunk 0x0804F000 carries it.
             [typeof(CMotionWeather)] = 0x08054000,
             [typeof(CMotionDayTime)] = 0x08055000,
             [typeof(CMotionEmitterParticles)] = 0x08058000,
@@ -533,13 +534,14 @@ public static partial class ClassManager
             [typeof(CPlugFogVolume)] = 0x090D4000,
             [typeof(CPlugFogVolumeBox)] = 0x090D5000,
             [typeof(CPlugDestructibleFx)] = 0x090D6000,
-            [typeof(CPlugTurretObjectParams)] = 0x090D6000,
+            // CPlugTurretObjectParams is left out: its id is not known here, and 0x090D6000 is the id of
+            // CPlugDestructibleFx, whose chunks 0x090D6000 and 0x090D6001 carry it.
             [typeof(CPlugDynaPointModel)] = 0x090D7000,
             [typeof(CPlugFxLightning)] = 0x090D8000,
             [typeof(CPlugFxWindOnDecal)] = 0x090D9000,
             [typeof(CPlugCharPhyRecoilModel)] = 0x090E0000,
             [typeof(CPlugFxWindOnTreeSprite)] = 0x090E1000,
-            [typeof(CMotionManagerTrails)] = 0x090E5000,
+            [typeof(CMotionManagerTrails)] = 0x0804F000,
             [typeof(CPlugFlockModel)] = 0x090E5000,
             [typeof(CPlugVehicleVisEmitterModel)] = 0x090E6000,
             [typeof(CPlugVehicleVisModel)] = 0x090E7000,

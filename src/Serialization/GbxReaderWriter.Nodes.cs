@@ -112,7 +112,7 @@ public sealed partial class GbxReaderWriter
             references.Add(ReadNodeRef<T>() ?? new NodeRef<T>());
         }
 
-        return new NodeRefList<T>(references);
+        return NodeRefList<T>.FromReferences(references);
     }
 
     /// <summary>A list of node references with the list version 10 before it.</summary>

@@ -23,8 +23,12 @@ public partial class CControlColorChooser : CControlFrame, IClass,
     IControlColorChooserTM10, IControlColorChooserTMPU, IControlColorChooserTMSX,
     IControlColorChooserTMNESWC, IControlColorChooserTMU, IControlColorChooserVSK5,
     IControlColorChooserTMF, IControlColorChooserMP3, IControlColorChooserTMT,
-    IControlColorChooserMP4, IControlColorChooserTM2020
+    IControlColorChooserMP4, IControlColorChooserTM2020, IControlColorChooserMembers1<IPlugShaderTMSX>, IControlColorChooserMembers1<IPlugShaderTMNESWC>, IControlColorChooserMembers1<IPlugShaderTMU>, IControlColorChooserMembers1<IPlugShaderVSK5>, IControlColorChooserMembers1<IPlugShaderTMF>, IControlColorChooserMembers1<IPlugShaderTMT>, IControlColorChooserMembers1<IPlugShaderMP4>, IControlColorChooserMembers1<IPlugShaderTM2020>
 {
+    private NodeRef<CPlugShader>? colorChooserShaderRef;
+    private Vec2 colorChooserSize;
+    private int styleType;
+
     /// <summary>
     /// The class id also prefixes every chunk id of this class, e.g. 0x0701E000 to 0x0701E004.
     /// </summary>
@@ -62,6 +66,8 @@ public partial class CControlColorChooser : CControlFrame, IClass,
 
     public partial class Chunk0701E000 : Chunk<CControlColorChooser>
     {
+        public float U01;
+
         /// <summary>
         /// This chunk declares no GameVersion, unlike the other chunks of this class.
         /// </summary>
@@ -136,6 +142,15 @@ public partial class CControlColorChooser : CControlFrame, IClass,
 
     public partial class Chunk0701E004 : Chunk<CControlColorChooser>, IVersionable
     {
+        public int Version { get; set; }
+        public float U01;
+        public float U02;
+        public Vec4 U03;
+        public Vec4 U04;
+        public float U05;
+        public float U06;
+        public float U07;
+
         public override uint Id => 0x0701E004;
         /// <summary>
         /// Declared for TM2020 only, unlike chunks 0x0701E001 to 0x0701E003, which list a wider set
@@ -192,6 +207,8 @@ public partial class CControlColorChooser : CControlFrame, IClass,
 
     public readonly partial struct NodeRefView
     {
+        private readonly CControlColorChooser owner;
+
         /// <summary>
         /// A lightweight view over the owner; it holds no state of its own, so each access reads
         /// the owner's current references.
@@ -297,7 +314,7 @@ public partial class CControlColorChooser : CControlFrame, IClass,
     {
         // Returns null when no object links are set. Otherwise it returns a read-only list built
         // over the same links, not a copy.
-        get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, isReadOnly: true) : null;
+        get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, original: true) : null;
         // A null value clears the links. Otherwise the given items are turned into
         // CSceneObjectLink nodes and placed in a new list.
         set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(false));
@@ -337,7 +354,7 @@ public partial class CControlColorChooser : CControlFrame, IClass,
 
     IReadOnlyList<ISceneObjectLinkTMPU>? IControlColorChooserTMPU.ObjectLink
     {
-        get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, isReadOnly: true) : null;
+        get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, original: true) : null;
         set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(false));
     }
 
@@ -381,7 +398,7 @@ public partial class CControlColorChooser : CControlFrame, IClass,
 
     IReadOnlyList<ISceneObjectLinkTMSX>? IControlColorChooserTMSX.ObjectLink
     {
-        get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, isReadOnly: true) : null;
+        get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, original: true) : null;
         set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(false));
     }
 
@@ -421,7 +438,7 @@ public partial class CControlColorChooser : CControlFrame, IClass,
 
     IReadOnlyList<ISceneObjectLinkTMNESWC>? IControlColorChooserTMNESWC.ObjectLink
     {
-        get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, isReadOnly: true) : null;
+        get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, original: true) : null;
         set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(false));
     }
 
@@ -461,7 +478,7 @@ public partial class CControlColorChooser : CControlFrame, IClass,
 
     IReadOnlyList<ISceneObjectLinkTMU>? IControlColorChooserTMU.ObjectLink
     {
-        get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, isReadOnly: true) : null;
+        get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, original: true) : null;
         set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(false));
     }
 
@@ -501,7 +518,7 @@ public partial class CControlColorChooser : CControlFrame, IClass,
 
     IReadOnlyList<ISceneObjectLinkVSK5>? IControlColorChooserVSK5.ObjectLink
     {
-        get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, isReadOnly: true) : null;
+        get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, original: true) : null;
         set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(false));
     }
 
@@ -541,7 +558,7 @@ public partial class CControlColorChooser : CControlFrame, IClass,
 
     IReadOnlyList<ISceneObjectLinkTMF>? IControlColorChooserTMF.ObjectLink
     {
-        get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, isReadOnly: true) : null;
+        get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, original: true) : null;
         set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(false));
     }
 
@@ -566,7 +583,7 @@ public partial class CControlColorChooser : CControlFrame, IClass,
 
     IReadOnlyList<ISceneObjectLinkMP3>? IControlColorChooserMP3.ObjectLink
     {
-        get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, isReadOnly: true) : null;
+        get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, original: true) : null;
         set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(false));
     }
 
@@ -603,7 +620,7 @@ public partial class CControlColorChooser : CControlFrame, IClass,
 
     IReadOnlyList<ISceneObjectLinkTMT>? IControlColorChooserTMT.ObjectLink
     {
-        get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, isReadOnly: true) : null;
+        get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, original: true) : null;
         set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(false));
     }
 
@@ -637,7 +654,7 @@ public partial class CControlColorChooser : CControlFrame, IClass,
 
     IReadOnlyList<ISceneObjectLinkMP4>? IControlColorChooserMP4.ObjectLink
     {
-        get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, isReadOnly: true) : null;
+        get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, original: true) : null;
         set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(false));
     }
 

@@ -105,7 +105,7 @@ public partial class CControlColorChooser2 : IControlColorChooser2TM10,
 			// Returns a new scoped view on every get, not a cached list, so edits go through
 			// GetObjectLinkInterfaceReferences to the stored list; null stays null rather than
 			// becoming an empty view.
-			return ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, enableAdd: true, "ObjectLink");
+			return ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 		}
 		set
 		{
@@ -192,7 +192,7 @@ public partial class CControlColorChooser2 : IControlColorChooser2TM10,
 	{
 		get
 		{
-			return ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, enableAdd: true, "ObjectLink");
+			return ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 		}
 		set
 		{
@@ -277,7 +277,7 @@ public partial class CControlColorChooser2 : IControlColorChooser2TM10,
 	{
 		get
 		{
-			return ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, enableAdd: true, "ObjectLink");
+			return ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 		}
 		set
 		{
@@ -362,7 +362,7 @@ public partial class CControlColorChooser2 : IControlColorChooser2TM10,
 	{
 		get
 		{
-			return ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, enableAdd: true, "ObjectLink");
+			return ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 		}
 		set
 		{
@@ -447,7 +447,7 @@ public partial class CControlColorChooser2 : IControlColorChooser2TM10,
 	{
 		get
 		{
-			return ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, enableAdd: true, "ObjectLink");
+			return ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 		}
 		set
 		{
@@ -532,7 +532,7 @@ public partial class CControlColorChooser2 : IControlColorChooser2TM10,
 	{
 		get
 		{
-			return ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, enableAdd: true, "ObjectLink");
+			return ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 		}
 		set
 		{
@@ -617,7 +617,7 @@ public partial class CControlColorChooser2 : IControlColorChooser2TM10,
 	{
 		get
 		{
-			return ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, enableAdd: true, "ObjectLink");
+			return ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 		}
 		set
 		{
@@ -669,7 +669,7 @@ public partial class CControlColorChooser2 : IControlColorChooser2TM10,
 	{
 		get
 		{
-			return ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, enableAdd: true, "ObjectLink");
+			return ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 		}
 		set
 		{
@@ -737,7 +737,7 @@ public partial class CControlColorChooser2 : IControlColorChooser2TM10,
 	{
 		get
 		{
-			return ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, enableAdd: true, "ObjectLink");
+			return ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 		}
 		set
 		{
@@ -805,7 +805,7 @@ public partial class CControlColorChooser2 : IControlColorChooser2TM10,
 	{
 		get
 		{
-			return ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, enableAdd: true, "ObjectLink");
+			return ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 		}
 		set
 		{

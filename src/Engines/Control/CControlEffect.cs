@@ -12,7 +12,7 @@ using System.Runtime;
 using GBX.NET.Engines.MwFoundations;
 namespace GBX.NET.Engines.Control;
 
-public abstract class CControlEffect : CMwNod, IClass
+public abstract class CControlEffect : CMwNod, IClass, Interfaces.Control.IControlEffect
 {
     /// <summary>
     /// CControlEffect ID (0x07005000)

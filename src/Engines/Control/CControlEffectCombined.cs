@@ -26,6 +26,8 @@ namespace GBX.NET.Engines.Control;
 
 public partial class CControlEffectCombined : CControlEffect, IClass, IControlEffectCombined, IControlEffectCombinedMembers1<ICMwRefBufferTMSX>, IControlEffectCombinedMembers1<ICMwRefBufferTMNESWC>, IControlEffectCombinedMembers1<ICMwRefBufferTMU>, IControlEffectCombinedMembers1<ICMwRefBufferVSK5>, IControlEffectCombinedMembers1<ICMwRefBufferTMF>, IControlEffectCombinedMembers1<ICMwRefBufferTMT>, IControlEffectCombinedMembers1<ICMwRefBufferMP4>
 {
+    private NodeRef<CMwRefBuffer>? effectsRef;
+
     #region Properties
 
     /// <summary>
@@ -132,6 +134,8 @@ public partial class CControlEffectCombined : CControlEffect, IClass, IControlEf
 
     public readonly partial struct NodeRefView
     {
+        private readonly CControlEffectCombined owner;
+
         internal NodeRefView(CControlEffectCombined owner) => this.owner = owner;
 
         public NodeRef<CMwRefBuffer> Effects => NodeRef.GetOrCreate(ref this.owner.effectsRef);

@@ -11,8 +11,10 @@ using GBX.NET.Interfaces.Control;
 
 namespace GBX.NET.Engines.Control;
 
-public partial class CControlEffectSwitchStyle : CControlEffect, IClass, IControlEffectSwitchStyle
+public partial class CControlEffectSwitchStyle : CControlEffect, IClass, IControlEffectSwitchStyle, IControlEffectSwitchStyleMembers1<IControlStyleTM10>, IControlEffectSwitchStyleMembers1<IControlStyleTMPU>, IControlEffectSwitchStyleMembers1<IControlStyleTMSX>, IControlEffectSwitchStyleMembers1<IControlStyleTMNESWC>, IControlEffectSwitchStyleMembers1<IControlStyleTMU>, IControlEffectSwitchStyleMembers1<IControlStyleVSK5>, IControlEffectSwitchStyleMembers1<IControlStyleTMF>, IControlEffectSwitchStyleMembers1<IControlStyleTMT>
 {
+	private NodeRef<CControlStyle>? focusedStyleRef;
+
 	public static uint Id => 0x07003000;
 	internal override uint GetId() => Id;
 

@@ -38,9 +38,9 @@ public partial class CControlEntry : IControlEntryTM10, IControlEntryTMPU, ICont
         // Reading returns a new list wrapper on each call over the shared ObjectLink references,
         // so no separate copy of the list is kept per version.
         get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, true, "ObjectLink");
-        // Assigning replaces the whole list; null entries in the given list are dropped because
-        // preserveNulls is false.
-        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(preserveNulls: false));
+        // Assigning replaces the whole list; null entries in the given list are kept as null
+        // entries.
+        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(original: false));
     }
 
     IControlLayoutTMPU? IControlEntryTMPU.Layout
@@ -61,7 +61,7 @@ public partial class CControlEntry : IControlEntryTM10, IControlEntryTMPU, ICont
     IReadOnlyList<ISceneObjectLinkTMPU>? IControlEntryTMPU.ObjectLink
     {
         get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, true, "ObjectLink");
-        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(preserveNulls: false));
+        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(original: false));
     }
 
     IControlLayoutTMSX? IControlEntryTMSX.Layout
@@ -82,7 +82,7 @@ public partial class CControlEntry : IControlEntryTM10, IControlEntryTMPU, ICont
     IReadOnlyList<ISceneObjectLinkTMSX>? IControlEntryTMSX.ObjectLink
     {
         get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, "ObjectLink");
-        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(preserveNulls: false));
+        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(original: false));
     }
 
     IControlLayoutTMNESWC? IControlEntryTMNESWC.Layout
@@ -103,7 +103,7 @@ public partial class CControlEntry : IControlEntryTM10, IControlEntryTMPU, ICont
     IReadOnlyList<ISceneObjectLinkTMNESWC>? IControlEntryTMNESWC.ObjectLink
     {
         get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, "ObjectLink");
-        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(preserveNulls: false));
+        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(original: false));
     }
 
     IControlLayoutTMU? IControlEntryTMU.Layout
@@ -124,7 +124,7 @@ public partial class CControlEntry : IControlEntryTM10, IControlEntryTMPU, ICont
     IReadOnlyList<ISceneObjectLinkTMU>? IControlEntryTMU.ObjectLink
     {
         get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, "ObjectLink");
-        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(preserveNulls: false));
+        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(original: false));
     }
 
 
@@ -146,7 +146,7 @@ public partial class CControlEntry : IControlEntryTM10, IControlEntryTMPU, ICont
     IReadOnlyList<ISceneObjectLinkVSK5>? IControlEntryVSK5.ObjectLink
     {
         get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, "ObjectLink");
-        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(preserveNulls: false));
+        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(original: false));
     }
     IControlLayoutTMF? IControlEntryTMF.Layout
     {
@@ -166,7 +166,7 @@ public partial class CControlEntry : IControlEntryTM10, IControlEntryTMPU, ICont
     IReadOnlyList<ISceneObjectLinkTMF>? IControlEntryTMF.ObjectLink
     {
         get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, "ObjectLink");
-        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(preserveNulls: false));
+        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(original: false));
     }
     
     /// <summary>
@@ -185,7 +185,7 @@ public partial class CControlEntry : IControlEntryTM10, IControlEntryTMPU, ICont
     IReadOnlyList<ISceneObjectLinkMP3>? IControlEntryMP3.ObjectLink
     {
         get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, "ObjectLink");
-        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(preserveNulls: false));
+        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(original: false));
     }
 
 
@@ -207,7 +207,7 @@ public partial class CControlEntry : IControlEntryTM10, IControlEntryTMPU, ICont
     IReadOnlyList<ISceneObjectLinkTMT>? IControlEntryTMT.ObjectLink
     {
         get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, "ObjectLink");
-        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(preserveNulls: false));
+        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(original: false));
     }
 
 
@@ -229,7 +229,7 @@ public partial class CControlEntry : IControlEntryTM10, IControlEntryTMPU, ICont
     IReadOnlyList<ISceneObjectLinkMP4>? IControlEntryMP4.ObjectLink
     {
         get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, "ObjectLink");
-        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(preserveNulls: false));
+        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(original: false));
     }
 
 

@@ -16,6 +16,13 @@ namespace GBX.NET.Engines.Control;
 /// </summary>
 public partial class CControlEntry : CControlText, IClass
 {
+    private bool setValueOnFocusLost;
+    private bool isPassword;
+    private int maxLength;
+    private int type;
+    private bool selectAllOnFocusGained;
+    private bool isNewPassword;
+
     /// <summary>
     /// Class id written in node headers; NewChunk below only maps chunk ids that share its top
     /// bytes.
@@ -81,8 +88,15 @@ public partial class CControlEntry : CControlText, IClass
 
     public partial class Chunk07009003 : Chunk<CControlEntry>
     {
+        private NodeRef<CPlugFont>? U01Ref;
+        private NodeRef<CPlugSound>? U04Ref;
+        public Vec2 U02;
+        public Vec4 U03;
+
         public readonly partial struct NodeRefView
         {
+            private readonly Chunk07009003 owner;
+
             /// <summary>
             /// The view holds the owning chunk so its properties read and create that chunk's
             /// references, not copies of them.
@@ -313,6 +327,8 @@ public partial class CControlEntry : CControlText, IClass
 
     public partial class Chunk0700900B : Chunk<CControlEntry>, IVersionable
     {
+        public int Version { get; set; }
+
         public override uint Id => 0x0700900B;
         public override GameVersion GameVersion => GameVersion.TMT | GameVersion.MP4 | GameVersion.TM2020;
 

@@ -4,7 +4,7 @@ using GBX.NET.Interfaces.Control;
 
 namespace GBX.NET.Engines.Control;
 
-public partial class CControlForm : CControlContainer, IClass
+public partial class CControlForm : CControlContainer, IClass, IControlFormTMPU, IControlFormTMSX, IControlFormTMNESWC, IControlFormTMU, IControlFormVSK5, IControlFormTMF, IControlFormMP3, IControlFormTMT, IControlFormMP4, IControlFormTM2020, IControlFormTM10
 {
 	#region Constants
 
@@ -78,11 +78,11 @@ public partial class CControlForm : CControlContainer, IClass
 		// Each read builds a new wrapper over GetObjectLinkInterfaceReferences, so two reads never
 		// return the same list instance. Compare contents, not references. A null ObjectLink gives
 		// null here, not an empty list.
-		get => ObjectLink is not null ? new Interfaces.ScopedNodeList<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
+		get => ObjectLink is not null ? new ScopedNodeList<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
 		// Assigning replaces the whole ObjectLink list with a fresh NodeRefList built from the
 		// given items. Nothing is merged with the old list. An empty input gives an empty list,
 		// and only a null input clears the field to null.
-		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(Interfaces.NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(value, false));
 	}
 
 	Interfaces.MwFoundations.IMwCmdBlockMainTMPU? IControlFormTMPU.CreateScript
@@ -111,8 +111,8 @@ public partial class CControlForm : CControlContainer, IClass
 
 	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMPU>? IControlFormTMPU.ObjectLink
 	{
-		get => ObjectLink is not null ? new Interfaces.ScopedNodeList<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(Interfaces.NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(value, false));
+		get => ObjectLink is not null ? new ScopedNodeList<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(value, false));
 	}
 
 	Interfaces.MwFoundations.IMwCmdBlockMainTMSX? IControlFormTMSX.CreateScript
@@ -141,8 +141,8 @@ public partial class CControlForm : CControlContainer, IClass
 
 	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMSX>? IControlFormTMSX.ObjectLink
 	{
-		get => ObjectLink is not null ? new Interfaces.ScopedNodeList<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(Interfaces.NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMSX>(value, false));
+		get => ObjectLink is not null ? new ScopedNodeList<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMSX>(value, false));
 	}
 
 	Interfaces.MwFoundations.IMwCmdBlockMainTMNESWC? IControlFormTMNESWC.CreateScript
@@ -173,10 +173,10 @@ public partial class CControlForm : CControlContainer, IClass
 	{
 		// This getter follows the same rule as the other versions: a new wrapper is built on each
 		// read, and the result is null when ObjectLink is null.
-		get => ObjectLink is not null ? new Interfaces.ScopedNodeList<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
+		get => ObjectLink is not null ? new ScopedNodeList<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
 		// This setter follows the same rule as the other versions: the whole list is rebuilt from
 		// the input, and only null clears it.
-		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(Interfaces.NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMNESWC>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMNESWC>(value, false));
 	}
 
 	Interfaces.MwFoundations.IMwCmdBlockMainTMU? IControlFormTMU.CreateScript
@@ -205,8 +205,8 @@ public partial class CControlForm : CControlContainer, IClass
 
 	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMU>? IControlFormTMU.ObjectLink
 	{
-		get => ObjectLink is not null ? new Interfaces.ScopedNodeList<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(Interfaces.NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMU>(value, false));
+		get => ObjectLink is not null ? new ScopedNodeList<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMU>(value, false));
 	}
 
 	Interfaces.MwFoundations.IMwCmdBlockMainVSK5? IControlFormVSK5.CreateScript
@@ -235,8 +235,8 @@ public partial class CControlForm : CControlContainer, IClass
 
 	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkVSK5>? IControlFormVSK5.ObjectLink
 	{
-		get => ObjectLink is not null ? new Interfaces.ScopedNodeList<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(Interfaces.NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkVSK5>(value, false));
+		get => ObjectLink is not null ? new ScopedNodeList<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkVSK5>(value, false));
 	}
 
 	Interfaces.MwFoundations.IMwCmdBlockMainTMF? IControlFormTMF.CreateScript
@@ -265,8 +265,8 @@ public partial class CControlForm : CControlContainer, IClass
 
 	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMF>? IControlFormTMF.ObjectLink
 	{
-		get => ObjectLink is not null ? new Interfaces.ScopedNodeList<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(Interfaces.NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(value, false));
+		get => ObjectLink is not null ? new ScopedNodeList<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(value, false));
 	}
 
 	/// <summary>
@@ -287,8 +287,8 @@ public partial class CControlForm : CControlContainer, IClass
 
 	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkMP3>? IControlFormMP3.ObjectLink
 	{
-		get => ObjectLink is not null ? new Interfaces.ScopedNodeList<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(Interfaces.NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP3>(value, false));
+		get => ObjectLink is not null ? new ScopedNodeList<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP3>(value, false));
 	}
 
 	/// <summary>
@@ -315,8 +315,8 @@ public partial class CControlForm : CControlContainer, IClass
 
 	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMT>? IControlFormTMT.ObjectLink
 	{
-		get => ObjectLink is not null ? new Interfaces.ScopedNodeList<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(Interfaces.NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMT>(value, false));
+		get => ObjectLink is not null ? new ScopedNodeList<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMT>(value, false));
 	}
 
 	/// <summary>
@@ -343,8 +343,8 @@ public partial class CControlForm : CControlContainer, IClass
 
 	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkMP4>? IControlFormMP4.ObjectLink
 	{
-		get => ObjectLink is not null ? new Interfaces.ScopedNodeList<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(Interfaces.NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP4>(value, false));
+		get => ObjectLink is not null ? new ScopedNodeList<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP4>(value, false));
 	}
 
 	/// <summary>

@@ -53,7 +53,7 @@ public class CControlFrameAnimated : CControlFrame, IClass,
 		// The null check comes first because ?? binds tighter than ?:, so the throw applies only
 		// to a non-null value that is not a CMwCmdBlockMain. Null clears the script; any other
 		// implementation of the interface is rejected with ArgumentException rather than stored.
-		set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IControlLayoutTM10? IControlFrameAnimatedTM10.Layout
@@ -62,7 +62,7 @@ public class CControlFrameAnimated : CControlFrame, IClass,
 		// Only CControlLayout instances can be stored. A foreign implementation of
 		// IControlLayoutTM10 throws instead of being wrapped, so the shared Layout property only
 		// ever holds library nodes.
-		set => Layout = value is null ? null : value as CControlLayout ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Layout = value is null ? null : value as CControlLayout ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IControlStyleTM10? IControlFrameAnimatedTM10.LegacyStyle
@@ -70,7 +70,7 @@ public class CControlFrameAnimated : CControlFrame, IClass,
 		get => LegacyStyle;
 		// The rule is the same as for Layout: null clears LegacyStyle, a CControlStyle is stored
 		// as is, and anything else throws ArgumentException.
-		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IMotionTM10? IControlFrameAnimatedTM10.Motion
@@ -78,7 +78,7 @@ public class CControlFrameAnimated : CControlFrame, IClass,
 		get => Motion;
 		// Motion.CMotion is written qualified because Motion is also the name of the property
 		// being assigned.
-		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IReadOnlyList<ISceneObjectLinkTM10>? IControlFrameAnimatedTM10.ObjectLink
@@ -86,193 +86,193 @@ public class CControlFrameAnimated : CControlFrame, IClass,
 		// Returns null only when the backing ObjectLink is null. Otherwise a new ScopedNodeList is
 		// built on every access over GetObjectLinkInterfaceReferences, so two reads do not return
 		// the same object.
-		get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		get => ObjectLink is null ? null : new ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
 		// Null clears ObjectLink. Any other value is passed through
 		// NodeInterfaceReferences.ToNodes to get CSceneObjectLink nodes, and the backing list is
 		// replaced by a new list built from them.
-		set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTM10>(value, false));
+		set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTM10>(value, false));
 	}
 
 	IMwCmdBlockMainTMPU? IControlFrameAnimatedTMPU.CreateScript
 	{
 		get => CreateScript;
-		set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IControlLayoutTMPU? IControlFrameAnimatedTMPU.Layout
 	{
 		get => Layout;
-		set => Layout = value is null ? null : value as CControlLayout ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Layout = value is null ? null : value as CControlLayout ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IControlStyleTMPU? IControlFrameAnimatedTMPU.LegacyStyle
 	{
 		get => LegacyStyle;
-		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IMotionTMPU? IControlFrameAnimatedTMPU.Motion
 	{
 		get => Motion;
-		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IReadOnlyList<ISceneObjectLinkTMPU>? IControlFrameAnimatedTMPU.ObjectLink
 	{
-		get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		get => ObjectLink is null ? null : new ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
 		// Identical in behavior to the TM10 ObjectLink setter; only the interface element type
 		// differs.
-		set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMPU>(value, false));
+		set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMPU>(value, false));
 	}
 
 	IMwCmdBlockMainTMSX? IControlFrameAnimatedTMSX.CreateScript
 	{
 		get => CreateScript;
-		set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IControlLayoutTMSX? IControlFrameAnimatedTMSX.Layout
 	{
 		get => Layout;
-		set => Layout = value is null ? null : value as CControlLayout ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Layout = value is null ? null : value as CControlLayout ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IControlStyleTMSX? IControlFrameAnimatedTMSX.LegacyStyle
 	{
 		get => LegacyStyle;
-		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IMotionTMSX? IControlFrameAnimatedTMSX.Motion
 	{
 		get => Motion;
-		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IReadOnlyList<ISceneObjectLinkTMSX>? IControlFrameAnimatedTMSX.ObjectLink
 	{
-		get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMSX>(value, false));
+		get => ObjectLink is null ? null : new ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMSX>(value, false));
 	}
 
 	IMwCmdBlockMainTMNESWC? IControlFrameAnimatedTMNESWC.CreateScript
 	{
 		get => CreateScript;
-		set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IControlLayoutTMNESWC? IControlFrameAnimatedTMNESWC.Layout
 	{
 		get => Layout;
-		set => Layout = value is null ? null : value as CControlLayout ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Layout = value is null ? null : value as CControlLayout ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IControlStyleTMNESWC? IControlFrameAnimatedTMNESWC.LegacyStyle
 	{
 		get => LegacyStyle;
-		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IMotionTMNESWC? IControlFrameAnimatedTMNESWC.Motion
 	{
 		get => Motion;
-		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IReadOnlyList<ISceneObjectLinkTMNESWC>? IControlFrameAnimatedTMNESWC.ObjectLink
 	{
-		get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMNESWC>(value, false));
+		get => ObjectLink is null ? null : new ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMNESWC>(value, false));
 	}
 
 	IMwCmdBlockMainTMU? IControlFrameAnimatedTMU.CreateScript
 	{
 		get => CreateScript;
-		set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IControlLayoutTMU? IControlFrameAnimatedTMU.Layout
 	{
 		get => Layout;
-		set => Layout = value is null ? null : value as CControlLayout ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Layout = value is null ? null : value as CControlLayout ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IControlStyleTMU? IControlFrameAnimatedTMU.LegacyStyle
 	{
 		get => LegacyStyle;
-		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IMotionTMU? IControlFrameAnimatedTMU.Motion
 	{
 		get => Motion;
-		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IReadOnlyList<ISceneObjectLinkTMU>? IControlFrameAnimatedTMU.ObjectLink
 	{
-		get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMU>(value, false));
+		get => ObjectLink is null ? null : new ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMU>(value, false));
 	}
 
 	IMwCmdBlockMainVSK5? IControlFrameAnimatedVSK5.CreateScript
 	{
 		get => CreateScript;
-		set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IControlLayoutVSK5? IControlFrameAnimatedVSK5.Layout
 	{
 		get => Layout;
-		set => Layout = value is null ? null : value as CControlLayout ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Layout = value is null ? null : value as CControlLayout ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IControlStyleVSK5? IControlFrameAnimatedVSK5.LegacyStyle
 	{
 		get => LegacyStyle;
-		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IMotionVSK5? IControlFrameAnimatedVSK5.Motion
 	{
 		get => Motion;
-		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IReadOnlyList<ISceneObjectLinkVSK5>? IControlFrameAnimatedVSK5.ObjectLink
 	{
-		get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkVSK5>(value, false));
+		get => ObjectLink is null ? null : new ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkVSK5>(value, false));
 	}
 
 	IMwCmdBlockMainTMF? IControlFrameAnimatedTMF.CreateScript
 	{
 		get => CreateScript;
-		set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IControlLayoutTMF? IControlFrameAnimatedTMF.Layout
 	{
 		get => Layout;
-		set => Layout = value is null ? null : value as CControlLayout ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Layout = value is null ? null : value as CControlLayout ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IControlStyleTMF? IControlFrameAnimatedTMF.LegacyStyle
 	{
 		get => LegacyStyle;
-		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IMotionTMF? IControlFrameAnimatedTMF.Motion
 	{
 		get => Motion;
-		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IReadOnlyList<ISceneObjectLinkTMF>? IControlFrameAnimatedTMF.ObjectLink
 	{
-		get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMF>(value, false));
+		get => ObjectLink is null ? null : new ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMF>(value, false));
 	}
 
 	/// <summary>
@@ -282,21 +282,21 @@ public class CControlFrameAnimated : CControlFrame, IClass,
 	IControlStyleMP3? IControlFrameAnimatedMP3.LegacyStyle
 	{
 		get => LegacyStyle;
-		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IMotionMP3? IControlFrameAnimatedMP3.Motion
 	{
 		get => Motion;
-		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IReadOnlyList<ISceneObjectLinkMP3>? IControlFrameAnimatedMP3.ObjectLink
 	{
 		// As with the other versions, this getter returns null only when ObjectLink is null and
 		// otherwise builds a new wrapper on each read.
-		get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkMP3>(value, false));
+		get => ObjectLink is null ? null : new ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkMP3>(value, false));
 	}
 
 	/// <summary>
@@ -305,51 +305,51 @@ public class CControlFrameAnimated : CControlFrame, IClass,
 	IControlLayoutTMT? IControlFrameAnimatedTMT.Layout
 	{
 		get => Layout;
-		set => Layout = value is null ? null : value as CControlLayout ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Layout = value is null ? null : value as CControlLayout ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IControlStyleTMT? IControlFrameAnimatedTMT.LegacyStyle
 	{
 		get => LegacyStyle;
-		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IMotionTMT? IControlFrameAnimatedTMT.Motion
 	{
 		get => Motion;
-		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IReadOnlyList<ISceneObjectLinkTMT>? IControlFrameAnimatedTMT.ObjectLink
 	{
-		get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		get => ObjectLink is null ? null : new ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
 		// Replaces the whole backing list. Null leaves ObjectLink null for every version's
 		// interface, not just TMT.
-		set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMT>(value, false));
+		set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMT>(value, false));
 	}
 
 	IControlLayoutMP4? IControlFrameAnimatedMP4.Layout
 	{
 		get => Layout;
-		set => Layout = value is null ? null : value as CControlLayout ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Layout = value is null ? null : value as CControlLayout ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IControlStyleMP4? IControlFrameAnimatedMP4.LegacyStyle
 	{
 		get => LegacyStyle;
-		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IMotionMP4? IControlFrameAnimatedMP4.Motion
 	{
 		get => Motion;
-		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IReadOnlyList<ISceneObjectLinkMP4>? IControlFrameAnimatedMP4.ObjectLink
 	{
-		get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkMP4>(value, false));
+		get => ObjectLink is null ? null : new ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkMP4>(value, false));
 	}
 
 	/// <summary>
@@ -359,13 +359,13 @@ public class CControlFrameAnimated : CControlFrame, IClass,
 	IControlLayoutTM2020? IControlFrameAnimatedTM2020.Layout
 	{
 		get => Layout;
-		set => Layout = value is null ? null : value as CControlLayout ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Layout = value is null ? null : value as CControlLayout ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IControlStyleTM2020? IControlFrameAnimatedTM2020.LegacyStyle
 	{
 		get => LegacyStyle;
-		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IMotionTM2020? IControlFrameAnimatedTM2020.Motion
@@ -373,6 +373,6 @@ public class CControlFrameAnimated : CControlFrame, IClass,
 		get => Motion;
 		// Shares the Motion rule used for every version: null clears it, a CMotion is stored, and
 		// anything else throws ArgumentException.
-		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value));
+		set => Motion = value is null ? null : value as Motion.CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 }

@@ -72,12 +72,16 @@ using CSceneObjectLinkMP4 = GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4;
 using CSceneObjectLinkTM2020 = GBX.NET.Interfaces.Scene.ISceneObjectLinkTM2020;
 using GBX.NET.Engines.Scene;
 using GBX.NET.Engines.Motion;
+using GBX.NET.Interfaces.Control;
 
 namespace GBX.NET.Engines.Control;
 
 [Node(0x07026000)]
-public partial class CControlFrameStyled : CControlFrame, IClass
+public partial class CControlFrameStyled : CControlFrame, IClass, IControlFrameStyledTM10, IControlFrameStyledTMPU, IControlFrameStyledTMSX, IControlFrameStyledMembers1<IControlStyleSheetTMSX>, IControlFrameStyledTMNESWC, IControlFrameStyledMembers1<IControlStyleSheetTMNESWC>, IControlFrameStyledTMU, IControlFrameStyledMembers1<IControlStyleSheetTMU>, IControlFrameStyledVSK5, IControlFrameStyledMembers1<IControlStyleSheetVSK5>, IControlFrameStyledTMF, IControlFrameStyledMembers1<IControlStyleSheetTMF>, IControlFrameStyledMP3, IControlFrameStyledTMT, IControlFrameStyledMembers1<IControlStyleSheetTMT>, IControlFrameStyledMP4, IControlFrameStyledMembers1<IControlStyleSheetMP4>, IControlFrameStyledTM2020, IControlFrameStyledMembers1<IControlStyleSheetTM2020>
 {
+	private NodeRef<CMwRefBuffer>? legacyStyleBufferRef;
+	private NodeRef<CControlStyleSheet>? styleSheetRef;
+
 	/// <summary>
 	/// Matches both the `Node` attribute value and the id of the first chunk.
 	/// </summary>
@@ -110,6 +114,8 @@ public partial class CControlFrameStyled : CControlFrame, IClass
 
 	public readonly partial struct NodeRefView
 	{
+		private readonly CControlFrameStyled owner;
+
 		internal NodeRefView(CControlFrameStyled owner)
 		{
 			this.owner = owner;
@@ -240,19 +246,19 @@ public partial class CControlFrameStyled : CControlFrame, IClass
 	/// <summary>
 	/// The getter returns null when `ObjectLink` is null; otherwise it builds a new scoped list
 	/// over the interface references on each read. The setter converts the given interfaces back to
-	/// nodes with `allowNullRefs: false`. Assigning null clears the list.
+	/// nodes with `original: false`. Assigning null clears the list.
 	/// </summary>
-	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTM10>? IControlFrameStyledTM10.ObjectLink { get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, true, "ObjectLink"); set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(allowNullRefs: false)); }
+	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTM10>? IControlFrameStyledTM10.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, true, "ObjectLink"); set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(original: false)); }
 	Interfaces.MwFoundations.IMwCmdBlockMainTMPU IControlFrameStyledTMPU.CreateScript { get => CreateScript; set => CreateScript = value is not null ? value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Control.IControlLayoutTMPU IControlFrameStyledTMPU.Layout { get => Layout; set => Layout = value is not null ? value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Control.IControlStyleTMPU IControlFrameStyledTMPU.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is not null ? value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Motion.IMotionTMPU IControlFrameStyledTMPU.Motion { get => Motion; set => Motion = value is not null ? value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
-	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMPU>? IControlFrameStyledTMPU.ObjectLink { get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, true, "ObjectLink"); set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(allowNullRefs: false)); }
+	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMPU>? IControlFrameStyledTMPU.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, true, "ObjectLink"); set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(original: false)); }
 	Interfaces.MwFoundations.IMwCmdBlockMainTMSX IControlFrameStyledTMSX.CreateScript { get => CreateScript; set => CreateScript = value is not null ? value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Control.IControlLayoutTMSX IControlFrameStyledTMSX.Layout { get => Layout; set => Layout = value is not null ? value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Control.IControlStyleTMSX IControlFrameStyledTMSX.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is not null ? value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Motion.IMotionTMSX IControlFrameStyledTMSX.Motion { get => Motion; set => Motion = value is not null ? value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
-	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMSX>? IControlFrameStyledTMSX.ObjectLink { get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, "ObjectLink"); set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMSX>(allowNullRefs: false)); }
+	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMSX>? IControlFrameStyledTMSX.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, "ObjectLink"); set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMSX>(original: false)); }
 	/// <summary>
 	/// `StyleSheet` is implemented through the generic `IControlFrameStyledMembers1` interface, one
 	/// closed type per edition. It is not a member of each edition interface. Each edition that has
@@ -263,25 +269,25 @@ public partial class CControlFrameStyled : CControlFrame, IClass
 	Interfaces.Control.IControlLayoutTMNESWC IControlFrameStyledTMNESWC.Layout { get => Layout; set => Layout = value is not null ? value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Control.IControlStyleTMNESWC IControlFrameStyledTMNESWC.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is not null ? value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Motion.IMotionTMNESWC IControlFrameStyledTMNESWC.Motion { get => Motion; set => Motion = value is not null ? value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
-	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMNESWC>? IControlFrameStyledTMNESWC.ObjectLink { get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, "ObjectLink"); set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMNESWC>(allowNullRefs: false)); }
+	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMNESWC>? IControlFrameStyledTMNESWC.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, "ObjectLink"); set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMNESWC>(original: false)); }
 	Interfaces.Control.IControlStyleSheetTMNESWC Interfaces.Control.IControlFrameStyledMembers1<Interfaces.Control.IControlStyleSheetTMNESWC>.StyleSheet { get => StyleSheet; set => StyleSheet = value is not null ? value as CControlStyleSheet ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.MwFoundations.IMwCmdBlockMainTMU IControlFrameStyledTMU.CreateScript { get => CreateScript; set => CreateScript = value is not null ? value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Control.IControlLayoutTMU IControlFrameStyledTMU.Layout { get => Layout; set => Layout = value is not null ? value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Control.IControlStyleTMU IControlFrameStyledTMU.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is not null ? value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Motion.IMotionTMU IControlFrameStyledTMU.Motion { get => Motion; set => Motion = value is not null ? value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
-	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMU>? IControlFrameStyledTMU.ObjectLink { get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, "ObjectLink"); set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMU>(allowNullRefs: false)); }
+	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMU>? IControlFrameStyledTMU.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, "ObjectLink"); set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMU>(original: false)); }
 	Interfaces.Control.IControlStyleSheetTMU Interfaces.Control.IControlFrameStyledMembers1<Interfaces.Control.IControlStyleSheetTMU>.StyleSheet { get => StyleSheet; set => StyleSheet = value is not null ? value as CControlStyleSheet ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.MwFoundations.IMwCmdBlockMainVSK5 IControlFrameStyledVSK5.CreateScript { get => CreateScript; set => CreateScript = value is not null ? value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Control.IControlLayoutVSK5 IControlFrameStyledVSK5.Layout { get => Layout; set => Layout = value is not null ? value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Control.IControlStyleVSK5 IControlFrameStyledVSK5.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is not null ? value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Motion.IMotionVSK5 IControlFrameStyledVSK5.Motion { get => Motion; set => Motion = value is not null ? value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
-	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkVSK5>? IControlFrameStyledVSK5.ObjectLink { get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, "ObjectLink"); set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkVSK5>(allowNullRefs: false)); }
+	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkVSK5>? IControlFrameStyledVSK5.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, "ObjectLink"); set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkVSK5>(original: false)); }
 	Interfaces.Control.IControlStyleSheetVSK5 Interfaces.Control.IControlFrameStyledMembers1<Interfaces.Control.IControlStyleSheetVSK5>.StyleSheet { get => StyleSheet; set => StyleSheet = value is not null ? value as CControlStyleSheet ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.MwFoundations.IMwCmdBlockMainTMF IControlFrameStyledTMF.CreateScript { get => CreateScript; set => CreateScript = value is not null ? value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Control.IControlLayoutTMF IControlFrameStyledTMF.Layout { get => Layout; set => Layout = value is not null ? value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Control.IControlStyleTMF IControlFrameStyledTMF.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is not null ? value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Motion.IMotionTMF IControlFrameStyledTMF.Motion { get => Motion; set => Motion = value is not null ? value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
-	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMF>? IControlFrameStyledTMF.ObjectLink { get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, "ObjectLink"); set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(allowNullRefs: false)); }
+	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMF>? IControlFrameStyledTMF.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, "ObjectLink"); set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(original: false)); }
 	Interfaces.Control.IControlStyleSheetTMF Interfaces.Control.IControlFrameStyledMembers1<Interfaces.Control.IControlStyleSheetTMF>.StyleSheet { get => StyleSheet; set => StyleSheet = value is not null ? value as CControlStyleSheet ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	/// <summary>
 	/// MP3 exposes only `LegacyStyle`, `Motion` and `ObjectLink` here. It has no `CreateScript`,
@@ -289,19 +295,19 @@ public partial class CControlFrameStyled : CControlFrame, IClass
 	/// </summary>
 	Interfaces.Control.IControlStyleMP3 IControlFrameStyledMP3.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is not null ? value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Motion.IMotionMP3 IControlFrameStyledMP3.Motion { get => Motion; set => Motion = value is not null ? value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
-	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkMP3>? IControlFrameStyledMP3.ObjectLink { get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, "ObjectLink"); set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP3>(allowNullRefs: false)); }
+	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkMP3>? IControlFrameStyledMP3.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, "ObjectLink"); set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP3>(original: false)); }
 	/// <summary>
 	/// From TMT on, no `CreateScript` member is implemented for the edition interfaces.
 	/// </summary>
 	Interfaces.Control.IControlLayoutTMT IControlFrameStyledTMT.Layout { get => Layout; set => Layout = value is not null ? value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Control.IControlStyleTMT IControlFrameStyledTMT.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is not null ? value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Motion.IMotionTMT IControlFrameStyledTMT.Motion { get => Motion; set => Motion = value is not null ? value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
-	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMT>? IControlFrameStyledTMT.ObjectLink { get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, "ObjectLink"); set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMT>(allowNullRefs: false)); }
+	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMT>? IControlFrameStyledTMT.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, "ObjectLink"); set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMT>(original: false)); }
 	Interfaces.Control.IControlStyleSheetTMT Interfaces.Control.IControlFrameStyledMembers1<Interfaces.Control.IControlStyleSheetTMT>.StyleSheet { get => StyleSheet; set => StyleSheet = value is not null ? value as CControlStyleSheet ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Control.IControlLayoutMP4 IControlFrameStyledMP4.Layout { get => Layout; set => Layout = value is not null ? value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Control.IControlStyleMP4 IControlFrameStyledMP4.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is not null ? value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	Interfaces.Motion.IMotionMP4 IControlFrameStyledMP4.Motion { get => Motion; set => Motion = value is not null ? value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
-	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkMP4>? IControlFrameStyledMP4.ObjectLink { get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, "ObjectLink"); set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP4>(allowNullRefs: false)); }
+	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkMP4>? IControlFrameStyledMP4.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, "ObjectLink"); set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP4>(original: false)); }
 	Interfaces.Control.IControlStyleSheetMP4 Interfaces.Control.IControlFrameStyledMembers1<Interfaces.Control.IControlStyleSheetMP4>.StyleSheet { get => StyleSheet; set => StyleSheet = value is not null ? value as CControlStyleSheet ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)) : null; }
 	/// <summary>
 	/// TM2020 implements `Layout`, `LegacyStyle`, `Motion` and `StyleSheet`, but no `ObjectLink`

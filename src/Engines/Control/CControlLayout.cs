@@ -10,7 +10,18 @@ namespace GBX.NET.Engines.Control;
 /// </summary>
 /// <remarks>ID: 0x0700C000</remarks>
 [Class(0x0700C000)]
-public class CControlLayout : CMwNod, IClass
+public class CControlLayout : CMwNod, IClass,
+    Interfaces.Control.IControlLayout,
+    Interfaces.Control.IControlLayoutTM10,
+    Interfaces.Control.IControlLayoutTMPU,
+    Interfaces.Control.IControlLayoutTMSX,
+    Interfaces.Control.IControlLayoutTMNESWC,
+    Interfaces.Control.IControlLayoutTMU,
+    Interfaces.Control.IControlLayoutVSK5,
+    Interfaces.Control.IControlLayoutTMF,
+    Interfaces.Control.IControlLayoutTMT,
+    Interfaces.Control.IControlLayoutMP4,
+    Interfaces.Control.IControlLayoutTM2020
 {
     /// <summary>
     /// Backing fields rather than auto-properties because the chunk ReadWrite methods pass them by

@@ -12,7 +12,7 @@ namespace GBX.NET.Engines.Control;
 /// </summary>
 /// <remarks>ID: 0x07036000</remarks>
 [Class(0x07036000)]
-public class CControlListCard : CControlFrame, IClass
+public class CControlListCard : CControlFrame, IClass, global::GBX.NET.Interfaces.Control.IControlListCardTM10, global::GBX.NET.Interfaces.Control.IControlListCardTMPU, global::GBX.NET.Interfaces.Control.IControlListCardTMSX, global::GBX.NET.Interfaces.Control.IControlListCardTMNESWC, global::GBX.NET.Interfaces.Control.IControlListCardTMU, global::GBX.NET.Interfaces.Control.IControlListCardVSK5, global::GBX.NET.Interfaces.Control.IControlListCardTMF, global::GBX.NET.Interfaces.Control.IControlListCardMP3, global::GBX.NET.Interfaces.Control.IControlListCardTMT, global::GBX.NET.Interfaces.Control.IControlListCardMP4, global::GBX.NET.Interfaces.Control.IControlListCardTM2020
 {
     /// <summary>
     /// Lines, columns and transpose are shared by chunks 000 and 002. If both are present, the

@@ -11,7 +11,7 @@ using System.Collections.Generic;
 
 namespace GBX.NET.Engines.Control;
 
-public partial class CControlListCtnChallenges : CControlListConstruction, IClass
+public partial class CControlListCtnChallenges : CControlListConstruction, IClass, IControlListCtnChallengesTMSX, IControlListCtnChallengesTMNESWC, IControlListCtnChallengesTMU, IControlListCtnChallengesVSK5, IControlListCtnChallengesTMF, IControlListCtnChallengesMP3, IControlListCtnChallengesTMT, IControlListCtnChallengesMP4, IControlListCtnChallengesTM2020, IControlListCtnChallengesTM10, IControlListCtnChallengesTMPU
 {
     /// <summary>
     /// The value is this node's class identifier. GetId returns it, so changing it changes which
@@ -45,24 +45,24 @@ public partial class CControlListCtnChallenges : CControlListConstruction, IClas
     /// <summary>
     /// Scripting block.
     /// </summary>
-    IMwCmdBlockMainTM10? IControlListCtnChallengesTM10.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMwCmdBlockMainTM10? IControlListCtnChallengesTM10.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// UI of the list all challenges and campaign.
     /// </summary>
-    IControlLayoutTM10? IControlListCtnChallengesTM10.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlLayoutTM10? IControlListCtnChallengesTM10.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Legacy (for backward compatibility).
     /// </summary>
-    IControlStyleTM10? IControlListCtnChallengesTM10.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlStyleTM10? IControlListCtnChallengesTM10.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Null clears the motion. Any other object must be a CMotion or the setter throws
     /// ArgumentException, so a foreign implementation of the interface is never stored. The other
     /// version views follow the same rule.
     /// </summary>
-    IMotionTM10? IControlListCtnChallengesTM10.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMotionTM10? IControlListCtnChallengesTM10.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Object link.
@@ -73,23 +73,23 @@ public partial class CControlListCtnChallenges : CControlListConstruction, IClas
     /// <summary>
     /// Scripting block.
     /// </summary>
-    IMwCmdBlockMainTMPU? IControlListCtnChallengesTMPU.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMwCmdBlockMainTMPU? IControlListCtnChallengesTMPU.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// UI of the list all challenges and campaign.
     /// </summary>
-    IControlLayoutTMPU? IControlListCtnChallengesTMPU.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlLayoutTMPU? IControlListCtnChallengesTMPU.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Legacy (for backward compatibility).
     /// </summary>
-    IControlStyleTMPU? IControlListCtnChallengesTMPU.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlStyleTMPU? IControlListCtnChallengesTMPU.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Same rule as the TM10 view: null clears it, a non-CMotion throws, and the getter hands back
     /// the one shared CMotion.
     /// </summary>
-    IMotionTMPU? IControlListCtnChallengesTMPU.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMotionTMPU? IControlListCtnChallengesTMPU.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Object link.
@@ -101,23 +101,23 @@ public partial class CControlListCtnChallenges : CControlListConstruction, IClas
     /// <summary>
     /// Scripting block.
     /// </summary>
-    IMwCmdBlockMainTMSX? IControlListCtnChallengesTMSX.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMwCmdBlockMainTMSX? IControlListCtnChallengesTMSX.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// UI of the list all challenges and campaign.
     /// </summary>
-    IControlLayoutTMSX? IControlListCtnChallengesTMSX.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlLayoutTMSX? IControlListCtnChallengesTMSX.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Legacy (for backward compatibility).
     /// </summary>
-    IControlStyleTMSX? IControlListCtnChallengesTMSX.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlStyleTMSX? IControlListCtnChallengesTMSX.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Every version view reads and writes the same Motion field, so setting it through this view
     /// also changes what the TM10, TMPU and the other views return.
     /// </summary>
-    IMotionTMSX? IControlListCtnChallengesTMSX.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMotionTMSX? IControlListCtnChallengesTMSX.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Object link.
@@ -129,23 +129,23 @@ public partial class CControlListCtnChallenges : CControlListConstruction, IClas
     /// <summary>
     /// Scripting block.
     /// </summary>
-    IMwCmdBlockMainTMNESWC? IControlListCtnChallengesTMNESWC.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMwCmdBlockMainTMNESWC? IControlListCtnChallengesTMNESWC.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// UI of the list all challenges and campaign.
     /// </summary>
-    IControlLayoutTMNESWC? IControlListCtnChallengesTMNESWC.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlLayoutTMNESWC? IControlListCtnChallengesTMNESWC.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Legacy (for backward compatibility).
     /// </summary>
-    IControlStyleTMNESWC? IControlListCtnChallengesTMNESWC.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlStyleTMNESWC? IControlListCtnChallengesTMNESWC.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Null clears the motion and a non-CMotion value throws ArgumentException before the field is
     /// touched, so a rejected value leaves the old motion in place.
     /// </summary>
-    IMotionTMNESWC? IControlListCtnChallengesTMNESWC.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMotionTMNESWC? IControlListCtnChallengesTMNESWC.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Object link.
@@ -157,23 +157,23 @@ public partial class CControlListCtnChallenges : CControlListConstruction, IClas
     /// <summary>
     /// Scripting block.
     /// </summary>
-    IMwCmdBlockMainTMU? IControlListCtnChallengesTMU.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMwCmdBlockMainTMU? IControlListCtnChallengesTMU.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// UI of the list all challenges and campaign.
     /// </summary>
-    IControlLayoutTMU? IControlListCtnChallengesTMU.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlLayoutTMU? IControlListCtnChallengesTMU.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Legacy (for backward compatibility).
     /// </summary>
-    IControlStyleTMU? IControlListCtnChallengesTMU.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlStyleTMU? IControlListCtnChallengesTMU.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// The getter returns the stored CMotion itself, not a copy, so changes made through this view
     /// show up on the node.
     /// </summary>
-    IMotionTMU? IControlListCtnChallengesTMU.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMotionTMU? IControlListCtnChallengesTMU.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Object link.
@@ -185,23 +185,23 @@ public partial class CControlListCtnChallenges : CControlListConstruction, IClas
     /// <summary>
     /// Scripting block.
     /// </summary>
-    IMwCmdBlockMainVSK5? IControlListCtnChallengesVSK5.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMwCmdBlockMainVSK5? IControlListCtnChallengesVSK5.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// UI of the list all challenges and campaign.
     /// </summary>
-    IControlLayoutVSK5? IControlListCtnChallengesVSK5.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlLayoutVSK5? IControlListCtnChallengesVSK5.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Legacy (for backward compatibility).
     /// </summary>
-    IControlStyleVSK5? IControlListCtnChallengesVSK5.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlStyleVSK5? IControlListCtnChallengesVSK5.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Same null-or-CMotion rule as the other views. Keep the error message and nameof(value)
     /// consistent across versions so callers see the same exception.
     /// </summary>
-    IMotionVSK5? IControlListCtnChallengesVSK5.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMotionVSK5? IControlListCtnChallengesVSK5.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Object link.
@@ -213,23 +213,23 @@ public partial class CControlListCtnChallenges : CControlListConstruction, IClas
     /// <summary>
     /// Scripting block.
     /// </summary>
-    IMwCmdBlockMainTMF? IControlListCtnChallengesTMF.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMwCmdBlockMainTMF? IControlListCtnChallengesTMF.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// UI of the list all challenges and campaign.
     /// </summary>
-    IControlLayoutTMF? IControlListCtnChallengesTMF.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlLayoutTMF? IControlListCtnChallengesTMF.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Legacy (for backward compatibility).
     /// </summary>
-    IControlStyleTMF? IControlListCtnChallengesTMF.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlStyleTMF? IControlListCtnChallengesTMF.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Null clears the motion and a non-CMotion throws. The object links for this version are
     /// exposed below as a new ScopedNodeList each time they are read, not as a cached list.
     /// </summary>
-    IMotionTMF? IControlListCtnChallengesTMF.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMotionTMF? IControlListCtnChallengesTMF.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Object link.
@@ -241,13 +241,13 @@ public partial class CControlListCtnChallenges : CControlListConstruction, IClas
     /// <summary>
     /// Legacy (for backward compatibility).
     /// </summary>
-    IControlStyleMP3? IControlListCtnChallengesMP3.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlStyleMP3? IControlListCtnChallengesMP3.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// This view has no CreateScript or Layout, only LegacyStyle, Motion and ObjectLink. Motion
     /// still uses the shared field and the same null-or-CMotion check.
     /// </summary>
-    IMotionMP3? IControlListCtnChallengesMP3.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMotionMP3? IControlListCtnChallengesMP3.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Object link.
@@ -259,18 +259,18 @@ public partial class CControlListCtnChallenges : CControlListConstruction, IClas
     /// <summary>
     /// UI of the list all challenges and campaign.
     /// </summary>
-    IControlLayoutTMT? IControlListCtnChallengesTMT.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlLayoutTMT? IControlListCtnChallengesTMT.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Legacy (for backward compatibility).
     /// </summary>
-    IControlStyleTMT? IControlListCtnChallengesTMT.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlStyleTMT? IControlListCtnChallengesTMT.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// This view has no CreateScript. Motion keeps the shared null-or-CMotion rule, and assigning
     /// through it replaces the value seen by every other version.
     /// </summary>
-    IMotionTMT? IControlListCtnChallengesTMT.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMotionTMT? IControlListCtnChallengesTMT.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Object link.
@@ -282,18 +282,18 @@ public partial class CControlListCtnChallenges : CControlListConstruction, IClas
     /// <summary>
     /// UI of the list all challenges and campaign.
     /// </summary>
-    IControlLayoutMP4? IControlListCtnChallengesMP4.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlLayoutMP4? IControlListCtnChallengesMP4.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Legacy (for backward compatibility).
     /// </summary>
-    IControlStyleMP4? IControlListCtnChallengesMP4.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlStyleMP4? IControlListCtnChallengesMP4.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Same shared Motion field and rejection rule. Reading ObjectLink through this view returns
     /// null whenever the underlying list is null, not an empty list.
     /// </summary>
-    IMotionMP4? IControlListCtnChallengesMP4.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMotionMP4? IControlListCtnChallengesMP4.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Object link.
@@ -305,17 +305,17 @@ public partial class CControlListCtnChallenges : CControlListConstruction, IClas
     /// <summary>
     /// UI of the list all challenges and campaign.
     /// </summary>
-    IControlLayoutTM2020? IControlListCtnChallengesTM2020.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlLayoutTM2020? IControlListCtnChallengesTM2020.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// Legacy (for backward compatibility).
     /// </summary>
-    IControlStyleTM2020? IControlListCtnChallengesTM2020.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlStyleTM2020? IControlListCtnChallengesTM2020.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : value as CControlStyle ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
     /// <summary>
     /// This view exposes Layout, LegacyStyle and Motion only, with no ObjectLink or CreateScript.
     /// Motion follows the same null-or-CMotion rule as every other version.
     /// </summary>
-    IMotionTM2020? IControlListCtnChallengesTM2020.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMotionTM2020? IControlListCtnChallengesTM2020.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)); }
     #endregion
 }

@@ -135,6 +135,10 @@ public partial class CControlOverlay : CControlBase, IClass,
 
     public partial class Chunk07013001 : Chunk<CControlOverlay>
     {
+        private NodeRef<GBX.NET.Engines.Scene.CSceneLayout>? U01Ref;
+        public float U02;
+        public float U03;
+
         /// <summary>
         /// Lightweight view that exposes the chunk's raw node references, as opposed to the
         /// resolved nodes returned by U01.

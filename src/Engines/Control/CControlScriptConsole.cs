@@ -11,7 +11,7 @@ using GBX.NET.Interfaces.Scene;
 
 namespace GBX.NET.Engines.Control;
 
-public partial class CControlScriptConsole : CControlBase, IClass
+public partial class CControlScriptConsole : CControlBase, IClass, IControlScriptConsoleTMPU, IControlScriptConsoleTMSX, IControlScriptConsoleTMNESWC, IControlScriptConsoleTMU, IControlScriptConsoleVSK5, IControlScriptConsoleTMF, IControlScriptConsoleMP3, IControlScriptConsoleTMT, IControlScriptConsoleMP4, IControlScriptConsoleTM2020, IControlScriptConsoleTM10
 {
     /// <summary>
     /// This is the class identifier shared by every instance. GetId returns it, so both must stay
@@ -67,11 +67,11 @@ public partial class CControlScriptConsole : CControlBase, IClass
 		// Each read builds a new read-only wrapper over the current links, so edits made through
 		// this view are refused, and two reads never return the same object. A null backing list
 		// gives null, not an empty list.
-		get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)) : null;
+		get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
 		// Assigning replaces the whole list with a new one built from the given items, rather than
 		// changing the old one in place. Assigning null clears the links. The setter takes no
 		// element-by-element edits.
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes(isReadOnly: false));
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(original: false));
 	}
 
 	/// <summary>
@@ -101,8 +101,8 @@ public partial class CControlScriptConsole : CControlBase, IClass
 	{
 		// The same read-only wrapper as the first view, typed for this version. It still shares
 		// the one backing list.
-		get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes(isReadOnly: false));
+		get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(original: false));
 	}
 
 	IControlLayoutTMSX IControlScriptConsoleTMSX.Layout
@@ -125,8 +125,8 @@ public partial class CControlScriptConsole : CControlBase, IClass
 
 	IReadOnlyList<ISceneObjectLinkTMSX>? IControlScriptConsoleTMSX.ObjectLink
 	{
-		get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes(isReadOnly: false));
+		get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(original: false));
 	}
 
 	IControlLayoutTMNESWC IControlScriptConsoleTMNESWC.Layout
@@ -149,8 +149,8 @@ public partial class CControlScriptConsole : CControlBase, IClass
 
 	IReadOnlyList<ISceneObjectLinkTMNESWC>? IControlScriptConsoleTMNESWC.ObjectLink
 	{
-		get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes(isReadOnly: false));
+		get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(original: false));
 	}
 
 	IControlLayoutTMU IControlScriptConsoleTMU.Layout
@@ -173,8 +173,8 @@ public partial class CControlScriptConsole : CControlBase, IClass
 
 	IReadOnlyList<ISceneObjectLinkTMU>? IControlScriptConsoleTMU.ObjectLink
 	{
-		get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes(isReadOnly: false));
+		get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(original: false));
 	}
 
 	IControlLayoutVSK5 IControlScriptConsoleVSK5.Layout
@@ -199,8 +199,8 @@ public partial class CControlScriptConsole : CControlBase, IClass
 	{
 		// Like the other views, this wrapper reflects the backing list and does not own it.
 		// Assigning through another view changes what later reads here return.
-		get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes(isReadOnly: false));
+		get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(original: false));
 	}
 
 	IControlLayoutTMF IControlScriptConsoleTMF.Layout
@@ -223,8 +223,8 @@ public partial class CControlScriptConsole : CControlBase, IClass
 
 	IReadOnlyList<ISceneObjectLinkTMF>? IControlScriptConsoleTMF.ObjectLink
 	{
-		get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes(isReadOnly: false));
+		get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(original: false));
 	}
 
 	/// <summary>
@@ -245,8 +245,8 @@ public partial class CControlScriptConsole : CControlBase, IClass
 
 	IReadOnlyList<ISceneObjectLinkMP3>? IControlScriptConsoleMP3.ObjectLink
 	{
-		get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes(isReadOnly: false));
+		get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(original: false));
 	}
 
 	IControlLayoutTMT IControlScriptConsoleTMT.Layout
@@ -269,8 +269,8 @@ public partial class CControlScriptConsole : CControlBase, IClass
 
 	IReadOnlyList<ISceneObjectLinkTMT>? IControlScriptConsoleTMT.ObjectLink
 	{
-		get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes(isReadOnly: false));
+		get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(original: false));
 	}
 
 	IControlLayoutMP4 IControlScriptConsoleMP4.Layout
@@ -293,8 +293,8 @@ public partial class CControlScriptConsole : CControlBase, IClass
 
 	IReadOnlyList<ISceneObjectLinkMP4>? IControlScriptConsoleMP4.ObjectLink
 	{
-		get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes(isReadOnly: false));
+		get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(original: false));
 	}
 
 	IControlLayoutTM2020 IControlScriptConsoleTM2020.Layout

@@ -32,6 +32,17 @@ public partial class CControlScriptEditor : CControlBase,
     IControlScriptEditorMP4,
     IControlScriptEditorTM2020
 {
+    private Vec4 keywordColor;
+    private Vec4 operatorColor;
+    private Vec4 constantColor;
+    private Vec4 commentColor;
+    private Vec4 classNameColor;
+    private Vec4 identColor;
+    private Vec4 othersColor;
+    private Vec4 directiveColor;
+    private Vec4 unexpectedColor;
+    private bool showLineNumbers;
+
     /// <summary>
     /// Node ID (<c>0x07034000</c>)
     /// </summary>

@@ -12,8 +12,40 @@ using System.Linq;
 
 namespace GBX.NET.Engines.Control;
 
-public partial class CControlStyleSheet : CPlug, IClass
+public partial class CControlStyleSheet : CPlug, IClass,
+    IControlStyleSheet,
+    IControlStyleSheetTM10,
+    IControlStyleSheetTMPU,
+    IControlStyleSheetTMSX,
+    IControlStyleSheetTMNESWC,
+    IControlStyleSheetTMU,
+    IControlStyleSheetVSK5,
+    IControlStyleSheetTMF,
+    IControlStyleSheetTMT,
+    IControlStyleSheetMP4,
+    IControlStyleSheetTM2020,
+    IControlStyleSheetMembers1<IMwRefBufferTMSX, IControlStyleTMSX>,
+    IControlStyleSheetMembers1<IMwRefBufferTMNESWC, IControlStyleTMNESWC>,
+    IControlStyleSheetMembers1<IMwRefBufferTMU, IControlStyleTMU>,
+    IControlStyleSheetMembers1<IMwRefBufferVSK5, IControlStyleVSK5>,
+    IControlStyleSheetMembers1<IMwRefBufferTMF, IControlStyleTMF>,
+    IControlStyleSheetMembers1<IMwRefBufferTMT, IControlStyleTMT>,
+    IControlStyleSheetMembers1<IMwRefBufferMP4, IControlStyleMP4>,
+    IControlStyleSheetMembers1<IMwRefBufferTM2020, IControlStyleTM2020>,
+    IControlStyleSheetMembers2<IControlStyleTMT>,
+    IControlStyleSheetMembers2<IControlStyleMP4>,
+    IControlStyleSheetMembers2<IControlStyleTM2020>
 {
+    private Vec3[] colors;
+    private float[] colorsAlpha;
+    private NodeRef<CControlStyle>? masterStyleRef;
+    private NodeRef<CMwRefBuffer>? bufferRef;
+    private Vec4[]? legacyColors;
+    private NodeRef<CControlStyle>? pagerIconStyleRef;
+    private NodeRef<CControlStyle>? pagerTextStyleRef;
+    private NodeRefList<CMwNod>? overrides;
+    private NodeRef<CControlStyle>? pagerTextBackgroundStyleRef;
+
     public CControlStyleSheet()
     {
         // Eight white colours with full alpha are the defaults used when no colour section is
@@ -406,6 +438,8 @@ public partial class CControlStyleSheet : CPlug, IClass
 
     public readonly partial struct NodeRefView
     {
+        private readonly CControlStyleSheet owner;
+
         /// <summary>
         /// The view holds the owning sheet and reads its fields on each access, so it always
         /// reflects the current references.
@@ -503,6 +537,8 @@ public partial class CControlStyleSheet : CPlug, IClass
     // version 2
     public partial class Chunk07027007 : Chunk<CControlStyleSheet>, IVersionable
     {
+        public int Version { get; set; }
+
         public override uint Id => 0x07027007;
         public override GameVersion GameVersion => GameVersion.TMT | GameVersion.MP4 | GameVersion.TM2020;
 

@@ -39,6 +39,41 @@ public partial class CControlTimeLine2 : CControlBase,
 
 	internal override uint GetId() => Id;
 
+	#region Fields
+
+	/// <summary>
+	/// Backing fields are passed by ref to the chunk readers and writers, so they must stay fields
+	/// rather than auto-properties.
+	/// </summary>
+	private float width;
+	private float height;
+	private float trackHeight;
+	private float rulerHeight;
+	private float timeCursorWidth;
+	private float timeCursorHeight;
+	private Vec4 rulerLinesColorBig;
+	private Vec4 rulerLinesColorSmall;
+	private Vec4 trackSeparationColor;
+	private Vec4 timeCursorLineColor;
+	private float blockHeight;
+	private float keyWidth;
+	private float keyHeight;
+	private float keyHighLightWidth;
+	private float keyHighLightHeight;
+	/// <summary>
+	/// Read as a signed 32-bit value by both chunk 0x07022005 and chunk 0x07022006; no range check
+	/// is applied here.
+	/// </summary>
+	private int trackCount;
+	private Vec4 deadZoneColor;
+	private Vec4 blockHighLightColor;
+	private Vec4 keyColor;
+	private Vec4 keyHighLightColor;
+	private Vec4 bgColor;
+	private Vec4 rulerBgColor;
+
+	#endregion
+
 	#region Properties
 
 	public float Width { get => width; set => width = value; }
@@ -418,6 +453,26 @@ public partial class CControlTimeLine2 : CControlBase,
 		/// </summary>
 		public override GameVersion GameVersion => GameVersion.TMSX | GameVersion.TMNESWC | GameVersion.TMU | GameVersion.VSK5 | GameVersion.TMF;
 
+		/// <summary>
+		/// Six floats that sit in the stream between the ruler colours and the shader references;
+		/// they must be kept to round-trip the chunk byte for byte.
+		/// </summary>
+		public float U01;
+		public float U02;
+		public float U03;
+		public float U04;
+		public float U05;
+		public float U06;
+
+		/// <summary>
+		/// References stay as NodeRef so an unresolved external reference survives a save; the
+		/// property resolves it only on get.
+		/// </summary>
+		private NodeRef<CPlugShaderGeneric>? U07Ref;
+		private NodeRef<CPlugShaderGeneric>? U08Ref;
+		private NodeRef<CPlugShaderGeneric>? U09Ref;
+		private NodeRef<CPlugShaderGeneric>? U10Ref;
+
 		#region U07-U10
 
 		public CPlugShaderGeneric? U07
@@ -528,6 +583,8 @@ public partial class CControlTimeLine2 : CControlBase,
 
 		public readonly partial struct NodeRefView
 		{
+			private readonly Chunk07022000 owner;
+
 			/// <summary>
 			/// The view keeps only the owning block, and each member reaches into that block's
 			/// fields by ref.
@@ -589,6 +646,10 @@ public partial class CControlTimeLine2 : CControlBase,
 		public override uint Id => 0x07022002;
 
 		public override GameVersion GameVersion => GameVersion.TMSX | GameVersion.TMNESWC | GameVersion.TMU | GameVersion.VSK5 | GameVersion.TMF;
+
+		private NodeRef<CPlugShaderGeneric>? U01Ref;
+		private NodeRef<CPlugShaderGeneric>? U02Ref;
+		private NodeRef<CPlugShaderGeneric>? U03Ref;
 
 		#region U01-U03
 
@@ -656,6 +717,8 @@ public partial class CControlTimeLine2 : CControlBase,
 
 		public readonly partial struct NodeRefView
 		{
+			private readonly Chunk07022002 owner;
+
 			/// <summary>
 			/// As with block 0x000, the view stores only its owner and creates reference holders on
 			/// demand.
@@ -713,6 +776,8 @@ public partial class CControlTimeLine2 : CControlBase,
 
 		public override GameVersion GameVersion => GameVersion.TMSX | GameVersion.TMNESWC | GameVersion.TMU | GameVersion.VSK5 | GameVersion.TMF;
 
+		private NodeRef<CPlugShaderGeneric>? U01Ref;
+
 		#region U01
 
 		public CPlugShaderGeneric? U01
@@ -756,6 +821,8 @@ public partial class CControlTimeLine2 : CControlBase,
 
 		public readonly partial struct NodeRefView
 		{
+			private readonly Chunk07022004 owner;
+
 			internal NodeRefView(Chunk07022004 owner) => this.owner = owner;
 
 			public NodeRef<CPlugShaderGeneric> U01 => NodeRef.GetOrCreate(ref owner.U01Ref);
@@ -804,6 +871,15 @@ public partial class CControlTimeLine2 : CControlBase,
 	public partial class Chunk07022006 : Chunk<CControlTimeLine2>, IVersionable
 	{
 		public override uint Id => 0x07022006;
+
+		/// <summary>
+		/// Set to 2 by the constructors, so newly created chunks write the two trailing booleans.
+		/// </summary>
+		public int Version { get; set; }
+
+		public Vec4 U01;
+		public bool U02;
+		public bool U03;
 
 		/// <summary>
 		/// The parameterless constructor goes through the game-version constructor, so it also

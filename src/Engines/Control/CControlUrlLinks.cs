@@ -6,13 +6,14 @@ using GBX.NET.Engines.Scene;
 using GBX.NET.Engines.Motion;
 using GBX.NET.Serialization;
 using GBX.NET.Interfaces;
+using GBX.NET.Interfaces.Control;
 using InterfMotion = GBX.NET.Interfaces.Motion;
 using InterfControl = GBX.NET.Interfaces.Control;
 using InterfScene = GBX.NET.Interfaces.Scene;
 
 namespace GBX.NET.Engines.Control;
 
-public partial class CControlUrlLinks : CControlBase, IClass
+public partial class CControlUrlLinks : CControlBase, IClass, IControlUrlLinksVSK5, IControlUrlLinksTMF, IControlUrlLinksMP3, IControlUrlLinksTMT, IControlUrlLinksMP4, IControlUrlLinksTM2020, IControlUrlLinksTM10, IControlUrlLinksTMPU, IControlUrlLinksTMSX, IControlUrlLinksTMNESWC, IControlUrlLinksTMU
 {
 	/// <summary>
 	/// This hides the base class's static Id. A static member is not virtual, so code that holds a

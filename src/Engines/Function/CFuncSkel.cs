@@ -10,7 +10,7 @@ namespace GBX.NET.Engines.Function;
 /// Skeleton node whose only chunk holds the bone name list.
 /// </summary>
 [Class(0x05005000)]
-public class CFuncSkel : CMwNod, IClass
+public class CFuncSkel : CMwNod, IClass, Interfaces.Function.IFuncSkel
 {
     /// <summary>
     /// Stays null until Chunk05005002 is read or Bones is assigned.

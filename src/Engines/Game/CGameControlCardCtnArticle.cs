@@ -17,7 +17,7 @@ namespace GBX.NET.Engines.Game;
 /// <summary>
 /// CGameControlCardCtnArticle (0x030D5000)
 /// </summary>
-public partial class CGameControlCardCtnArticle : CGameControlCard, IClass
+public partial class CGameControlCardCtnArticle : CGameControlCard, IClass, IGameControlCardCtnArticleTMPU, IGameControlCardCtnArticleTMSX, IGameControlCardCtnArticleTMNESWC, IGameControlCardCtnArticleTMU, IGameControlCardCtnArticleVSK5, IGameControlCardCtnArticleTMF, IGameControlCardCtnArticleMP3, IGameControlCardCtnArticleTMT, IGameControlCardCtnArticleMP4, IGameControlCardCtnArticleTM2020, IGameControlCardCtnArticleTM10
 {
 	/// <summary>
 	/// The class identifier for this node type. GetId returns it, so keep the two in step if it

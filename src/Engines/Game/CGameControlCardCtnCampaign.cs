@@ -70,7 +70,7 @@ public partial class CGameControlCardCtnCampaign : CGameControlCard, IClass,
     /// copies the given items into a new NodeRefList, so later changes to the caller's list are not
     /// seen here.
     /// </summary>
-    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTM10>? IGameControlCardCtnCampaignTM10.ObjectLink { get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(false)); }
+    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTM10>? IGameControlCardCtnCampaignTM10.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(false)); }
 
     
     /// <summary>
@@ -84,42 +84,42 @@ public partial class CGameControlCardCtnCampaign : CGameControlCard, IClass,
     /// <summary>
     /// As with TM10, each read yields a new read-only wrapper, and null on write clears the list.
     /// </summary>
-    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMPU>? IGameControlCardCtnCampaignTMPU.ObjectLink { get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(false)); }
+    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMPU>? IGameControlCardCtnCampaignTMPU.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(false)); }
 
     
     IMwCmdBlockMainTMSX IGameControlCardCtnCampaignTMSX.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : (value as CMwCmdBlockMain) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Interfaces.Control.IControlLayoutTMSX IGameControlCardCtnCampaignTMSX.Layout { get => Layout; set => Layout = value is null ? null : (value as CControlLayout) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Interfaces.Control.IControlStyleTMSX IGameControlCardCtnCampaignTMSX.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (value as CControlStyle) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Interfaces.Motion.IMotionTMSX IGameControlCardCtnCampaignTMSX.Motion { get => Motion; set => Motion = value is null ? null : (value as CMotion) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
-    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMSX>? IGameControlCardCtnCampaignTMSX.ObjectLink { get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMSX>(false)); }
+    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMSX>? IGameControlCardCtnCampaignTMSX.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMSX>(false)); }
 
     
     IMwCmdBlockMainTMNESWC IGameControlCardCtnCampaignTMNESWC.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : (value as CMwCmdBlockMain) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Interfaces.Control.IControlLayoutTMNESWC IGameControlCardCtnCampaignTMNESWC.Layout { get => Layout; set => Layout = value is null ? null : (value as CControlLayout) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Interfaces.Control.IControlStyleTMNESWC IGameControlCardCtnCampaignTMNESWC.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (value as CControlStyle) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Interfaces.Motion.IMotionTMNESWC IGameControlCardCtnCampaignTMNESWC.Motion { get => Motion; set => Motion = value is null ? null : (value as CMotion) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
-    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMNESWC>? IGameControlCardCtnCampaignTMNESWC.ObjectLink { get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMNESWC>(false)); }
+    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMNESWC>? IGameControlCardCtnCampaignTMNESWC.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMNESWC>(false)); }
 
     
     IMwCmdBlockMainTMU IGameControlCardCtnCampaignTMU.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : (value as CMwCmdBlockMain) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Interfaces.Control.IControlLayoutTMU IGameControlCardCtnCampaignTMU.Layout { get => Layout; set => Layout = value is null ? null : (value as CControlLayout) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Interfaces.Control.IControlStyleTMU IGameControlCardCtnCampaignTMU.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (value as CControlStyle) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Interfaces.Motion.IMotionTMU IGameControlCardCtnCampaignTMU.Motion { get => Motion; set => Motion = value is null ? null : (value as CMotion) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
-    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMU>? IGameControlCardCtnCampaignTMU.ObjectLink { get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMU>(false)); }
+    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMU>? IGameControlCardCtnCampaignTMU.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMU>(false)); }
 
     
     IMwCmdBlockMainVSK5 IGameControlCardCtnCampaignVSK5.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : (value as CMwCmdBlockMain) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Interfaces.Control.IControlLayoutVSK5 IGameControlCardCtnCampaignVSK5.Layout { get => Layout; set => Layout = value is null ? null : (value as CControlLayout) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Interfaces.Control.IControlStyleVSK5 IGameControlCardCtnCampaignVSK5.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (value as CControlStyle) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Interfaces.Motion.IMotionVSK5 IGameControlCardCtnCampaignVSK5.Motion { get => Motion; set => Motion = value is null ? null : (value as CMotion) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
-    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkVSK5>? IGameControlCardCtnCampaignVSK5.ObjectLink { get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkVSK5>(false)); }
+    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkVSK5>? IGameControlCardCtnCampaignVSK5.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkVSK5>(false)); }
 
     
     IMwCmdBlockMainTMF IGameControlCardCtnCampaignTMF.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : (value as CMwCmdBlockMain) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Interfaces.Control.IControlLayoutTMF IGameControlCardCtnCampaignTMF.Layout { get => Layout; set => Layout = value is null ? null : (value as CControlLayout) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Interfaces.Control.IControlStyleTMF IGameControlCardCtnCampaignTMF.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (value as CControlStyle) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Interfaces.Motion.IMotionTMF IGameControlCardCtnCampaignTMF.Motion { get => Motion; set => Motion = value is null ? null : (value as CMotion) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
-    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMF>? IGameControlCardCtnCampaignTMF.ObjectLink { get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(false)); }
+    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMF>? IGameControlCardCtnCampaignTMF.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(false)); }
 
     
     /// <summary>
@@ -128,7 +128,7 @@ public partial class CGameControlCardCtnCampaign : CGameControlCard, IClass,
     /// </summary>
     Interfaces.Control.IControlStyleMP3 IGameControlCardCtnCampaignMP3.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (value as CControlStyle) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Interfaces.Motion.IMotionMP3 IGameControlCardCtnCampaignMP3.Motion { get => Motion; set => Motion = value is null ? null : (value as CMotion) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
-    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkMP3>? IGameControlCardCtnCampaignMP3.ObjectLink { get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP3>(false)); }
+    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkMP3>? IGameControlCardCtnCampaignMP3.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP3>(false)); }
 
     
     /// <summary>
@@ -137,7 +137,7 @@ public partial class CGameControlCardCtnCampaign : CGameControlCard, IClass,
     Interfaces.Control.IControlLayoutTMT IGameControlCardCtnCampaignTMT.Layout { get => Layout; set => Layout = value is null ? null : (value as CControlLayout) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Interfaces.Control.IControlStyleTMT IGameControlCardCtnCampaignTMT.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (value as CControlStyle) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Interfaces.Motion.IMotionTMT IGameControlCardCtnCampaignTMT.Motion { get => Motion; set => Motion = value is null ? null : (value as CMotion) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
-    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMT>? IGameControlCardCtnCampaignTMT.ObjectLink { get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMT>(false)); }
+    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMT>? IGameControlCardCtnCampaignTMT.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMT>(false)); }
 
     
     /// <summary>
@@ -147,7 +147,7 @@ public partial class CGameControlCardCtnCampaign : CGameControlCard, IClass,
     Interfaces.Control.IControlLayoutMP4 IGameControlCardCtnCampaignMP4.Layout { get => Layout; set => Layout = value is null ? null : (value as CControlLayout) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Interfaces.Control.IControlStyleMP4 IGameControlCardCtnCampaignMP4.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (value as CControlStyle) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Interfaces.Motion.IMotionMP4 IGameControlCardCtnCampaignMP4.Motion { get => Motion; set => Motion = value is null ? null : (value as CMotion) ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
-    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkMP4>? IGameControlCardCtnCampaignMP4.ObjectLink { get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP4>(false)); }
+    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkMP4>? IGameControlCardCtnCampaignMP4.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP4>(false)); }
 
     
     /// <summary>

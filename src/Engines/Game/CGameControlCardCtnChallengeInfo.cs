@@ -15,8 +15,10 @@ using System.Collections.Generic;
 
 namespace GBX.NET.Engines.Game;
 
-public partial class CGameControlCardCtnChallengeInfo : CGameControlCard, IClass
+public partial class CGameControlCardCtnChallengeInfo : CGameControlCard, IClass, IGameControlCardCtnChallengeInfoTM10, IGameControlCardCtnChallengeInfoTMPU, IGameControlCardCtnChallengeInfoTMSX, IGameControlCardCtnChallengeInfoTMNESWC, IGameControlCardCtnChallengeInfoTMU, IGameControlCardCtnChallengeInfoVSK5, IGameControlCardCtnChallengeInfoTMF, IGameControlCardCtnChallengeInfoMP3, IGameControlCardCtnChallengeInfoTMT, IGameControlCardCtnChallengeInfoMP4, IGameControlCardCtnChallengeInfoTM2020
 {
+    private int leagueNameMaxCharsCount;
+
     /// <summary>
     /// Class identifier in the binary format. Chunk ids of this class are formed from it by adding
     /// the chunk index.

@@ -102,7 +102,7 @@ public class CGameControlCardCtnNetServerInfo : CGameControlCard, IClass,
     /// through the setter, which replaces the whole list. Null in either direction maps to a null
     /// ObjectLink, so an empty list and no list stay distinct.
     /// </summary>
-    IReadOnlyList<ISceneObjectLinkTM10>? IGameControlCardCtnNetServerInfoTM10.ObjectLink { get => ObjectLink is null ? default : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ObjectLink = value is null ? default : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value, false)); }
+    IReadOnlyList<ISceneObjectLinkTM10>? IGameControlCardCtnNetServerInfoTM10.ObjectLink { get => ObjectLink is null ? default : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ObjectLink = value is null ? default : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value, false)); }
     IMwCmdBlockMainTMPU IGameControlCardCtnNetServerInfoTMPU.CreateScript { get => CreateScript; set => CreateScript = value switch
     {
         null => default,
@@ -138,7 +138,7 @@ public class CGameControlCardCtnNetServerInfo : CGameControlCard, IClass,
     /// Same live read-only view as the TM10 ObjectLink; assigning converts the interface items back
     /// to CSceneObjectLink nodes and replaces the stored list.
     /// </summary>
-    IReadOnlyList<ISceneObjectLinkTMPU>? IGameControlCardCtnNetServerInfoTMPU.ObjectLink { get => ObjectLink is null ? default : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ObjectLink = value is null ? default : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value, false)); }
+    IReadOnlyList<ISceneObjectLinkTMPU>? IGameControlCardCtnNetServerInfoTMPU.ObjectLink { get => ObjectLink is null ? default : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ObjectLink = value is null ? default : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value, false)); }
     IMwCmdBlockMainTMSX IGameControlCardCtnNetServerInfoTMSX.CreateScript { get => CreateScript; set => CreateScript = value switch
     {
         null => default,
@@ -170,7 +170,7 @@ public class CGameControlCardCtnNetServerInfo : CGameControlCard, IClass,
         _ => throw new ArgumentException("A GBX.NET node is required.", nameof(value))
     };
     }
-    IReadOnlyList<ISceneObjectLinkTMSX>? IGameControlCardCtnNetServerInfoTMSX.ObjectLink { get => ObjectLink is null ? default : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ObjectLink = value is null ? default : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(value, false)); }
+    IReadOnlyList<ISceneObjectLinkTMSX>? IGameControlCardCtnNetServerInfoTMSX.ObjectLink { get => ObjectLink is null ? default : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ObjectLink = value is null ? default : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(value, false)); }
     IMwCmdBlockMainTMNESWC IGameControlCardCtnNetServerInfoTMNESWC.CreateScript { get => CreateScript; set => CreateScript = value switch
     {
         null => default,
@@ -202,7 +202,7 @@ public class CGameControlCardCtnNetServerInfo : CGameControlCard, IClass,
         _ => throw new ArgumentException("A GBX.NET node is required.", nameof(value))
     };
     }
-    IReadOnlyList<ISceneObjectLinkTMNESWC>? IGameControlCardCtnNetServerInfoTMNESWC.ObjectLink { get => ObjectLink is null ? default : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ObjectLink = value is null ? default : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(value, false)); }
+    IReadOnlyList<ISceneObjectLinkTMNESWC>? IGameControlCardCtnNetServerInfoTMNESWC.ObjectLink { get => ObjectLink is null ? default : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ObjectLink = value is null ? default : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(value, false)); }
     IMwCmdBlockMainTMU IGameControlCardCtnNetServerInfoTMU.CreateScript { get => CreateScript; set => CreateScript = value switch
     {
         null => default,
@@ -234,7 +234,7 @@ public class CGameControlCardCtnNetServerInfo : CGameControlCard, IClass,
         _ => throw new ArgumentException("A GBX.NET node is required.", nameof(value))
     };
     }
-    IReadOnlyList<ISceneObjectLinkTMU>? IGameControlCardCtnNetServerInfoTMU.ObjectLink { get => ObjectLink is null ? default : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ObjectLink = value is null ? default : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(value, false)); }
+    IReadOnlyList<ISceneObjectLinkTMU>? IGameControlCardCtnNetServerInfoTMU.ObjectLink { get => ObjectLink is null ? default : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ObjectLink = value is null ? default : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(value, false)); }
     IMwCmdBlockMainVSK5 IGameControlCardCtnNetServerInfoVSK5.CreateScript { get => CreateScript; set => CreateScript = value switch
     {
         null => default,
@@ -266,7 +266,7 @@ public class CGameControlCardCtnNetServerInfo : CGameControlCard, IClass,
         _ => throw new ArgumentException("A GBX.NET node is required.", nameof(value))
     };
     }
-    IReadOnlyList<ISceneObjectLinkVSK5>? IGameControlCardCtnNetServerInfoVSK5.ObjectLink { get => ObjectLink is null ? default : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ObjectLink = value is null ? default : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(value, false)); }
+    IReadOnlyList<ISceneObjectLinkVSK5>? IGameControlCardCtnNetServerInfoVSK5.ObjectLink { get => ObjectLink is null ? default : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ObjectLink = value is null ? default : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(value, false)); }
     IMwCmdBlockMainTMF IGameControlCardCtnNetServerInfoTMF.CreateScript { get => CreateScript; set => CreateScript = value switch
     {
         null => default,
@@ -298,7 +298,7 @@ public class CGameControlCardCtnNetServerInfo : CGameControlCard, IClass,
         _ => throw new ArgumentException("A GBX.NET node is required.", nameof(value))
     };
     }
-    IReadOnlyList<ISceneObjectLinkTMF>? IGameControlCardCtnNetServerInfoTMF.ObjectLink { get => ObjectLink is null ? default : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ObjectLink = value is null ? default : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(value, false)); }
+    IReadOnlyList<ISceneObjectLinkTMF>? IGameControlCardCtnNetServerInfoTMF.ObjectLink { get => ObjectLink is null ? default : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ObjectLink = value is null ? default : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(value, false)); }
     /// <summary>
     /// The MP3 interface starts with LegacyStyle because it exposes neither CreateScript nor
     /// Layout.
@@ -322,7 +322,7 @@ public class CGameControlCardCtnNetServerInfo : CGameControlCard, IClass,
     /// For MP3 the object links still map to the shared ObjectLink list, so changes made through
     /// this interface show up through every other version's view.
     /// </summary>
-    IReadOnlyList<ISceneObjectLinkMP3>? IGameControlCardCtnNetServerInfoMP3.ObjectLink { get => ObjectLink is null ? default : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ObjectLink = value is null ? default : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value, false)); }
+    IReadOnlyList<ISceneObjectLinkMP3>? IGameControlCardCtnNetServerInfoMP3.ObjectLink { get => ObjectLink is null ? default : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ObjectLink = value is null ? default : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value, false)); }
     /// <summary>
     /// TMT exposes no CreateScript; scripts set through an older version's interface stay on the
     /// node and are not visible here.
@@ -350,7 +350,7 @@ public class CGameControlCardCtnNetServerInfo : CGameControlCard, IClass,
         _ => throw new ArgumentException("A GBX.NET node is required.", nameof(value))
     };
     }
-    IReadOnlyList<ISceneObjectLinkTMT>? IGameControlCardCtnNetServerInfoTMT.ObjectLink { get => ObjectLink is null ? default : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ObjectLink = value is null ? default : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(value, false)); }
+    IReadOnlyList<ISceneObjectLinkTMT>? IGameControlCardCtnNetServerInfoTMT.ObjectLink { get => ObjectLink is null ? default : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ObjectLink = value is null ? default : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(value, false)); }
     /// <summary>
     /// MP4 has the same member set as TMT and forwards to the same shared properties.
     /// </summary>
@@ -377,7 +377,7 @@ public class CGameControlCardCtnNetServerInfo : CGameControlCard, IClass,
         _ => throw new ArgumentException("A GBX.NET node is required.", nameof(value))
     };
     }
-    IReadOnlyList<ISceneObjectLinkMP4>? IGameControlCardCtnNetServerInfoMP4.ObjectLink { get => ObjectLink is null ? default : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ObjectLink = value is null ? default : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value, false)); }
+    IReadOnlyList<ISceneObjectLinkMP4>? IGameControlCardCtnNetServerInfoMP4.ObjectLink { get => ObjectLink is null ? default : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ObjectLink = value is null ? default : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value, false)); }
     /// <summary>
     /// The TM2020 interface exposes no ObjectLink, so links can only be read or changed through
     /// another version's interface or the base property.

@@ -6,10 +6,11 @@ using GBX.NET.Interfaces;
 using GBX.NET.Serialization;
 using System;
 using System.Collections.Generic;
+using GBX.NET.Interfaces.Game;
 
 namespace GBX.NET.Engines.Game;
 
-public partial class CGameControlCardCtnVehicle : CGameControlCard, IClass
+public partial class CGameControlCardCtnVehicle : CGameControlCard, IClass, IGameControlCardCtnVehicleTMPU, IGameControlCardCtnVehicleTMSX, IGameControlCardCtnVehicleTMNESWC, IGameControlCardCtnVehicleTMU, IGameControlCardCtnVehicleVSK5, IGameControlCardCtnVehicleTMF, IGameControlCardCtnVehicleMP3, IGameControlCardCtnVehicleTMT, IGameControlCardCtnVehicleMP4, IGameControlCardCtnVehicleTM2020, IGameControlCardCtnVehicleTM10
 {
     /// <summary>
     /// This is the class identifier used for this node type in the binary format. It hides the base
@@ -86,11 +87,11 @@ public partial class CGameControlCardCtnVehicle : CGameControlCard, IClass
         // Each read builds a new read-only wrapper over the same CSceneObjectLink elements rather
         // than copying them. Writes through the wrapper are refused, so callers must assign a
         // whole new list through the setter. A null ObjectLink yields null, not an empty list.
-        get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink");
+        get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         // The setter replaces the whole list with a new one built from the interface elements, and
-        // never edits the existing list in place. transferOwnership is false, so the given nodes
-        // are used without passing ownership to this card. Null clears the list.
-        set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(value, transferOwnership: false));
+        // never edits the existing list in place. original is false, and the given nodes
+        // are used as they are. Null clears the list.
+        set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(value, original: false));
     }
 
     #endregion
@@ -123,10 +124,10 @@ public partial class CGameControlCardCtnVehicle : CGameControlCard, IClass
     {
         // A fresh read-only wrapper is made on each read, and null passes through. Use the setter
         // to change the list.
-        get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink");
+        get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         // This replaces the list without transferring ownership of the given nodes, and null
         // clears it.
-        set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(value, transferOwnership: false));
+        set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(value, original: false));
     }
 
     #endregion
@@ -157,8 +158,8 @@ public partial class CGameControlCardCtnVehicle : CGameControlCard, IClass
     }
     IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>? GBX.NET.Interfaces.Game.IGameControlCardCtnVehicleTMSX.ObjectLink
     {
-        get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink");
-        set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(value, transferOwnership: false));
+        get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
+        set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(value, original: false));
     }
 
     #endregion
@@ -189,8 +190,8 @@ public partial class CGameControlCardCtnVehicle : CGameControlCard, IClass
     }
     IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>? GBX.NET.Interfaces.Game.IGameControlCardCtnVehicleTMNESWC.ObjectLink
     {
-        get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink");
-        set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>(value, transferOwnership: false));
+        get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
+        set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>(value, original: false));
     }
 
     #endregion
@@ -221,8 +222,8 @@ public partial class CGameControlCardCtnVehicle : CGameControlCard, IClass
     }
     IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>? GBX.NET.Interfaces.Game.IGameControlCardCtnVehicleTMU.ObjectLink
     {
-        get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink");
-        set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>(value, transferOwnership: false));
+        get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
+        set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>(value, original: false));
     }
 
     #endregion
@@ -253,8 +254,8 @@ public partial class CGameControlCardCtnVehicle : CGameControlCard, IClass
     }
     IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>? GBX.NET.Interfaces.Game.IGameControlCardCtnVehicleVSK5.ObjectLink
     {
-        get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink");
-        set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>(value, transferOwnership: false));
+        get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
+        set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>(value, original: false));
     }
 
     #endregion
@@ -285,8 +286,8 @@ public partial class CGameControlCardCtnVehicle : CGameControlCard, IClass
     }
     IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>? GBX.NET.Interfaces.Game.IGameControlCardCtnVehicleTMF.ObjectLink
     {
-        get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink");
-        set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(value, transferOwnership: false));
+        get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
+        set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(value, original: false));
     }
 
     #endregion
@@ -311,8 +312,8 @@ public partial class CGameControlCardCtnVehicle : CGameControlCard, IClass
     }
     IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>? GBX.NET.Interfaces.Game.IGameControlCardCtnVehicleMP3.ObjectLink
     {
-        get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink");
-        set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(value, transferOwnership: false));
+        get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
+        set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(value, original: false));
     }
 
     #endregion
@@ -342,8 +343,8 @@ public partial class CGameControlCardCtnVehicle : CGameControlCard, IClass
     }
     IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>? GBX.NET.Interfaces.Game.IGameControlCardCtnVehicleTMT.ObjectLink
     {
-        get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink");
-        set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>(value, transferOwnership: false));
+        get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
+        set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>(value, original: false));
     }
 
     #endregion
@@ -372,8 +373,8 @@ public partial class CGameControlCardCtnVehicle : CGameControlCard, IClass
     }
     IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>? GBX.NET.Interfaces.Game.IGameControlCardCtnVehicleMP4.ObjectLink
     {
-        get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink");
-        set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>(value, transferOwnership: false));
+        get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
+        set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>(value, original: false));
     }
 
     #endregion

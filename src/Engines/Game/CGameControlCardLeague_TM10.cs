@@ -20,7 +20,18 @@ namespace GBX.NET.Engines.Game;
 /// CGameControlCardLeague
 /// </summary>
 [Node(0x030BE000)]
-public partial class CGameControlCardLeague : CGameControlCard, IClass
+public partial class CGameControlCardLeague : CGameControlCard, IClass,
+    IGameControlCardLeagueTM10,
+    IGameControlCardLeagueTMPU,
+    IGameControlCardLeagueTMSX,
+    IGameControlCardLeagueTMNESWC,
+    IGameControlCardLeagueTMU,
+    IGameControlCardLeagueVSK5,
+    IGameControlCardLeagueTMF,
+    IGameControlCardLeagueMP3,
+    IGameControlCardLeagueTMT,
+    IGameControlCardLeagueMP4,
+    IGameControlCardLeagueTM2020
 {
     /// <summary>
     /// Static id for the node class; GetId returns it so code holding a base-typed reference still

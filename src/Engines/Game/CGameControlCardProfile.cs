@@ -66,7 +66,19 @@ namespace GBX.NET.Engines.Game;
 /// <summary>
 /// CGameControlCardProfile (0x030C7000)
 /// </summary>
-public partial class CGameControlCardProfile : CGameControlCard, IClass
+public partial class CGameControlCardProfile : CGameControlCard, IClass,
+	Interfaces.Game.IGameControlCardProfile,
+	Interfaces.Game.IGameControlCardProfileTM10,
+	Interfaces.Game.IGameControlCardProfileTMPU,
+	Interfaces.Game.IGameControlCardProfileTMSX,
+	Interfaces.Game.IGameControlCardProfileTMNESWC,
+	Interfaces.Game.IGameControlCardProfileTMU,
+	Interfaces.Game.IGameControlCardProfileVSK5,
+	Interfaces.Game.IGameControlCardProfileTMF,
+	Interfaces.Game.IGameControlCardProfileMP3,
+	Interfaces.Game.IGameControlCardProfileTMT,
+	Interfaces.Game.IGameControlCardProfileMP4,
+	Interfaces.Game.IGameControlCardProfileTM2020
 {
 	#region Static
 
@@ -163,7 +175,7 @@ public partial class CGameControlCardProfile : CGameControlCard, IClass
 	}
 
 	/// <summary>
-	/// The list view is opened with allowNull set to true, so null entries in ObjectLink are passed
+	/// The list view is opened with original set to true, so null entries in ObjectLink are passed
 	/// through to callers instead of being rejected.
 	/// </summary>
 	IReadOnlyList<ISceneObjectLinkTM10>? Interfaces.Game.IGameControlCardProfileTM10.ObjectLink
@@ -172,7 +184,7 @@ public partial class CGameControlCardProfile : CGameControlCard, IClass
 		// one. Otherwise it returns a view over the same backing nodes instead of a copy, created
 		// anew on every get.
 		get => ObjectLink is not null
-			? new Interfaces.ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink")
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
 			: null;
 		// Assigning through this view replaces ObjectLink with a new list built from the given
 		// items, so later changes to the caller's list are not reflected here. Assigning null
@@ -234,7 +246,7 @@ public partial class CGameControlCardProfile : CGameControlCard, IClass
 	{
 		// Same shared view as the other versions; only the interface type of the items changes.
 		get => ObjectLink is not null
-			? new Interfaces.ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink")
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
 			: null;
 		// Conversion of each item goes through ToNodes for this version's item interface before
 		// the list is replaced.
@@ -294,7 +306,7 @@ public partial class CGameControlCardProfile : CGameControlCard, IClass
 	IReadOnlyList<ISceneObjectLinkTMSX>? Interfaces.Game.IGameControlCardProfileTMSX.ObjectLink
 	{
 		get => ObjectLink is not null
-			? new Interfaces.ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink")
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
 			: null;
 		set => ObjectLink = value is null
 			? null
@@ -352,7 +364,7 @@ public partial class CGameControlCardProfile : CGameControlCard, IClass
 	IReadOnlyList<ISceneObjectLinkTMNESWC>? Interfaces.Game.IGameControlCardProfileTMNESWC.ObjectLink
 	{
 		get => ObjectLink is not null
-			? new Interfaces.ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink")
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
 			: null;
 		set => ObjectLink = value is null
 			? null
@@ -410,7 +422,7 @@ public partial class CGameControlCardProfile : CGameControlCard, IClass
 	IReadOnlyList<ISceneObjectLinkTMU>? Interfaces.Game.IGameControlCardProfileTMU.ObjectLink
 	{
 		get => ObjectLink is not null
-			? new Interfaces.ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink")
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
 			: null;
 		set => ObjectLink = value is null
 			? null
@@ -468,7 +480,7 @@ public partial class CGameControlCardProfile : CGameControlCard, IClass
 	IReadOnlyList<ISceneObjectLinkVSK5>? Interfaces.Game.IGameControlCardProfileVSK5.ObjectLink
 	{
 		get => ObjectLink is not null
-			? new Interfaces.ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink")
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
 			: null;
 		set => ObjectLink = value is null
 			? null
@@ -526,7 +538,7 @@ public partial class CGameControlCardProfile : CGameControlCard, IClass
 	IReadOnlyList<ISceneObjectLinkTMF>? Interfaces.Game.IGameControlCardProfileTMF.ObjectLink
 	{
 		get => ObjectLink is not null
-			? new Interfaces.ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink")
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
 			: null;
 		set => ObjectLink = value is null
 			? null
@@ -566,7 +578,7 @@ public partial class CGameControlCardProfile : CGameControlCard, IClass
 	IReadOnlyList<ISceneObjectLinkMP3>? Interfaces.Game.IGameControlCardProfileMP3.ObjectLink
 	{
 		get => ObjectLink is not null
-			? new Interfaces.ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink")
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
 			: null;
 		set => ObjectLink = value is null
 			? null
@@ -617,7 +629,7 @@ public partial class CGameControlCardProfile : CGameControlCard, IClass
 	IReadOnlyList<ISceneObjectLinkTMT>? Interfaces.Game.IGameControlCardProfileTMT.ObjectLink
 	{
 		get => ObjectLink is not null
-			? new Interfaces.ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink")
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
 			: null;
 		set => ObjectLink = value is null
 			? null
@@ -664,7 +676,7 @@ public partial class CGameControlCardProfile : CGameControlCard, IClass
 	IReadOnlyList<ISceneObjectLinkMP4>? Interfaces.Game.IGameControlCardProfileMP4.ObjectLink
 	{
 		get => ObjectLink is not null
-			? new Interfaces.ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink")
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
 			: null;
 		set => ObjectLink = value is null
 			? null

@@ -12,8 +12,12 @@ namespace GBX.NET.Engines.Game;
 /// <summary>
 /// CGameControlDataType (0x309C000)
 /// </summary>
-public partial class CGameControlDataType : CMwNod, IClass
+public partial class CGameControlDataType : CMwNod, IClass, IGameControlDataType, IGameControlDataTypeMembers1<IGameControlCardTMU>, IGameControlDataTypeMembers1<IGameControlCardMP4>, IGameControlDataTypeMembers1<IGameControlCardTM2020>
 {
+    private string name;
+    private NodeRef<CGameControlCard>? cardTemplateRef;
+    private uint classId;
+
     public static uint Id => 0x309C000;
     internal override uint GetId() => Id;
     

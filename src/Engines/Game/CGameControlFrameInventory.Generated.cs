@@ -1,6 +1,6 @@
 namespace GBX.NET.Engines.Game;
 
-public partial class CGameControlFrameInventory : GBX.NET.Engines.Control.CControlFrame, GBX.NET.Interfaces.Game.IGameControlFrameInventoryTM10, GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMPU, GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMSX, GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMNESWC, GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMU, GBX.NET.Interfaces.Game.IGameControlFrameInventoryVSK5, GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMF, GBX.NET.Interfaces.Game.IGameControlFrameInventoryMP3, GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMT, GBX.NET.Interfaces.Game.IGameControlFrameInventoryMP4, GBX.NET.Interfaces.Game.IGameControlFrameInventoryTM2020
+public partial class CGameControlFrameInventory : GBX.NET.Engines.Control.CControlFrame, GBX.NET.Interfaces.Game.IGameControlFrameInventory, GBX.NET.Interfaces.Game.IGameControlFrameInventoryTM10, GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMPU, GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMSX, GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMNESWC, GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMU, GBX.NET.Interfaces.Game.IGameControlFrameInventoryVSK5, GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMF, GBX.NET.Interfaces.Game.IGameControlFrameInventoryMP3, GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMT, GBX.NET.Interfaces.Game.IGameControlFrameInventoryMP4, GBX.NET.Interfaces.Game.IGameControlFrameInventoryTM2020
 {
 	/// <summary>
 	/// Id and GetId must match the Node attribute value on the other half of this partial class, or
@@ -60,14 +60,14 @@ public partial class CGameControlFrameInventory : GBX.NET.Engines.Control.CContr
 	/// A null ObjectLink stays null through the view and is not turned into an empty list. Callers
 	/// must tell "no list" apart from "empty list".
 	/// </summary>
-	System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>? GBX.NET.Interfaces.Game.IGameControlFrameInventoryTM10.ObjectLink 
+	global::System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>? GBX.NET.Interfaces.Game.IGameControlFrameInventoryTM10.ObjectLink 
 	{
 		// Each get builds a fresh ScopedNodeList wrapper over GetObjectLinkInterfaceReferences, so
 		// two reads give distinct wrapper objects. Do not cache or compare them by reference.
-		get => ObjectLink is null ? null : new GBX.NET.Interfaces.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		get => ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
 		// The setter replaces the whole list with a new NodeRefList built from the elements passed
 		// in. Later changes to the caller's collection are not seen through this view.
-		set => ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(GBX.NET.Interfaces.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(GBX.NET.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(value, false));
 	}
 
 	/// <summary>
@@ -94,10 +94,10 @@ public partial class CGameControlFrameInventory : GBX.NET.Engines.Control.CContr
 		get => Motion;
 		set => Motion = value is null ? null : value is GBX.NET.Engines.Motion.CMotion val ? val : throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
-	System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>? GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMPU.ObjectLink 
+	global::System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>? GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMPU.ObjectLink 
 	{
-		get => ObjectLink is null ? null : new GBX.NET.Interfaces.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(GBX.NET.Interfaces.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(value, false));
+		get => ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(GBX.NET.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(value, false));
 	}
 
 	/// <summary>
@@ -128,10 +128,10 @@ public partial class CGameControlFrameInventory : GBX.NET.Engines.Control.CContr
 	/// The list is converted per view because each version's interface exposes a different element
 	/// interface type over the same CSceneObjectLink nodes.
 	/// </summary>
-	System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>? GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMSX.ObjectLink 
+	global::System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>? GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMSX.ObjectLink 
 	{
-		get => ObjectLink is null ? null : new GBX.NET.Interfaces.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(GBX.NET.Interfaces.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(value, false));
+		get => ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(GBX.NET.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(value, false));
 	}
 
 	/// <summary>
@@ -157,10 +157,10 @@ public partial class CGameControlFrameInventory : GBX.NET.Engines.Control.CContr
 		get => Motion;
 		set => Motion = value is null ? null : value is GBX.NET.Engines.Motion.CMotion val ? val : throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
-	System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>? GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMNESWC.ObjectLink 
+	global::System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>? GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMNESWC.ObjectLink 
 	{
-		get => ObjectLink is null ? null : new GBX.NET.Interfaces.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(GBX.NET.Interfaces.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>(value, false));
+		get => ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(GBX.NET.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>(value, false));
 	}
 
 	/// <summary>
@@ -186,10 +186,10 @@ public partial class CGameControlFrameInventory : GBX.NET.Engines.Control.CContr
 		get => Motion;
 		set => Motion = value is null ? null : value is GBX.NET.Engines.Motion.CMotion val ? val : throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
-	System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>? GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMU.ObjectLink 
+	global::System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>? GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMU.ObjectLink 
 	{
-		get => ObjectLink is null ? null : new GBX.NET.Interfaces.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(GBX.NET.Interfaces.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>(value, false));
+		get => ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(GBX.NET.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>(value, false));
 	}
 
 	/// <summary>
@@ -215,10 +215,10 @@ public partial class CGameControlFrameInventory : GBX.NET.Engines.Control.CContr
 		get => Motion;
 		set => Motion = value is null ? null : value is GBX.NET.Engines.Motion.CMotion val ? val : throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
-	System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>? GBX.NET.Interfaces.Game.IGameControlFrameInventoryVSK5.ObjectLink 
+	global::System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>? GBX.NET.Interfaces.Game.IGameControlFrameInventoryVSK5.ObjectLink 
 	{
-		get => ObjectLink is null ? null : new GBX.NET.Interfaces.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(GBX.NET.Interfaces.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>(value, false));
+		get => ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(GBX.NET.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>(value, false));
 	}
 
 	/// <summary>
@@ -245,10 +245,10 @@ public partial class CGameControlFrameInventory : GBX.NET.Engines.Control.CContr
 		get => Motion;
 		set => Motion = value is null ? null : value is GBX.NET.Engines.Motion.CMotion val ? val : throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
-	System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>? GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMF.ObjectLink 
+	global::System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>? GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMF.ObjectLink 
 	{
-		get => ObjectLink is null ? null : new GBX.NET.Interfaces.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(GBX.NET.Interfaces.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(value, false));
+		get => ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(GBX.NET.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(value, false));
 	}
 
 	/// <summary>
@@ -269,10 +269,10 @@ public partial class CGameControlFrameInventory : GBX.NET.Engines.Control.CContr
 		get => Motion;
 		set => Motion = value is null ? null : value is GBX.NET.Engines.Motion.CMotion val ? val : throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
-	System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>? GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMT.ObjectLink 
+	global::System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>? GBX.NET.Interfaces.Game.IGameControlFrameInventoryTMT.ObjectLink 
 	{
-		get => ObjectLink is null ? null : new GBX.NET.Interfaces.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(GBX.NET.Interfaces.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>(value, false));
+		get => ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(GBX.NET.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>(value, false));
 	}
 
 	/// <summary>
@@ -293,10 +293,10 @@ public partial class CGameControlFrameInventory : GBX.NET.Engines.Control.CContr
 		get => Motion;
 		set => Motion = value is null ? null : value is GBX.NET.Engines.Motion.CMotion val ? val : throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
-	System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>? GBX.NET.Interfaces.Game.IGameControlFrameInventoryMP4.ObjectLink 
+	global::System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>? GBX.NET.Interfaces.Game.IGameControlFrameInventoryMP4.ObjectLink 
 	{
-		get => ObjectLink is null ? null : new GBX.NET.Interfaces.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(GBX.NET.Interfaces.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>(value, false));
+		get => ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(GBX.NET.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>(value, false));
 	}
 
 	/// <summary>

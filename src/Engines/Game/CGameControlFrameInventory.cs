@@ -65,10 +65,10 @@ public partial class CGameControlFrameInventory : CControlFrame, IClass
 	/// ObjectLink uses the same per-read wrapper on get and the same whole-list replacement on set
 	/// as the other views.
 	/// </summary>
-	System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>? GBX.NET.Interfaces.Game.IGameControlFrameInventoryMP3.ObjectLink
+	global::System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>? GBX.NET.Interfaces.Game.IGameControlFrameInventoryMP3.ObjectLink
 	{
-		get => ObjectLink is null ? null : new GBX.NET.Interfaces.ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(GBX.NET.Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(value, false));
+		get => ObjectLink is null ? null : new GBX.NET.ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(GBX.NET.NodeInterfaceReferences.ToNodes<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(value, false));
 	}
 
 	#endregion

@@ -1,12 +1,16 @@
 using System;
 using System.Collections.Generic;
+using GBX.NET.Engines.Control;
+using GBX.NET.Engines.Motion;
+using GBX.NET.Engines.Scene;
 using GBX.NET.Interfaces;
+using GBX.NET.Interfaces.Game;
 
 namespace GBX.NET.Engines.Game;
 
 /// <summary/>
 [Node(0x030F2000), WritingNotSupported, PublicAPI]
-public partial class CGameControlFrameInventoryManager : CControlFrame, IClass
+public partial class CGameControlFrameInventoryManager : CControlFrame, IClass, IGameControlFrameInventoryManagerVSK5, IGameControlFrameInventoryManagerTMF, IGameControlFrameInventoryManagerMP3, IGameControlFrameInventoryManagerTMT, IGameControlFrameInventoryManagerMP4, IGameControlFrameInventoryManagerTM2020, IGameControlFrameInventoryManagerTM10, IGameControlFrameInventoryManagerTMPU, IGameControlFrameInventoryManagerTMSX, IGameControlFrameInventoryManagerTMNESWC, IGameControlFrameInventoryManagerTMU
 {
 	/// <inheritdoc/>
 	public static uint Id => 0x030F2000;

@@ -16,7 +16,7 @@ namespace GBX.NET.Engines.Game;
 /// class.
 /// </summary>
 [Class(0x030B9000)]
-public class CGameControlGrid : CControlGrid, IClass
+public class CGameControlGrid : CControlGrid, IClass, global::GBX.NET.Interfaces.Game.IGameControlGridTM10, global::GBX.NET.Interfaces.Game.IGameControlGridTMPU, global::GBX.NET.Interfaces.Game.IGameControlGridTMSX, global::GBX.NET.Interfaces.Game.IGameControlGridTMNESWC, global::GBX.NET.Interfaces.Game.IGameControlGridTMU, global::GBX.NET.Interfaces.Game.IGameControlGridVSK5, global::GBX.NET.Interfaces.Game.IGameControlGridTMF, global::GBX.NET.Interfaces.Game.IGameControlGridMP3, global::GBX.NET.Interfaces.Game.IGameControlGridTMT, global::GBX.NET.Interfaces.Game.IGameControlGridMP4, global::GBX.NET.Interfaces.Game.IGameControlGridTM2020
 {
     private NodeRef<CControlButton>? buttonNextPageRef;
     private NodeRef<CControlButton>? buttonPreviousPageRef;

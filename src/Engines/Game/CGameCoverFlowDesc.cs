@@ -12,7 +12,7 @@ namespace GBX.NET.Engines.Game;
 /// to 0x0316F004, and each chunk fills a different subset of the fields below.
 /// </summary>
 [Class(0x0316F000)]
-public class CGameCoverFlowDesc : CMwNod, IClass
+public class CGameCoverFlowDesc : CMwNod, IClass, global::GBX.NET.Interfaces.Game.IGameCoverFlowDesc
 {
     /// <summary>
     /// These node references are read and written by chunk 0x0316F000. Style is the exception and
@@ -481,7 +481,7 @@ public class CGameCoverFlowDesc : CMwNod, IClass
 
             // The chunk version is passed on to each LinearGroup. At version 2 and above, every
             // group record is four bytes longer because of LinearSpeedFocus.
-            rw.ArrayReadableWritable(ref n.linearGroups!, v: Version);
+            rw.ArrayReadableWritable(ref n.linearGroups!, version: Version);
         }
     }
 
@@ -512,7 +512,7 @@ public class CGameCoverFlowDesc : CMwNod, IClass
             // their layout does not depend on it.
             if (Version > 1) throw new ChunkVersionNotSupportedException(Version);
 
-            rw.ArrayReadableWritable(ref n.linearSounds!, v: Version);
+            rw.ArrayReadableWritable(ref n.linearSounds!, version: Version);
         }
     }
 
@@ -587,7 +587,7 @@ public class CGameCoverFlowDesc : CMwNod, IClass
             if (Version >= 2)
             {
                 // The version is passed to each Camera, but Camera.ReadWrite does not look at it.
-                rw.ArrayReadableWritable(ref n.cameras!, v: Version);
+                rw.ArrayReadableWritable(ref n.cameras!, version: Version);
             }
 
             // Main and list locations are present in every version of this chunk.

@@ -12,6 +12,8 @@ public class CGameCtnApp : CGameApp, IClass
 {
     NodeRef<CGameResources>? resourcesRef;
     NodeRefList<CGameCtnCampaign>? baseOfficialCampaigns;
+
+    internal NodeRefList<CGameCtnCampaign>? GetBaseOfficialCampaignsInterfaceReferences() => baseOfficialCampaigns;
     NodeRef<CMwNod>? advertisingRef;
     bool menuBackground_MustLoopIntro;
     NodeRefList<CMwNod>? additionalSkinsFids;

@@ -11,14 +11,14 @@ using GBX.NET.Serialization;
 
 namespace GBX.NET.Engines.Game;
 
-[Node(0x03154000)]
-public partial class CGameCtnBlockInfoVariantAir : CGameCtnBlockInfoVariant, IClass
+[Node(0x0315D000)]
+public partial class CGameCtnBlockInfoVariantAir : CGameCtnBlockInfoVariant, IClass, IGameCtnBlockInfoVariantAirTMT, IGameCtnBlockInfoVariantAirMP4, IGameCtnBlockInfoVariantAirTM2020, IGameCtnBlockInfoVariantAirMP3
 {
     /// <summary>
     /// Must stay equal to the value in the Node attribute above, since GetId returns this value for
     /// every instance.
     /// </summary>
-    public static uint Id => 0x03154000;
+    public static uint Id => 0x0315D000;
 
     internal override uint GetId() => Id;
 

@@ -5,7 +5,20 @@ namespace GBX.NET.Engines.Game;
 /// <summary>
 /// CGameCtnChallengeGroup (0x0308F) - Group of <see cref="CGameCtnChallenge"/> used in Campaign/Playlist
 /// </summary>
-public class CGameCtnChallengeGroup : CMwNod, IClass
+public class CGameCtnChallengeGroup : CMwNod, IClass,
+	Interfaces.Game.IGameCtnChallengeGroup,
+	Interfaces.Game.IGameCtnChallengeGroupTMSX,
+	Interfaces.Game.IGameCtnChallengeGroupMembers3<Interfaces.Game.IGameCtnChallengeTM10>,
+	Interfaces.Game.IGameCtnChallengeGroupMembers3<Interfaces.Game.IGameCtnChallengeTMPU>,
+	Interfaces.Game.IGameCtnChallengeGroupMembers3<Interfaces.Game.IGameCtnChallengeTMSX>,
+	Interfaces.Game.IGameCtnChallengeGroupMembers3<Interfaces.Game.IGameCtnChallengeTMNESWC>,
+	Interfaces.Game.IGameCtnChallengeGroupMembers3<Interfaces.Game.IGameCtnChallengeTMU>,
+	Interfaces.Game.IGameCtnChallengeGroupMembers3<Interfaces.Game.IGameCtnChallengeVSK5>,
+	Interfaces.Game.IGameCtnChallengeGroupMembers3<Interfaces.Game.IGameCtnChallengeTMF>,
+	Interfaces.Game.IGameCtnChallengeGroupMembers5<Interfaces.Game.IGameCtnCampaignTMSX>,
+	Interfaces.Game.IGameCtnChallengeGroupMembers5<Interfaces.Game.IGameCtnCampaignTMNESWC>,
+	Interfaces.Game.IGameCtnChallengeGroupMembers5<Interfaces.Game.IGameCtnCampaignTMU>,
+	Interfaces.Game.IGameCtnChallengeGroupMembers5<Interfaces.Game.IGameCtnCampaignVSK5>
 {
 	/// <summary>
 	/// Class id. Every chunk id below shares its upper bits and differs only in the low three hex
@@ -348,18 +361,18 @@ public class CGameCtnChallengeGroup : CMwNod, IClass
 	{
 		// Returns null when MapFiles is null. Otherwise it returns a list view built on
 		// GetMapFilesInterfaceReferences with adding allowed.
-		get => MapFiles is not null ? new Interfaces.ScopedNodeList<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTM10>(GetMapFilesInterfaceReferences, supportsAdd: true, "MapFiles") : null;
+		get => MapFiles is not null ? new ScopedNodeList<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTM10>(GetMapFilesInterfaceReferences, original: true, "MapFiles") : null;
 		// Null clears MapFiles. A non-null value replaces the whole list with a new one built from
 		// the given nodes.
-		set => MapFiles = value is not null ? new(Interfaces.NodeInterfaceReferences.ToNodes<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTM10>(value)) : null;
+		set => MapFiles = value is not null ? new(NodeInterfaceReferences.ToNodes<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTM10>(value)) : null;
 	}
 
 	// TMPU
 
 	IReadOnlyList<Interfaces.Game.IGameCtnChallengeTMPU>? Interfaces.Game.IGameCtnChallengeGroupMembers3<Interfaces.Game.IGameCtnChallengeTMPU>.MapFiles
 	{
-		get => MapFiles is not null ? new Interfaces.ScopedNodeList<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTMPU>(GetMapFilesInterfaceReferences, supportsAdd: true, "MapFiles") : null;
-		set => MapFiles = value is not null ? new(Interfaces.NodeInterfaceReferences.ToNodes<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTMPU>(value)) : null;
+		get => MapFiles is not null ? new ScopedNodeList<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTMPU>(GetMapFilesInterfaceReferences, original: true, "MapFiles") : null;
+		set => MapFiles = value is not null ? new(NodeInterfaceReferences.ToNodes<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTMPU>(value)) : null;
 	}
 
 	// TMSX
@@ -374,8 +387,8 @@ public class CGameCtnChallengeGroup : CMwNod, IClass
 
 	IReadOnlyList<Interfaces.Game.IGameCtnChallengeTMSX>? Interfaces.Game.IGameCtnChallengeGroupMembers3<Interfaces.Game.IGameCtnChallengeTMSX>.MapFiles
 	{
-		get => MapFiles is not null ? new Interfaces.ScopedNodeList<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTMSX>(GetMapFilesInterfaceReferences, supportsAdd: true, "MapFiles") : null;
-		set => MapFiles = value is not null ? new(Interfaces.NodeInterfaceReferences.ToNodes<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTMSX>(value)) : null;
+		get => MapFiles is not null ? new ScopedNodeList<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTMSX>(GetMapFilesInterfaceReferences, original: true, "MapFiles") : null;
+		set => MapFiles = value is not null ? new(NodeInterfaceReferences.ToNodes<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTMSX>(value)) : null;
 	}
 
 	// TMNESWC
@@ -384,8 +397,8 @@ public class CGameCtnChallengeGroup : CMwNod, IClass
 
 	IReadOnlyList<Interfaces.Game.IGameCtnChallengeTMNESWC>? Interfaces.Game.IGameCtnChallengeGroupMembers3<Interfaces.Game.IGameCtnChallengeTMNESWC>.MapFiles
 	{
-		get => MapFiles is not null ? new Interfaces.ScopedNodeList<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTMNESWC>(GetMapFilesInterfaceReferences, supportsAdd: true, "MapFiles") : null;
-		set => MapFiles = value is not null ? new(Interfaces.NodeInterfaceReferences.ToNodes<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTMNESWC>(value)) : null;
+		get => MapFiles is not null ? new ScopedNodeList<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTMNESWC>(GetMapFilesInterfaceReferences, original: true, "MapFiles") : null;
+		set => MapFiles = value is not null ? new(NodeInterfaceReferences.ToNodes<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTMNESWC>(value)) : null;
 	}
 
 	// TMU
@@ -394,8 +407,8 @@ public class CGameCtnChallengeGroup : CMwNod, IClass
 
 	IReadOnlyList<Interfaces.Game.IGameCtnChallengeTMU>? Interfaces.Game.IGameCtnChallengeGroupMembers3<Interfaces.Game.IGameCtnChallengeTMU>.MapFiles
 	{
-		get => MapFiles is not null ? new Interfaces.ScopedNodeList<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTMU>(GetMapFilesInterfaceReferences, supportsAdd: true, "MapFiles") : null;
-		set => MapFiles = value is not null ? new(Interfaces.NodeInterfaceReferences.ToNodes<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTMU>(value)) : null;
+		get => MapFiles is not null ? new ScopedNodeList<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTMU>(GetMapFilesInterfaceReferences, original: true, "MapFiles") : null;
+		set => MapFiles = value is not null ? new(NodeInterfaceReferences.ToNodes<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTMU>(value)) : null;
 	}
 
 	// VSK5
@@ -404,16 +417,16 @@ public class CGameCtnChallengeGroup : CMwNod, IClass
 
 	IReadOnlyList<Interfaces.Game.IGameCtnChallengeVSK5>? Interfaces.Game.IGameCtnChallengeGroupMembers3<Interfaces.Game.IGameCtnChallengeVSK5>.MapFiles
 	{
-		get => MapFiles is not null ? new Interfaces.ScopedNodeList<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeVSK5>(GetMapFilesInterfaceReferences, supportsAdd: true, "MapFiles") : null;
-		set => MapFiles = value is not null ? new(Interfaces.NodeInterfaceReferences.ToNodes<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeVSK5>(value)) : null;
+		get => MapFiles is not null ? new ScopedNodeList<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeVSK5>(GetMapFilesInterfaceReferences, original: true, "MapFiles") : null;
+		set => MapFiles = value is not null ? new(NodeInterfaceReferences.ToNodes<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeVSK5>(value)) : null;
 	}
 
 	// TMF
 
 	IReadOnlyList<Interfaces.Game.IGameCtnChallengeTMF>? Interfaces.Game.IGameCtnChallengeGroupMembers3<Interfaces.Game.IGameCtnChallengeTMF>.MapFiles
 	{
-		get => MapFiles is not null ? new Interfaces.ScopedNodeList<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTMF>(GetMapFilesInterfaceReferences, supportsAdd: true, "MapFiles") : null;
-		set => MapFiles = value is not null ? new(Interfaces.NodeInterfaceReferences.ToNodes<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTMF>(value)) : null;
+		get => MapFiles is not null ? new ScopedNodeList<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTMF>(GetMapFilesInterfaceReferences, original: true, "MapFiles") : null;
+		set => MapFiles = value is not null ? new(NodeInterfaceReferences.ToNodes<CGameCtnChallenge, Interfaces.Game.IGameCtnChallengeTMF>(value)) : null;
 	}
 
 	// Internal
@@ -798,6 +811,8 @@ public class CGameCtnChallengeGroup : CMwNod, IClass
 	/// </summary>
 	public class Chunk0308F00B : Chunk<CGameCtnChallengeGroup>, IVersionable
 	{
+		public int Version { get; set; }
+
 		public override uint Id => 0x0308F00B;
 		/// <summary>
 		/// Version 1 narrows the editions to MP4 and TM2020. Version 0, negatives and anything

@@ -16,7 +16,7 @@ namespace GBX.NET.Engines.Game;
 /// CGameCtnChallengeTrafficElemDesc (0x0316E000)
 /// </summary>
 [Class(0x0316E000)]
-public class CGameCtnChallengeTrafficElemDesc : CMwNod, IClass
+public class CGameCtnChallengeTrafficElemDesc : CMwNod, IClass, global::GBX.NET.Interfaces.Game.IGameCtnChallengeTrafficElemDesc, global::GBX.NET.Interfaces.Game.IGameCtnChallengeTrafficElemDescTMT
 {
 	#region Fields
 

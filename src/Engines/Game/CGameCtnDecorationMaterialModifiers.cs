@@ -5,13 +5,13 @@ using GBX.NET.Serialization;
 namespace GBX.NET.Engines.Game;
 
 /// <summary>
-/// CGameCtnDecorationMaterialModifiers (0x03245000)
+/// CGameCtnDecorationMaterialModifiers (0x03271000)
 /// </summary>
-[Class(0x03245000)]
+[Class(0x03271000)]
 public class CGameCtnDecorationMaterialModifiers : CMwNod, IClass
 {
 	[Hexadecimal]
-	public static uint Id => 0x03245000;
+	public static uint Id => 0x03271000;
 
 	public CGameCtnDecorationMaterialModifiers()
 	{

@@ -8,8 +8,10 @@ namespace GBX.NET.Engines.Game;
 /// <summary>
 /// CGameCtnMediaBlockMusicEffect (0x030A6000)
 /// </summary>
-public partial class CGameCtnMediaBlockMusicEffect : CGameCtnMediaBlock, IClass
+public partial class CGameCtnMediaBlockMusicEffect : CGameCtnMediaBlock, IClass, CGameCtnMediaBlock.IHasKeys
 {
+	private List<Key> keys;
+
 	#region IClass
 
 	/// <summary>
@@ -115,6 +117,10 @@ public partial class CGameCtnMediaBlockMusicEffect : CGameCtnMediaBlock, IClass
 	/// </summary>
 	public partial class Key : IKey, IReadableWritable, IReadable, IWritable, IDeepCloneable
 	{
+		private TimeSingle time;
+		private float musicVolume;
+		private float soundVolume;
+
 		internal virtual void DeepCloneArchiveFields(object clone, DeepCloneContext context)
 		{
 			((Key)clone).time = context.Clone(time);

@@ -13,7 +13,7 @@ namespace GBX.NET.Engines.Game;
 /// CGameCtnPainterSetting (0x03048000)
 /// </summary>
 [Class(0x03048000)]
-public partial class CGameCtnPainterSetting : CMwNod, IClass
+public partial class CGameCtnPainterSetting : CMwNod, IClass, global::GBX.NET.Interfaces.Game.IGameCtnPainterSetting, global::GBX.NET.Interfaces.Game.IGameCtnPainterSettingTM2020
 {
     private NodeRef<CPlugMaterial> materialPaintRef;
     private NodeRef<CPlugBitmap> bitmapBrushFadeRef;

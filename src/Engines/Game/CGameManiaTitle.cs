@@ -7,6 +7,8 @@ namespace GBX.NET.Engines.Game;
 /// CGameManiaTitle (0x03001000)
 /// </summary>
 public partial class CGameManiaTitle : CGameNod, IClass,
+	GBX.NET.Interfaces.Game.IGameNod,
+	GBX.NET.Interfaces.Game.IGameManiaTitle,
 	GBX.NET.Interfaces.Game.IGameManiaTitleTMT,
 	GBX.NET.Interfaces.Game.IGameManiaTitleMP4,
 	GBX.NET.Interfaces.Game.IGameManiaTitleTM2020,
@@ -16,6 +18,47 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 	GBX.NET.Interfaces.Game.IGameManiaTitleMembers2<GBX.NET.Interfaces.Game.IGameCtnChallengeTM2020, GBX.NET.Interfaces.Game.IGameCtnCollectionTM2020, GBX.NET.Interfaces.Game.IGameManiaTitleCoreTM2020>,
 	GBX.NET.Interfaces.Game.IGameManiaTitleMembers1<GBX.NET.Interfaces.Plug.IPlugSoundTM2020>
 {
+	private string? name;
+
+	private string? desc;
+	private string? infoUrl;
+	private NodeRef<CMwNod>? logosRef;
+	private int sortIndex;
+	private string? collectionGroup;
+	private int modelSkinInit;
+	private string? downloadUrl;
+	private NodeRef<CMwNod>? menuBgRef;
+	private NodeRef<CMwNod>? menuMusicRef;
+	private string? menuBgFolder;
+	private NodeRef<CMwNod>? menuBgReplayRef;
+	private NodeRef<CMwNod>? menuHeaderRef;
+	private string? menuMainManialinkUrl;
+	private NodeRef<CMwNod>? skinnedLogosStyleRef;
+	private NodeRef<CMwNod>? menuStyle3dRef;
+	private NodeRef<CMwNod>? menuSkyGradRef;
+	private string? stationManialinkUrl;
+	private string? boxCaseManialinkUrl;
+	private NodeRef<GBX.NET.Engines.Plug.CPlugFont>? hud3dFontRef;
+	private NodeRef<CGameManiaTitleCore>? titleCoreRef;
+	private NodeRefList<CGameCtnCollection>? collections;
+	private NodeRef<CMwNod>? modRef;
+	private NodeRef<CMwNod>? skinnedBoxCaseRef;
+	private Ident vehicleIdent;
+	private NodeRefList<CGameCtnChallenge>? editorSimpleChallenges;
+	private NodeRef<CGameCtnChallenge>? animEditor_DefaultChallengeRef;
+	private NodeRef<CMwNod>? editorMapTypeRef;
+	private NodeRefList<GBX.NET.Engines.Plug.CPlugSound>? music;
+	private NodeRef<CMwNod>? soloModeRef;
+	private NodeRef<CMwNod>? soloDataPackRef;
+	private LegacyCampaign[]? legacyCampaigns;
+	private ScoreContext[]? scoreContexts;
+	private Campaign[]? campaigns;
+	private NodeRef<CMwNod>? splitScreenPlaylistRef;
+	private NodeRef<CMwNod>? splitScreenModeRef;
+	private NodeRef<CMwNod>? netPlaylistRef;
+	private NodeRef<CMwNod>? netModeRef;
+	private NodeRef<CMwNod>? hudDefaultModuleRef;
+
 	public static new uint Id => 0x03001000;
 
 	internal override uint GetId() => Id;
@@ -269,7 +312,7 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 	/// whether or not it holds a node. Each list yields one pair per item, keyed like
 	/// "Collections[0]". A null list yields no pairs.
 	/// </summary>
-	public override System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, NodeRef>> EnumerateReferences()
+	public override global::System.Collections.Generic.IEnumerable<global::System.Collections.Generic.KeyValuePair<string, NodeRef>> EnumerateReferences()
 	{
 		foreach (var pair in base.EnumerateReferences())
 		{
@@ -278,54 +321,54 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 		// GetOrCreate takes the field by ref, so an empty slot can gain a holder during
 		// enumeration.
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("Logos", NodeRef.GetOrCreate(ref logosRef));
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("MenuBg", NodeRef.GetOrCreate(ref menuBgRef));
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("MenuMusic", NodeRef.GetOrCreate(ref menuMusicRef));
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("MenuBgReplay", NodeRef.GetOrCreate(ref menuBgReplayRef));
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("MenuHeader", NodeRef.GetOrCreate(ref menuHeaderRef));
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("SkinnedLogosStyle", NodeRef.GetOrCreate(ref skinnedLogosStyleRef));
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("MenuStyle3d", NodeRef.GetOrCreate(ref menuStyle3dRef));
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("MenuSkyGrad", NodeRef.GetOrCreate(ref menuSkyGradRef));
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("Hud3dFont", NodeRef.GetOrCreate(ref hud3dFontRef));
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("TitleCore", NodeRef.GetOrCreate(ref titleCoreRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("Logos", NodeRef.GetOrCreate(ref logosRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("MenuBg", NodeRef.GetOrCreate(ref menuBgRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("MenuMusic", NodeRef.GetOrCreate(ref menuMusicRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("MenuBgReplay", NodeRef.GetOrCreate(ref menuBgReplayRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("MenuHeader", NodeRef.GetOrCreate(ref menuHeaderRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("SkinnedLogosStyle", NodeRef.GetOrCreate(ref skinnedLogosStyleRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("MenuStyle3d", NodeRef.GetOrCreate(ref menuStyle3dRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("MenuSkyGrad", NodeRef.GetOrCreate(ref menuSkyGradRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("Hud3dFont", NodeRef.GetOrCreate(ref hud3dFontRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("TitleCore", NodeRef.GetOrCreate(ref titleCoreRef));
 
 		if (collections is not null)
 		{
 			for (int i = 0; i < collections.Count; i++)
 			{
-				yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>($"Collections[{i}]", collections.Get(i));
+				yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>($"Collections[{i}]", collections.Get(i));
 			}
 		}
 
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("Mod", NodeRef.GetOrCreate(ref modRef));
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("SkinnedBoxCase", NodeRef.GetOrCreate(ref skinnedBoxCaseRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("Mod", NodeRef.GetOrCreate(ref modRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("SkinnedBoxCase", NodeRef.GetOrCreate(ref skinnedBoxCaseRef));
 
 		if (editorSimpleChallenges is not null)
 		{
 			for (int i = 0; i < editorSimpleChallenges.Count; i++)
 			{
-				yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>($"EditorSimpleChallenges[{i}]", editorSimpleChallenges.Get(i));
+				yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>($"EditorSimpleChallenges[{i}]", editorSimpleChallenges.Get(i));
 			}
 		}
 
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("AnimEditor_DefaultChallenge", NodeRef.GetOrCreate(ref animEditor_DefaultChallengeRef));
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("EditorMapType", NodeRef.GetOrCreate(ref editorMapTypeRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("AnimEditor_DefaultChallenge", NodeRef.GetOrCreate(ref animEditor_DefaultChallengeRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("EditorMapType", NodeRef.GetOrCreate(ref editorMapTypeRef));
 
 		if (music is not null)
 		{
 			for (int i = 0; i < music.Count; i++)
 			{
-				yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>($"Music[{i}]", music.Get(i));
+				yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>($"Music[{i}]", music.Get(i));
 			}
 		}
 
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("SoloMode", NodeRef.GetOrCreate(ref soloModeRef));
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("SoloDataPack", NodeRef.GetOrCreate(ref soloDataPackRef));
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("SplitScreenPlaylist", NodeRef.GetOrCreate(ref splitScreenPlaylistRef));
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("SplitScreenMode", NodeRef.GetOrCreate(ref splitScreenModeRef));
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("NetPlaylist", NodeRef.GetOrCreate(ref netPlaylistRef));
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("NetMode", NodeRef.GetOrCreate(ref netModeRef));
-		yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("HudDefaultModule", NodeRef.GetOrCreate(ref hudDefaultModuleRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("SoloMode", NodeRef.GetOrCreate(ref soloModeRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("SoloDataPack", NodeRef.GetOrCreate(ref soloDataPackRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("SplitScreenPlaylist", NodeRef.GetOrCreate(ref splitScreenPlaylistRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("SplitScreenMode", NodeRef.GetOrCreate(ref splitScreenModeRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("NetPlaylist", NodeRef.GetOrCreate(ref netPlaylistRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("NetMode", NodeRef.GetOrCreate(ref netModeRef));
+		yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("HudDefaultModule", NodeRef.GetOrCreate(ref hudDefaultModuleRef));
 	}
 
 	/// <summary>
@@ -401,6 +444,8 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 	public readonly partial struct NodeRefView
 	{
+		private readonly CGameManiaTitle owner;
+
 		internal NodeRefView(CGameManiaTitle owner) => this.owner = owner;
 
 		/// <summary>
@@ -440,7 +485,7 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 		/// <summary>
 		/// List members return null when the owner has no list.
 		/// </summary>
-		public System.Collections.Generic.IReadOnlyList<NodeRef<CGameCtnCollection>>? Collections =>
+		public global::System.Collections.Generic.IReadOnlyList<NodeRef<CGameCtnCollection>>? Collections =>
 			owner.collections?.References;
 
 		public NodeRef<GBX.NET.Engines.MwFoundations.CMwNod> Mod =>
@@ -449,7 +494,7 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 		public NodeRef<GBX.NET.Engines.MwFoundations.CMwNod> SkinnedBoxCase =>
 			NodeRef.GetOrCreate(ref owner.skinnedBoxCaseRef);
 
-		public System.Collections.Generic.IReadOnlyList<NodeRef<CGameCtnChallenge>>? EditorSimpleChallenges =>
+		public global::System.Collections.Generic.IReadOnlyList<NodeRef<CGameCtnChallenge>>? EditorSimpleChallenges =>
 			owner.editorSimpleChallenges?.References;
 
 		public NodeRef<CGameCtnChallenge> AnimEditor_DefaultChallenge =>
@@ -458,7 +503,7 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 		public NodeRef<GBX.NET.Engines.MwFoundations.CMwNod> EditorMapType =>
 			NodeRef.GetOrCreate(ref owner.editorMapTypeRef);
 
-		public System.Collections.Generic.IReadOnlyList<NodeRef<GBX.NET.Engines.Plug.CPlugSound>>? Music =>
+		public global::System.Collections.Generic.IReadOnlyList<NodeRef<GBX.NET.Engines.Plug.CPlugSound>>? Music =>
 			owner.music?.References;
 
 		public NodeRef<GBX.NET.Engines.MwFoundations.CMwNod> SoloMode =>
@@ -502,26 +547,26 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 		get => AnimEditor_DefaultChallenge;
 		set => AnimEditor_DefaultChallenge = value is null ? null
 			: (value as CGameCtnChallenge
-			?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)));
+			?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)));
 	}
 
-	System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Game.IGameCtnCollectionTMT>? GBX.NET.Interfaces.Game.IGameManiaTitleMembers2<GBX.NET.Interfaces.Game.IGameCtnChallengeTMT, GBX.NET.Interfaces.Game.IGameCtnCollectionTMT, GBX.NET.Interfaces.Game.IGameManiaTitleCoreTMT>.Collections
+	global::System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Game.IGameCtnCollectionTMT>? GBX.NET.Interfaces.Game.IGameManiaTitleMembers2<GBX.NET.Interfaces.Game.IGameCtnChallengeTMT, GBX.NET.Interfaces.Game.IGameCtnCollectionTMT, GBX.NET.Interfaces.Game.IGameManiaTitleCoreTMT>.Collections
 	{
 		// The getter returns null when there is no list. Otherwise it returns a view built over
 		// the accessor method, not over a copy of the items. The setter copies the given items
 		// into a new NodeRefList, and null clears the list.
 		get => Collections is null ? null
-			: new GBX.NET.Interfaces.ScopedNodeList<CGameCtnCollection, GBX.NET.Interfaces.Game.IGameCtnCollectionTMT>(GetCollectionsInterfaceReferences, true, "Collections");
+			: new GBX.NET.ScopedNodeList<CGameCtnCollection, GBX.NET.Interfaces.Game.IGameCtnCollectionTMT>(GetCollectionsInterfaceReferences, true, "Collections");
 		set => Collections = value is null ? null
-			: new NodeRefList<CGameCtnCollection>(GBX.NET.Interfaces.NodeInterfaceReferences.ToNodes<CGameCtnCollection, GBX.NET.Interfaces.Game.IGameCtnCollectionTMT>(value, false));
+			: new NodeRefList<CGameCtnCollection>(GBX.NET.NodeInterfaceReferences.ToNodes<CGameCtnCollection, GBX.NET.Interfaces.Game.IGameCtnCollectionTMT>(value, false));
 	}
 
-	System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Game.IGameCtnChallengeTMT>? GBX.NET.Interfaces.Game.IGameManiaTitleMembers2<GBX.NET.Interfaces.Game.IGameCtnChallengeTMT, GBX.NET.Interfaces.Game.IGameCtnCollectionTMT, GBX.NET.Interfaces.Game.IGameManiaTitleCoreTMT>.EditorSimpleChallenges
+	global::System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Game.IGameCtnChallengeTMT>? GBX.NET.Interfaces.Game.IGameManiaTitleMembers2<GBX.NET.Interfaces.Game.IGameCtnChallengeTMT, GBX.NET.Interfaces.Game.IGameCtnCollectionTMT, GBX.NET.Interfaces.Game.IGameManiaTitleCoreTMT>.EditorSimpleChallenges
 	{
 		get => EditorSimpleChallenges is null ? null
-			: new GBX.NET.Interfaces.ScopedNodeList<CGameCtnChallenge, GBX.NET.Interfaces.Game.IGameCtnChallengeTMT>(GetEditorSimpleChallengesInterfaceReferences, true, "EditorSimpleChallenges");
+			: new GBX.NET.ScopedNodeList<CGameCtnChallenge, GBX.NET.Interfaces.Game.IGameCtnChallengeTMT>(GetEditorSimpleChallengesInterfaceReferences, true, "EditorSimpleChallenges");
 		set => EditorSimpleChallenges = value is null ? null
-			: new NodeRefList<CGameCtnChallenge>(GBX.NET.Interfaces.NodeInterfaceReferences.ToNodes<CGameCtnChallenge, GBX.NET.Interfaces.Game.IGameCtnChallengeTMT>(value, false));
+			: new NodeRefList<CGameCtnChallenge>(GBX.NET.NodeInterfaceReferences.ToNodes<CGameCtnChallenge, GBX.NET.Interfaces.Game.IGameCtnChallengeTMT>(value, false));
 	}
 
 	/// <exception cref="System.ArgumentException"></exception>
@@ -530,7 +575,7 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 		get => TitleCore;
 		set => TitleCore = value is null ? null
 			: (value as CGameManiaTitleCore
-			?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)));
+			?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)));
 	}
 
 	/// <exception cref="System.ArgumentException"></exception>
@@ -539,31 +584,31 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 		get => AnimEditor_DefaultChallenge;
 		set => AnimEditor_DefaultChallenge = value is null ? null
 			: (value as CGameCtnChallenge
-			?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)));
+			?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)));
 	}
 
-	System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Game.IGameCtnCollectionMP4>? GBX.NET.Interfaces.Game.IGameManiaTitleMembers2<GBX.NET.Interfaces.Game.IGameCtnChallengeMP4, GBX.NET.Interfaces.Game.IGameCtnCollectionMP4, GBX.NET.Interfaces.Game.IGameManiaTitleCoreMP4>.Collections
+	global::System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Game.IGameCtnCollectionMP4>? GBX.NET.Interfaces.Game.IGameManiaTitleMembers2<GBX.NET.Interfaces.Game.IGameCtnChallengeMP4, GBX.NET.Interfaces.Game.IGameCtnCollectionMP4, GBX.NET.Interfaces.Game.IGameManiaTitleCoreMP4>.Collections
 	{
 		get => Collections is null ? null
-			: new GBX.NET.Interfaces.ScopedNodeList<CGameCtnCollection, GBX.NET.Interfaces.Game.IGameCtnCollectionMP4>(GetCollectionsInterfaceReferences, true, "Collections");
+			: new GBX.NET.ScopedNodeList<CGameCtnCollection, GBX.NET.Interfaces.Game.IGameCtnCollectionMP4>(GetCollectionsInterfaceReferences, true, "Collections");
 		set => Collections = value is null ? null
-			: new NodeRefList<CGameCtnCollection>(GBX.NET.Interfaces.NodeInterfaceReferences.ToNodes<CGameCtnCollection, GBX.NET.Interfaces.Game.IGameCtnCollectionMP4>(value, false));
+			: new NodeRefList<CGameCtnCollection>(GBX.NET.NodeInterfaceReferences.ToNodes<CGameCtnCollection, GBX.NET.Interfaces.Game.IGameCtnCollectionMP4>(value, false));
 	}
 
-	System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Game.IGameCtnChallengeMP4>? GBX.NET.Interfaces.Game.IGameManiaTitleMembers2<GBX.NET.Interfaces.Game.IGameCtnChallengeMP4, GBX.NET.Interfaces.Game.IGameCtnCollectionMP4, GBX.NET.Interfaces.Game.IGameManiaTitleCoreMP4>.EditorSimpleChallenges
+	global::System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Game.IGameCtnChallengeMP4>? GBX.NET.Interfaces.Game.IGameManiaTitleMembers2<GBX.NET.Interfaces.Game.IGameCtnChallengeMP4, GBX.NET.Interfaces.Game.IGameCtnCollectionMP4, GBX.NET.Interfaces.Game.IGameManiaTitleCoreMP4>.EditorSimpleChallenges
 	{
 		get => EditorSimpleChallenges is null ? null
-			: new GBX.NET.Interfaces.ScopedNodeList<CGameCtnChallenge, GBX.NET.Interfaces.Game.IGameCtnChallengeMP4>(GetEditorSimpleChallengesInterfaceReferences, true, "EditorSimpleChallenges");
+			: new GBX.NET.ScopedNodeList<CGameCtnChallenge, GBX.NET.Interfaces.Game.IGameCtnChallengeMP4>(GetEditorSimpleChallengesInterfaceReferences, true, "EditorSimpleChallenges");
 		set => EditorSimpleChallenges = value is null ? null
-			: new NodeRefList<CGameCtnChallenge>(GBX.NET.Interfaces.NodeInterfaceReferences.ToNodes<CGameCtnChallenge, GBX.NET.Interfaces.Game.IGameCtnChallengeMP4>(value, false));
+			: new NodeRefList<CGameCtnChallenge>(GBX.NET.NodeInterfaceReferences.ToNodes<CGameCtnChallenge, GBX.NET.Interfaces.Game.IGameCtnChallengeMP4>(value, false));
 	}
 
-	System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Plug.IPlugSoundMP4>? GBX.NET.Interfaces.Game.IGameManiaTitleMembers1<GBX.NET.Interfaces.Plug.IPlugSoundMP4>.Music
+	global::System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Plug.IPlugSoundMP4>? GBX.NET.Interfaces.Game.IGameManiaTitleMembers1<GBX.NET.Interfaces.Plug.IPlugSoundMP4>.Music
 	{
 		get => Music is null ? null
-			: new GBX.NET.Interfaces.ScopedNodeList<GBX.NET.Engines.Plug.CPlugSound, GBX.NET.Interfaces.Plug.IPlugSoundMP4>(GetMusicInterfaceReferences, true, "Music");
+			: new GBX.NET.ScopedNodeList<GBX.NET.Engines.Plug.CPlugSound, GBX.NET.Interfaces.Plug.IPlugSoundMP4>(GetMusicInterfaceReferences, true, "Music");
 		set => Music = value is null ? null
-			: new NodeRefList<GBX.NET.Engines.Plug.CPlugSound>(GBX.NET.Interfaces.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Plug.CPlugSound, GBX.NET.Interfaces.Plug.IPlugSoundMP4>(value, false));
+			: new NodeRefList<GBX.NET.Engines.Plug.CPlugSound>(GBX.NET.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Plug.CPlugSound, GBX.NET.Interfaces.Plug.IPlugSoundMP4>(value, false));
 	}
 
 	/// <exception cref="System.ArgumentException"></exception>
@@ -572,7 +617,7 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 		get => TitleCore;
 		set => TitleCore = value is null ? null
 			: (value as CGameManiaTitleCore
-			?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)));
+			?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)));
 	}
 
 	/// <exception cref="System.ArgumentException"></exception>
@@ -581,31 +626,31 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 		get => AnimEditor_DefaultChallenge;
 		set => AnimEditor_DefaultChallenge = value is null ? null
 			: (value as CGameCtnChallenge
-			?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)));
+			?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)));
 	}
 
-	System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Game.IGameCtnCollectionTM2020>? GBX.NET.Interfaces.Game.IGameManiaTitleMembers2<GBX.NET.Interfaces.Game.IGameCtnChallengeTM2020, GBX.NET.Interfaces.Game.IGameCtnCollectionTM2020, GBX.NET.Interfaces.Game.IGameManiaTitleCoreTM2020>.Collections
+	global::System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Game.IGameCtnCollectionTM2020>? GBX.NET.Interfaces.Game.IGameManiaTitleMembers2<GBX.NET.Interfaces.Game.IGameCtnChallengeTM2020, GBX.NET.Interfaces.Game.IGameCtnCollectionTM2020, GBX.NET.Interfaces.Game.IGameManiaTitleCoreTM2020>.Collections
 	{
 		get => Collections is null ? null
-			: new GBX.NET.Interfaces.ScopedNodeList<CGameCtnCollection, GBX.NET.Interfaces.Game.IGameCtnCollectionTM2020>(GetCollectionsInterfaceReferences, true, "Collections");
+			: new GBX.NET.ScopedNodeList<CGameCtnCollection, GBX.NET.Interfaces.Game.IGameCtnCollectionTM2020>(GetCollectionsInterfaceReferences, true, "Collections");
 		set => Collections = value is null ? null
-			: new NodeRefList<CGameCtnCollection>(GBX.NET.Interfaces.NodeInterfaceReferences.ToNodes<CGameCtnCollection, GBX.NET.Interfaces.Game.IGameCtnCollectionTM2020>(value, false));
+			: new NodeRefList<CGameCtnCollection>(GBX.NET.NodeInterfaceReferences.ToNodes<CGameCtnCollection, GBX.NET.Interfaces.Game.IGameCtnCollectionTM2020>(value, false));
 	}
 
-	System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Game.IGameCtnChallengeTM2020>? GBX.NET.Interfaces.Game.IGameManiaTitleMembers2<GBX.NET.Interfaces.Game.IGameCtnChallengeTM2020, GBX.NET.Interfaces.Game.IGameCtnCollectionTM2020, GBX.NET.Interfaces.Game.IGameManiaTitleCoreTM2020>.EditorSimpleChallenges
+	global::System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Game.IGameCtnChallengeTM2020>? GBX.NET.Interfaces.Game.IGameManiaTitleMembers2<GBX.NET.Interfaces.Game.IGameCtnChallengeTM2020, GBX.NET.Interfaces.Game.IGameCtnCollectionTM2020, GBX.NET.Interfaces.Game.IGameManiaTitleCoreTM2020>.EditorSimpleChallenges
 	{
 		get => EditorSimpleChallenges is null ? null
-			: new GBX.NET.Interfaces.ScopedNodeList<CGameCtnChallenge, GBX.NET.Interfaces.Game.IGameCtnChallengeTM2020>(GetEditorSimpleChallengesInterfaceReferences, true, "EditorSimpleChallenges");
+			: new GBX.NET.ScopedNodeList<CGameCtnChallenge, GBX.NET.Interfaces.Game.IGameCtnChallengeTM2020>(GetEditorSimpleChallengesInterfaceReferences, true, "EditorSimpleChallenges");
 		set => EditorSimpleChallenges = value is null ? null
-			: new NodeRefList<CGameCtnChallenge>(GBX.NET.Interfaces.NodeInterfaceReferences.ToNodes<CGameCtnChallenge, GBX.NET.Interfaces.Game.IGameCtnChallengeTM2020>(value, false));
+			: new NodeRefList<CGameCtnChallenge>(GBX.NET.NodeInterfaceReferences.ToNodes<CGameCtnChallenge, GBX.NET.Interfaces.Game.IGameCtnChallengeTM2020>(value, false));
 	}
 
-	System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Plug.IPlugSoundTM2020>? GBX.NET.Interfaces.Game.IGameManiaTitleMembers1<GBX.NET.Interfaces.Plug.IPlugSoundTM2020>.Music
+	global::System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Plug.IPlugSoundTM2020>? GBX.NET.Interfaces.Game.IGameManiaTitleMembers1<GBX.NET.Interfaces.Plug.IPlugSoundTM2020>.Music
 	{
 		get => Music is null ? null
-			: new GBX.NET.Interfaces.ScopedNodeList<GBX.NET.Engines.Plug.CPlugSound, GBX.NET.Interfaces.Plug.IPlugSoundTM2020>(GetMusicInterfaceReferences, true, "Music");
+			: new GBX.NET.ScopedNodeList<GBX.NET.Engines.Plug.CPlugSound, GBX.NET.Interfaces.Plug.IPlugSoundTM2020>(GetMusicInterfaceReferences, true, "Music");
 		set => Music = value is null ? null
-			: new NodeRefList<GBX.NET.Engines.Plug.CPlugSound>(GBX.NET.Interfaces.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Plug.CPlugSound, GBX.NET.Interfaces.Plug.IPlugSoundTM2020>(value, false));
+			: new NodeRefList<GBX.NET.Engines.Plug.CPlugSound>(GBX.NET.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Plug.CPlugSound, GBX.NET.Interfaces.Plug.IPlugSoundTM2020>(value, false));
 	}
 
 	/// <exception cref="System.ArgumentException"></exception>
@@ -614,7 +659,7 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 		get => TitleCore;
 		set => TitleCore = value is null ? null
 			: (value as CGameManiaTitleCore
-			?? throw new System.ArgumentException("A GBX.NET node is required.", nameof(value)));
+			?? throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value)));
 	}
 
 	/// <summary>
@@ -629,8 +674,14 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 	public partial class Chunk03001000 : Chunk<CGameManiaTitle>, IVersionable
 	{
+		public int Version { get; set; }
+		private NodeRef<CMwNod>? U01Ref;
+		private NodeRef<CMwNod>? U02Ref;
+
 		public readonly partial struct NodeRefView
 		{
+			private readonly Chunk03001000 owner;
+
 			internal NodeRefView(Chunk03001000 owner) => this.owner = owner;
 
 			public NodeRef<GBX.NET.Engines.MwFoundations.CMwNod> U01 =>
@@ -666,15 +717,15 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 		public NodeRefView References => new NodeRefView(this);
 
-		public override System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, NodeRef>> EnumerateReferences()
+		public override global::System.Collections.Generic.IEnumerable<global::System.Collections.Generic.KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
 			foreach (var pair in base.EnumerateReferences())
 			{
 				yield return pair;
 			}
 
-			yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("U01", NodeRef.GetOrCreate(ref U01Ref));
-			yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("U02", NodeRef.GetOrCreate(ref U02Ref));
+			yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("U01", NodeRef.GetOrCreate(ref U01Ref));
+			yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("U02", NodeRef.GetOrCreate(ref U02Ref));
 		}
 
 		/// <summary>
@@ -759,8 +810,21 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 	public partial class Chunk03001001 : Chunk<CGameManiaTitle>, IVersionable
 	{
+		public int Version { get; set; }
+		private NodeRef<CMwNod>? U01Ref;
+		private NodeRef<CMwNod>? U02Ref;
+		private NodeRef<CMwNod>? U03Ref;
+		private NodeRef<CMwNod>? U05Ref;
+		private NodeRef<CMwNod>? U09Ref;
+		public string? U04;
+		public Vec4 U06;
+		public Vec4 U07;
+		public bool U08;
+
 		public readonly partial struct NodeRefView
 		{
+			private readonly Chunk03001001 owner;
+
 			internal NodeRefView(Chunk03001001 owner) => this.owner = owner;
 
 			public NodeRef<GBX.NET.Engines.MwFoundations.CMwNod> U01 =>
@@ -823,18 +887,18 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 		public NodeRefView References => new NodeRefView(this);
 
-		public override System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, NodeRef>> EnumerateReferences()
+		public override global::System.Collections.Generic.IEnumerable<global::System.Collections.Generic.KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
 			foreach (var pair in base.EnumerateReferences())
 			{
 				yield return pair;
 			}
 
-			yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("U01", NodeRef.GetOrCreate(ref U01Ref));
-			yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("U02", NodeRef.GetOrCreate(ref U02Ref));
-			yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("U03", NodeRef.GetOrCreate(ref U03Ref));
-			yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("U05", NodeRef.GetOrCreate(ref U05Ref));
-			yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("U09", NodeRef.GetOrCreate(ref U09Ref));
+			yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("U01", NodeRef.GetOrCreate(ref U01Ref));
+			yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("U02", NodeRef.GetOrCreate(ref U02Ref));
+			yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("U03", NodeRef.GetOrCreate(ref U03Ref));
+			yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("U05", NodeRef.GetOrCreate(ref U05Ref));
+			yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("U09", NodeRef.GetOrCreate(ref U09Ref));
 		}
 
 		public Chunk03001001() : this(GameVersion.Unspecified)
@@ -986,6 +1050,10 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 	public partial class Chunk03001002 : Chunk<CGameManiaTitle>, IVersionable
 	{
+		public int Version { get; set; }
+		public bool U01;
+		public uint U02;
+
 		public override uint Id => 0x03001002;
 		public override GameVersion GameVersion => GameVersion.TMT | GameVersion.MP4 | GameVersion.TM2020;
 
@@ -1046,6 +1114,8 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 	public partial class Chunk03001003 : Chunk<CGameManiaTitle>, IVersionable
 	{
+		public int Version { get; set; }
+
 		public override uint Id => 0x03001003;
 		public override GameVersion GameVersion => GameVersion.TMT | GameVersion.MP4 | GameVersion.TM2020;
 
@@ -1099,8 +1169,14 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 	public partial class Chunk03001004 : Chunk<CGameManiaTitle>, IVersionable
 	{
+		public int Version { get; set; }
+		private NodeRef<CMwNod>? U01Ref;
+		private NodeRef<CMwNod>? U02Ref;
+
 		public readonly partial struct NodeRefView
 		{
+			private readonly Chunk03001004 owner;
+
 			internal NodeRefView(Chunk03001004 owner) => this.owner = owner;
 
 			public NodeRef<GBX.NET.Engines.MwFoundations.CMwNod> U01 =>
@@ -1126,15 +1202,15 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 		public NodeRefView References => new NodeRefView(this);
 
-		public override System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, NodeRef>> EnumerateReferences()
+		public override global::System.Collections.Generic.IEnumerable<global::System.Collections.Generic.KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
 			foreach (var pair in base.EnumerateReferences())
 			{
 				yield return pair;
 			}
 
-			yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("U01", NodeRef.GetOrCreate(ref U01Ref));
-			yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("U02", NodeRef.GetOrCreate(ref U02Ref));
+			yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("U01", NodeRef.GetOrCreate(ref U01Ref));
+			yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("U02", NodeRef.GetOrCreate(ref U02Ref));
 		}
 
 		internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
@@ -1162,8 +1238,14 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 	public partial class Chunk03001005 : Chunk<CGameManiaTitle>, IVersionable
 	{
+		public int Version { get; set; }
+		private NodeRef<CMwNod>? U01Ref;
+		private NodeRef<CMwNod>? U02Ref;
+
 		public readonly partial struct NodeRefView
 		{
+			private readonly Chunk03001005 owner;
+
 			internal NodeRefView(Chunk03001005 owner) => this.owner = owner;
 
 			public NodeRef<GBX.NET.Engines.MwFoundations.CMwNod> U01 =>
@@ -1190,15 +1272,15 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 		public NodeRefView References => new NodeRefView(this);
 
-		public override System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, NodeRef>> EnumerateReferences()
+		public override global::System.Collections.Generic.IEnumerable<global::System.Collections.Generic.KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
 			foreach (var pair in base.EnumerateReferences())
 			{
 				yield return pair;
 			}
 
-			yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("U01", NodeRef.GetOrCreate(ref U01Ref));
-			yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("U02", NodeRef.GetOrCreate(ref U02Ref));
+			yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("U01", NodeRef.GetOrCreate(ref U01Ref));
+			yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("U02", NodeRef.GetOrCreate(ref U02Ref));
 		}
 
 		public Chunk03001005() : this(GameVersion.Unspecified)
@@ -1269,6 +1351,8 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 	public partial class Chunk03001007 : Chunk<CGameManiaTitle>, IVersionable
 	{
+		public int Version { get; set; }
+
 		public override uint Id => 0x03001007;
 
 		internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
@@ -1292,8 +1376,14 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 	public partial class Chunk03001008 : Chunk<CGameManiaTitle>, IVersionable
 	{
+		public int Version { get; set; }
+		private NodeRef<CGameCtnChallenge>? U01Ref;
+		private NodeRef<CMwNod>? U02Ref;
+
 		public readonly partial struct NodeRefView
 		{
+			private readonly Chunk03001008 owner;
+
 			internal NodeRefView(Chunk03001008 owner) => this.owner = owner;
 
 			public NodeRef<CGameCtnChallenge> U01 =>
@@ -1329,15 +1419,15 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 		public NodeRefView References => new NodeRefView(this);
 
-		public override System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, NodeRef>> EnumerateReferences()
+		public override global::System.Collections.Generic.IEnumerable<global::System.Collections.Generic.KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
 			foreach (var pair in base.EnumerateReferences())
 			{
 				yield return pair;
 			}
 
-			yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("U01", NodeRef.GetOrCreate(ref U01Ref));
-			yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("U02", NodeRef.GetOrCreate(ref U02Ref));
+			yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("U01", NodeRef.GetOrCreate(ref U01Ref));
+			yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("U02", NodeRef.GetOrCreate(ref U02Ref));
 		}
 
 		public Chunk03001008() : this(GameVersion.Unspecified)
@@ -1406,6 +1496,13 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 	public partial class Chunk03001009 : Chunk<CGameManiaTitle>, IVersionable
 	{
+		public int Version { get; set; }
+		public bool U01;
+		public string? U02;
+		public string? U03;
+		public string? U04;
+		public string? U05;
+
 		public override uint Id => 0x03001009;
 
 		internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
@@ -1439,6 +1536,8 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 	public partial class Chunk0300100A : Chunk<CGameManiaTitle>, IVersionable
 	{
+		public int Version { get; set; }
+
 		public override uint Id => 0x0300100A;
 		public override GameVersion GameVersion => GameVersion.MP4 | GameVersion.TM2020;
 
@@ -1469,8 +1568,16 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 	public partial class Chunk0300100B : Chunk<CGameManiaTitle>, IVersionable
 	{
+		public int Version { get; set; }
+		private NodeRef<CMwNod>? U01Ref;
+		private NodeRef<CMwNod>? U02Ref;
+		public int U04;
+		public int U03;
+
 		public readonly partial struct NodeRefView
 		{
+			private readonly Chunk0300100B owner;
+
 			internal NodeRefView(Chunk0300100B owner) => this.owner = owner;
 
 			public NodeRef<GBX.NET.Engines.MwFoundations.CMwNod> U01 =>
@@ -1505,15 +1612,15 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 		public NodeRefView References => new NodeRefView(this);
 
-		public override System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, NodeRef>> EnumerateReferences()
+		public override global::System.Collections.Generic.IEnumerable<global::System.Collections.Generic.KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
 			foreach (var pair in base.EnumerateReferences())
 			{
 				yield return pair;
 			}
 
-			yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("U01", NodeRef.GetOrCreate(ref U01Ref));
-			yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("U02", NodeRef.GetOrCreate(ref U02Ref));
+			yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("U01", NodeRef.GetOrCreate(ref U01Ref));
+			yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("U02", NodeRef.GetOrCreate(ref U02Ref));
 		}
 
 		public Chunk0300100B() : this(GameVersion.Unspecified)
@@ -1610,6 +1717,8 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 	public partial class Chunk0300100C : Chunk<CGameManiaTitle>, IVersionable
 	{
+		public int Version { get; set; }
+
 		public override uint Id => 0x0300100C;
 		/// <summary>
 		/// Version 1 maps to MP4 and TM2020. The constructor gives TMT version 0.
@@ -1670,11 +1779,16 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 	public partial class Chunk0300100D : Chunk<CGameManiaTitle>, IVersionable
 	{
+		public int Version { get; set; }
+		public NodeRefList<CMwNod>? U01;
+
 		public readonly partial struct NodeRefView
 		{
+			private readonly Chunk0300100D owner;
+
 			internal NodeRefView(Chunk0300100D owner) => this.owner = owner;
 
-			public System.Collections.Generic.IReadOnlyList<NodeRef<GBX.NET.Engines.MwFoundations.CMwNod>>? U01 =>
+			public global::System.Collections.Generic.IReadOnlyList<NodeRef<GBX.NET.Engines.MwFoundations.CMwNod>>? U01 =>
 				owner.U01?.References;
 		}
 
@@ -1683,7 +1797,7 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 		public NodeRefView References => new NodeRefView(this);
 
-		public override System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, NodeRef>> EnumerateReferences()
+		public override global::System.Collections.Generic.IEnumerable<global::System.Collections.Generic.KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
 			foreach (var pair in base.EnumerateReferences())
 			{
@@ -1696,7 +1810,7 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 			{
 				for (int i = 0; i < U01.Count; i++)
 				{
-					yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>($"U01[{i}]", U01.Get(i));
+					yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>($"U01[{i}]", U01.Get(i));
 				}
 			}
 		}
@@ -1729,6 +1843,13 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 	public partial class ScoreContext : GBX.NET.Serialization.IReadableWritable, GBX.NET.Serialization.IDeepCloneable
 	{
+		private string? name;
+		private int u01;
+		private bool u02;
+		private bool u03;
+		private bool u04;
+		private bool u05;
+
 		public string? Name
 		{
 			get => name;
@@ -1819,8 +1940,17 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 	public partial class Campaign : GBX.NET.Serialization.IReadableWritable, GBX.NET.Serialization.IDeepCloneable
 	{
+		private NodeRef<CMwNod>? u01Ref;
+		private NodeRef<CMwNod>? u02Ref;
+		private string? u03;
+		private bool u04;
+		private bool u05;
+		private bool u06;
+
 		public readonly partial struct NodeRefView
 		{
+			private readonly Campaign owner;
+
 			internal NodeRefView(Campaign owner) => this.owner = owner;
 
 			public NodeRef<GBX.NET.Engines.MwFoundations.CMwNod> U01 =>
@@ -1868,10 +1998,10 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 		public NodeRefView References => new NodeRefView(this);
 
-		public virtual System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, NodeRef>> EnumerateReferences()
+		public virtual global::System.Collections.Generic.IEnumerable<global::System.Collections.Generic.KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
-			yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("U01", NodeRef.GetOrCreate(ref u01Ref));
-			yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("U02", NodeRef.GetOrCreate(ref u02Ref));
+			yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("U01", NodeRef.GetOrCreate(ref u01Ref));
+			yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("U02", NodeRef.GetOrCreate(ref u02Ref));
 		}
 
 		object GBX.NET.Serialization.IDeepCloneable.DeepClone(DeepCloneContext context)
@@ -1923,8 +2053,20 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 	public partial class LegacyCampaign : GBX.NET.Serialization.IReadableWritable, GBX.NET.Serialization.IDeepCloneable
 	{
+		private NodeRef<CMwNod>? u01Ref;
+		private NodeRef<CMwNod>? u02Ref;
+		private int u03;
+		private int u04;
+		private bool u05;
+		private bool u06;
+		private bool u07;
+		private bool u08;
+		private bool u09;
+
 		public readonly partial struct NodeRefView
 		{
+			private readonly LegacyCampaign owner;
+
 			internal NodeRefView(LegacyCampaign owner) => this.owner = owner;
 
 			public NodeRef<GBX.NET.Engines.MwFoundations.CMwNod> U01 =>
@@ -1990,10 +2132,10 @@ public partial class CGameManiaTitle : CGameNod, IClass,
 
 		public NodeRefView References => new NodeRefView(this);
 
-		public virtual System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, NodeRef>> EnumerateReferences()
+		public virtual global::System.Collections.Generic.IEnumerable<global::System.Collections.Generic.KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
-			yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("U01", NodeRef.GetOrCreate(ref u01Ref));
-			yield return new System.Collections.Generic.KeyValuePair<string, NodeRef>("U02", NodeRef.GetOrCreate(ref u02Ref));
+			yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("U01", NodeRef.GetOrCreate(ref u01Ref));
+			yield return new global::System.Collections.Generic.KeyValuePair<string, NodeRef>("U02", NodeRef.GetOrCreate(ref u02Ref));
 		}
 
 		object GBX.NET.Serialization.IDeepCloneable.DeepClone(DeepCloneContext context)

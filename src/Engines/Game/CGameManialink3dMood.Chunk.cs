@@ -23,6 +23,9 @@ public partial class CGameManialink3dMood
     /// </summary>
     public partial class Chunk0316F000 : Chunk<CGameManialink3dMood>, IVersionable
     {
+        public int Version { get; set; }
+        public bool U01;
+
         /// <summary>
         /// This chunk id belongs to a different class id range than the node itself, yet it carries
         /// this node's fields.
@@ -82,6 +85,9 @@ public partial class CGameManialink3dMood
     /// </summary>
     public partial class Chunk0317E000 : Chunk<CGameManialink3dMood>, IVersionable
     {
+        public int Version { get; set; }
+        public bool U01;
+
         public override uint Id => 0x0317E000;
 
         public override GameVersion GameVersion => GameVersion.TM2020;

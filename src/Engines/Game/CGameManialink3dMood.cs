@@ -8,8 +8,30 @@ using GBX.NET.Engines.Plug;
 namespace GBX.NET.Engines.Game;
 
 [Node(0x0317E000)]
-public partial class CGameManialink3dMood : CMwNod, IClass
+public partial class CGameManialink3dMood : CMwNod, IClass,
+    Interfaces.Game.IGameManialink3dMood,
+    Interfaces.Game.IGameManialink3dMoodTMT,
+    Interfaces.Game.IGameManialink3dMoodMP4,
+    Interfaces.Game.IGameManialink3dMoodTM2020
 {
+    private Vec3 lAmbient_LinearRgb;
+    private Vec3 lDir0_LinearRgb;
+    private float lDir0_Intens;
+    private float lDir0_DirTheta;
+    private float lDir0_DirPhi;
+    private Vec3 lDir1_LinearRgb;
+    private float lDir1_Intens;
+    private float lDir1_DirTheta;
+    private float lDir1_DirPhi;
+    private Vec3 lBall_LinearRgb;
+    private float lBall_Intens;
+    private float lBall_Radius;
+    private Vec3 cloudsRgbMinLinear;
+    private Vec3 cloudsRgbMaxLinear;
+    private Vec3 fogColorSrgb;
+    private NodeRef<CPlugFileImg>? fidImageSkyGradientVRef;
+    private NodeRef<CPlugFileImg>? fidImageCloudsMinMaxDayTimeRef;
+
     /// <summary>
     /// Class id that the Node attribute also carries; chunk ids of this class share its upper bits,
     /// except the older 0x0316F000 chunk.
@@ -165,6 +187,8 @@ public partial class CGameManialink3dMood : CMwNod, IClass
     /// </summary>
     public readonly partial struct NodeRefView
     {
+        private readonly CGameManialink3dMood owner;
+
         /// <summary>
         /// Holds the owner so each accessor reaches its field by ref and can create the reference
         /// on first access.

@@ -17,6 +17,8 @@ public partial class CGameManialink3dStyle
     /// </summary>
     public partial class Chunk03181000 : Chunk<CGameManialink3dStyle>, IVersionable
     {
+        public int Version { get; set; }
+
         /// <summary>
         /// The same chunk id and layout serve all three editions.
         /// </summary>

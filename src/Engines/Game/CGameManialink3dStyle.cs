@@ -8,8 +8,10 @@ using GBX.NET.Engines.Scene;
 namespace GBX.NET.Engines.Game;
 
 [Node(0x03181000)]
-public partial class CGameManialink3dStyle : CMwNod, IClass, IGameManialink3dStyle
+public partial class CGameManialink3dStyle : CMwNod, IClass, IGameManialink3dStyle, IGameManialink3dStyleMembers1<IGameManialink3dMoodTM2020>, IGameManialink3dStyleMembers1<IGameManialink3dMoodTMT>, IGameManialink3dStyleMembers1<IGameManialink3dMoodMP4>, global::GBX.NET.Interfaces.Game.IGameManialink3dStyleMP4
 {
+    private NodeRef<CGameManialink3dMood>? moodRef;
+
     public static uint Id => 0x03181000;
 
     internal override uint GetId() => Id;
@@ -53,6 +55,8 @@ public partial class CGameManialink3dStyle : CMwNod, IClass, IGameManialink3dSty
     /// </summary>
     public readonly partial struct NodeRefView
     {
+        private readonly CGameManialink3dStyle owner;
+
         internal NodeRefView(CGameManialink3dStyle owner)
         {
             this.owner = owner;

@@ -12,7 +12,7 @@ namespace GBX.NET.Engines.Game;
 /// Game menu
 /// </summary>
 [Class(0x03009000)]
-public class CGameMenu : CMwNod, IClass
+public class CGameMenu : CMwNod, IClass, global::GBX.NET.Interfaces.Game.IGameMenu, global::GBX.NET.Interfaces.Game.IGameMenuTMU
 {
     private NodeRef<CMwNod>? backgroundSceneRef;
     private float backgroundCameraFov;

@@ -23,7 +23,7 @@ public partial class CGameMenuFrame : Control.CControlFrame, IClass,
 	IGameMenuFrameMP3,
 	IGameMenuFrameTMT,
 	IGameMenuFrameMP4,
-	IGameMenuFrameTM2020
+	IGameMenuFrameTM2020, IGameMenuFrameMembers1<IPlugSoundTM10>, IGameMenuFrameMembers1<IPlugSoundTMPU>, IGameMenuFrameMembers1<IPlugSoundTMSX>, IGameMenuFrameMembers1<IPlugSoundTMNESWC>, IGameMenuFrameMembers1<IPlugSoundTMU>, IGameMenuFrameMembers1<IPlugSoundVSK5>, IGameMenuFrameMembers1<IPlugSoundTMF>, IGameMenuFrameMembers1<IPlugSoundTMT>, IGameMenuFrameMembers1<IPlugSoundMP4>, IGameMenuFrameMembers1<IPlugSoundTM2020>
 {
 	#region Fields
 
@@ -689,9 +689,13 @@ public partial class CGameMenuFrame : Control.CControlFrame, IClass,
 		private NodeRef<MwFoundations.CMwCmdBlockMain>? onBeforeShowScriptRef;
 		private NodeRef<MwFoundations.CMwCmdBlockMain>? onShowScriptRef;
 		private NodeRef<MwFoundations.CMwCmdBlockMain>? onHideScriptRef;
-		private string? autoBackButtonId;
+		private string? autoBackButtonId = "CardBack";
 
-		public int Version { get; set; }
+		/// <summary>
+		/// Defaults to 1 so a newly built instance writes the back-button id; files with version 0
+		/// omit it.
+		/// </summary>
+		public int Version { get; set; } = 1;
 
 		public MwFoundations.CMwCmdBlockMain? OnBeforeShowScript
 		{

@@ -6,6 +6,10 @@ namespace GBX.NET.Engines.Game;
 [Node(0x03131000), WritingNotSupported]
 public partial class CGamePlayerProfileChunk_Challenge : CGamePlayerProfileChunk, IReadableWritable, IClass
 {
+    private NodeRef<CGameCtnChallenge>? challengeRef;
+    public string? U01;
+    public byte[]? U02;
+
     #region Chunk properties
 
     public CGameCtnChallenge? Challenge

@@ -7,8 +7,10 @@ using GBX.NET.Serialization.Chunking;
 
 namespace GBX.NET.Engines.Game;
 
-public partial class CGamePlayerProfileChunk_InputBindingsConfig : CGamePlayerProfileChunk, IReadableWritable, IClass, IGamePlayerProfileChunk_InputBindingsConfig
+public partial class CGamePlayerProfileChunk_InputBindingsConfig : CGamePlayerProfileChunk, IReadableWritable, IClass, IGamePlayerProfileChunk_InputBindingsConfig, IGamePlayerProfileChunk_InputBindingsConfigMembers1<IInputBindingsConfigMP3>, IGamePlayerProfileChunk_InputBindingsConfigMembers1<IInputBindingsConfigTMT>, IGamePlayerProfileChunk_InputBindingsConfigMembers1<IInputBindingsConfigMP4>, IGamePlayerProfileChunk_InputBindingsConfigMembers1<IInputBindingsConfigTM2020>
 {
+    private NodeRef<CInputBindingsConfig>? configRef;
+
     #region ReadWrite
 
     /// <inheritdoc cref="CGamePlayerProfileChunk.ReadWrite(GbxReaderWriter, int)"/>
@@ -50,6 +52,8 @@ public partial class CGamePlayerProfileChunk_InputBindingsConfig : CGamePlayerPr
     /// </summary>
     public class Chunk0312F000 : SkippableChunk<CGamePlayerProfileChunk_InputBindingsConfig>, IVersionable
     {
+        public int Version { get; set; }
+
         /// <inheritdoc/>
         public override uint Id => 0x0312F000;
 
@@ -130,6 +134,8 @@ public partial class CGamePlayerProfileChunk_InputBindingsConfig : CGamePlayerPr
     /// </summary>
     public readonly partial struct NodeRefView
     {
+        private readonly CGamePlayerProfileChunk_InputBindingsConfig owner;
+
         internal NodeRefView(CGamePlayerProfileChunk_InputBindingsConfig owner)
         {
             this.owner = owner;

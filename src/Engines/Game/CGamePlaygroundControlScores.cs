@@ -6,6 +6,8 @@ using GBX.NET.Engines.MwFoundations;
 using GBX.NET.Engines.Scene;
 using GBX.NET.Serialization;
 using GBX.NET.Serialization.Chunking;
+using GBX.NET.Interfaces.Control;
+using GBX.NET.Interfaces.Game;
 
 namespace GBX.NET.Engines.Game;
 
@@ -24,7 +26,7 @@ public class CGamePlaygroundControlScores : CControlFrame, IClass,
 	Interfaces.Game.IGamePlaygroundControlScoresMP3,
 	Interfaces.Game.IGamePlaygroundControlScoresTMT,
 	Interfaces.Game.IGamePlaygroundControlScoresMP4,
-	Interfaces.Game.IGamePlaygroundControlScoresTM2020
+	Interfaces.Game.IGamePlaygroundControlScoresTM2020, IGamePlaygroundControlScoresMembers1<IControlFrameTMT>, IGamePlaygroundControlScoresMembers1<IControlFrameMP4>, IGamePlaygroundControlScoresMembers1<IControlFrameTM2020>
 {
 	/// <summary>
 	/// The class id is the same value as the id of its first chunk.
@@ -429,10 +431,10 @@ public class CGamePlaygroundControlScores : CControlFrame, IClass,
 	/// </summary>
 	IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>? Interfaces.Game.IGamePlaygroundControlScoresTM10.ObjectLink
 	{
-		get => ObjectLink is not null ? new Interfaces.ScopedNodeList<Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
+		get => ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
 		// The setter replaces the whole list with a new NodeRefList built from the given items.
 		// Later changes to the passed-in list are not reflected. Null clears the list.
-		set => ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(Interfaces.NodeInterfaceReferences.ToNodes<
+		set => ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<
 			Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(value, false)) : null;
 	}
 
@@ -485,8 +487,8 @@ public class CGamePlaygroundControlScores : CControlFrame, IClass,
 
 	IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>? Interfaces.Game.IGamePlaygroundControlScoresTMPU.ObjectLink
 	{
-		get => ObjectLink is not null ? new Interfaces.ScopedNodeList<Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(Interfaces.NodeInterfaceReferences.ToNodes<
+		get => ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<
 			Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(value, false)) : null;
 	}
 
@@ -539,8 +541,8 @@ public class CGamePlaygroundControlScores : CControlFrame, IClass,
 
 	IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>? Interfaces.Game.IGamePlaygroundControlScoresTMSX.ObjectLink
 	{
-		get => ObjectLink is not null ? new Interfaces.ScopedNodeList<Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(Interfaces.NodeInterfaceReferences.ToNodes<
+		get => ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<
 			Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(value, false)) : null;
 	}
 
@@ -593,8 +595,8 @@ public class CGamePlaygroundControlScores : CControlFrame, IClass,
 
 	IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>? Interfaces.Game.IGamePlaygroundControlScoresTMNESWC.ObjectLink
 	{
-		get => ObjectLink is not null ? new Interfaces.ScopedNodeList<Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(Interfaces.NodeInterfaceReferences.ToNodes<
+		get => ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<
 			Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>(value, false)) : null;
 	}
 
@@ -647,8 +649,8 @@ public class CGamePlaygroundControlScores : CControlFrame, IClass,
 
 	IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>? Interfaces.Game.IGamePlaygroundControlScoresTMU.ObjectLink
 	{
-		get => ObjectLink is not null ? new Interfaces.ScopedNodeList<Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(Interfaces.NodeInterfaceReferences.ToNodes<
+		get => ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<
 			Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>(value, false)) : null;
 	}
 
@@ -701,8 +703,8 @@ public class CGamePlaygroundControlScores : CControlFrame, IClass,
 
 	IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>? Interfaces.Game.IGamePlaygroundControlScoresVSK5.ObjectLink
 	{
-		get => ObjectLink is not null ? new Interfaces.ScopedNodeList<Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(Interfaces.NodeInterfaceReferences.ToNodes<
+		get => ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<
 			Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>(value, false)) : null;
 	}
 
@@ -755,8 +757,8 @@ public class CGamePlaygroundControlScores : CControlFrame, IClass,
 
 	IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>? Interfaces.Game.IGamePlaygroundControlScoresTMF.ObjectLink
 	{
-		get => ObjectLink is not null ? new Interfaces.ScopedNodeList<Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(Interfaces.NodeInterfaceReferences.ToNodes<
+		get => ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<
 			Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(value, false)) : null;
 	}
 
@@ -787,8 +789,8 @@ public class CGamePlaygroundControlScores : CControlFrame, IClass,
 
 	IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>? Interfaces.Game.IGamePlaygroundControlScoresMP3.ObjectLink
 	{
-		get => ObjectLink is not null ? new Interfaces.ScopedNodeList<Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(Interfaces.NodeInterfaceReferences.ToNodes<
+		get => ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<
 			Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(value, false)) : null;
 	}
 
@@ -846,8 +848,8 @@ public class CGamePlaygroundControlScores : CControlFrame, IClass,
 
 	IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>? Interfaces.Game.IGamePlaygroundControlScoresTMT.ObjectLink
 	{
-		get => ObjectLink is not null ? new Interfaces.ScopedNodeList<Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(Interfaces.NodeInterfaceReferences.ToNodes<
+		get => ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<
 			Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>(value, false)) : null;
 	}
 
@@ -900,8 +902,8 @@ public class CGamePlaygroundControlScores : CControlFrame, IClass,
 
 	IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>? Interfaces.Game.IGamePlaygroundControlScoresMP4.ObjectLink
 	{
-		get => ObjectLink is not null ? new Interfaces.ScopedNodeList<Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-		set => ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(Interfaces.NodeInterfaceReferences.ToNodes<
+		get => ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
+		set => ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<
 			Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>(value, false)) : null;
 	}
 

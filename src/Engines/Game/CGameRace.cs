@@ -12,6 +12,8 @@ namespace GBX.NET.Engines.Game;
 /// </summary>
 public partial class CGameRace : CGamePlayground, IClass
 {
+    private NodeRef<CMwNod>? interfaceFidRef;
+
     public static new uint Id => 0x03073000;
 
     internal override uint GetId() => Id;
@@ -30,6 +32,8 @@ public partial class CGameRace : CGamePlayground, IClass
 
     public readonly partial struct NodeRefView
     {
+        private readonly CGameRace owner;
+
         internal NodeRefView(CGameRace owner)
         {
             this.owner = owner;
@@ -79,6 +83,8 @@ public partial class CGameRace : CGamePlayground, IClass
 
     public partial class Chunk03073000 : Chunk<CGameRace>
     {
+        public string? U01;
+
         public override uint Id => 0x03073000;
 
         public override GameVersion GameVersion => GameVersion.TMSX | GameVersion.TMNESWC | GameVersion.TMU | GameVersion.VSK5 | GameVersion.TMF | GameVersion.MP4;

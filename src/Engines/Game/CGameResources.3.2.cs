@@ -11,7 +11,7 @@ namespace GBX.NET.Engines.Game;
 
 public partial class CGameResources
 {
-	public partial class Chunk0302D000
+	public partial class Chunk0302D000 : Chunk<CGameResources>
 	{
 		public override void ReadWrite(CGameResources n, GbxReaderWriter rw)
 		{
@@ -606,6 +606,16 @@ public partial class CGameResources
 		}
 	
 		public NodeRefView References => new(this);
+
+		public readonly struct NodeRefView
+		{
+			private readonly Chunk0302D01A owner;
+
+			internal NodeRefView(Chunk0302D01A owner) => this.owner = owner;
+
+			public NodeRef<CMwNod> U01 => NodeRef.GetOrCreate(ref owner.U01Ref);
+		}
+
 		/// <summary>
 		/// Base references are yielded before U01, in the same order as the other chunks.
 		/// </summary>

@@ -4,13 +4,17 @@ using GBX.NET.Exceptions;
 
 namespace GBX.NET.Engines.Game;
 
-[Class(0x0302D000)]
 public partial class CGameResources : CMwNod
 {
 	[Chunk(0x0302D045, "mesh editor")]
 	[ChunkGameVersion(GameVersion.MP4 | GameVersion.TM2020, 1, 3)]
 	public partial class Chunk0302D045 : Chunk<CGameResources>, IVersionable
 	{
+		public int Version { get; set; }
+		private NodeRef<CMwNod>? U01Ref;
+		private NodeRef<CMwNod>? U02Ref;
+		public string? U03;
+
 		/// <summary>
 		/// Yields the base references first, then U01 and U02 even when they are unset, so callers
 		/// always see the same keys.

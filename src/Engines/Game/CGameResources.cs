@@ -1,6 +1,6 @@
 namespace GBX.NET.Engines.Game;
 
-[Node(0x03039000)]
+[Node(0x0302D000)]
 public class CGameResources : CMwNod
 #region IClass
     , IClass

@@ -9,7 +9,7 @@ namespace GBX.NET.Engines.Game;
 /// <summary>
 /// CGameSkillScoreComputer (0x03062000)
 /// </summary>
-public partial class CGameSkillScoreComputer : CMwNod, IClass
+public partial class CGameSkillScoreComputer : CMwNod, IClass, Interfaces.Game.IGameSkillScoreComputer
 {
     public static new uint Id => 0x03062000;
 
@@ -32,6 +32,8 @@ public partial class CGameSkillScoreComputer : CMwNod, IClass
 
     public partial class Chunk03062000 : Chunk<CGameSkillScoreComputer>
     {
+        public DateTime? U01;
+
         public override uint Id => 0x03062000;
 
         /// <summary>

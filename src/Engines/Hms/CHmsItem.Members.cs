@@ -9,7 +9,7 @@ using GBX.NET.Interfaces.Plug;
 
 namespace GBX.NET.Engines.Hms;
 
-public partial class CHmsItem
+public partial class CHmsItem : IHmsItemMembers1<IPlugSolidTM10>, IHmsItemMembers1<IPlugSolidTMPU>, IHmsItemMembers1<IPlugSolidTMSX>, IHmsItemMembers1<IPlugSolidTMNESWC>, IHmsItemMembers1<IPlugSolidTMU>, IHmsItemMembers1<IPlugSolidVSK5>, IHmsItemMembers1<IPlugSolidTMF>, IHmsItemMembers1<IPlugSolidMP3>, IHmsItemMembers1<IPlugSolidTMT>, IHmsItemMembers1<IPlugSolidMP4>, IHmsItemMembers1<IPlugSolidTM2020>
 {
     public byte CountShadowTexCasted
     {

@@ -11,6 +11,20 @@ namespace GBX.NET.Engines.Hms
 {
     public partial class CHmsItem : CMwNod, IClass, IHmsItem
     {
+        private bool collisionEnabledLegacy;
+        private bool contactInterestLegacy;
+        private bool dynamicTypeLegacy;
+        private NodeRef<CPlugSolid>? solidRef;
+        private NodeRefList<CHmsPortal> portals;
+        private bool castsShadowLegacy;
+        private byte countShadowTexCastedLegacy;
+        private bool isBackgroundLegacy;
+        private bool lightEmitterLegacy;
+        private uint flagsLegacy32;
+        private ulong flagsLegacy64;
+        private ushort visibleId;
+        private ulong flagsItem;
+
         /// <summary>
         /// Raw chunk id 0 reports false; every other id reports true.
         /// </summary>
@@ -25,6 +39,8 @@ namespace GBX.NET.Engines.Hms
         /// </summary>
         public partial class Chunk06003000 : Chunk<CHmsItem>
         {
+            public uint U01;
+
             public override uint Id => 0x06003000;
 
             internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
@@ -105,6 +121,8 @@ namespace GBX.NET.Engines.Hms
         /// </summary>
         public partial class Chunk06003003 : Chunk<CHmsItem>
         {
+            public uint U01;
+
             public override uint Id => 0x06003003;
 
             internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
@@ -159,6 +177,8 @@ namespace GBX.NET.Engines.Hms
         /// </summary>
         public partial class Chunk06003004 : Chunk<CHmsItem>
         {
+            public uint U01;
+
             public override uint Id => 0x06003004;
 
             internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
@@ -200,6 +220,8 @@ namespace GBX.NET.Engines.Hms
         /// </summary>
         public partial class Chunk06003005 : Chunk<CHmsItem>
         {
+            public uint U01;
+
             public override uint Id => 0x06003005;
 
             internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
@@ -255,6 +277,8 @@ namespace GBX.NET.Engines.Hms
         /// </summary>
         public partial class Chunk06003006 : Chunk<CHmsItem>
         {
+            public uint U01;
+
             public override uint Id => 0x06003006;
 
             internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
@@ -309,6 +333,8 @@ namespace GBX.NET.Engines.Hms
         /// </summary>
         public partial class Chunk06003007 : Chunk<CHmsItem>
         {
+            public uint U01;
+
             public override uint Id => 0x06003007;
 
             internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
@@ -359,6 +385,8 @@ namespace GBX.NET.Engines.Hms
         /// </summary>
         public partial class Chunk06003008 : Chunk<CHmsItem>
         {
+            public uint U01;
+
             public override uint Id => 0x06003008;
 
             internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
@@ -689,6 +717,8 @@ namespace GBX.NET.Engines.Hms
 
         public readonly partial struct NodeRefView
         {
+            private readonly CHmsItem owner;
+
             internal NodeRefView(CHmsItem owner)
             {
                 this.owner = owner;

@@ -7,7 +7,12 @@ using GBX.NET.Serialization.Chunking;
 
 namespace GBX.NET.Engines.Hms;
 
-public partial class CHmsLightMap : CMwNod, IClass
+public partial class CHmsLightMap : CMwNod, IClass,
+    IHmsLightMapMembers1<IPlugBitmapTM2020>,
+    IHmsLightMapMembers2<IPlugBitmapTM2020>,
+    IHmsLightMapMembers3<IPlugBitmapArrayTM2020>,
+    IHmsLightMapMembers4<IHmsLightMapMoodMP4, IPlugPointsInSphereOptMP4>,
+    IHmsLightMapMembers4<IHmsLightMapMoodTM2020, IPlugPointsInSphereOptTM2020>
 {
     /// <summary>
     /// The MP4 and TM2020 interfaces share one backing property for each name, so setting a texture
@@ -167,6 +172,11 @@ public partial class CHmsLightMap : CMwNod, IClass
     /// </summary>
     public partial class Chunk06021000 : Chunk<CHmsLightMap>
     {
+        private NodeRef<CMwNod>? U01Ref;
+        private NodeRef<CMwNod>? U02Ref;
+        private NodeRef<CMwNod>? U04Ref;
+        public NodeRefList<CMwNod>? U03;
+
         /// <inheritdoc/>
         public override uint Id => 0x06021000;
 
@@ -260,6 +270,8 @@ public partial class CHmsLightMap : CMwNod, IClass
     /// </summary>
     public partial class Chunk06021002 : Chunk<CHmsLightMap>
     {
+        private NodeRef<CMwNod>? U01Ref;
+
         /// <inheritdoc/>
         public override uint Id => 0x06021002;
 
@@ -288,8 +300,36 @@ public partial class CHmsLightMap : CMwNod, IClass
         }
     }
 
+    /// <summary>
+    /// Chunks that NewChunk names but whose layout no part of this class gives. They declare no
+    /// fields and their ReadWrite reads and writes nothing, so a file that holds one of them is
+    /// not read correctly until the layout is added. The chunks of this range that hold
+    /// references (0x004 to 0x02A) declare them in the other parts of this class.
+    /// </summary>
+    public class Chunk06021003 : Chunk<CHmsLightMap>;
+    public class Chunk06021006 : Chunk<CHmsLightMap>;
+    public class Chunk06021008 : Chunk<CHmsLightMap>;
+    public class Chunk06021009 : Chunk<CHmsLightMap>;
+    public class Chunk0602100C : Chunk<CHmsLightMap>;
+    public class Chunk0602100D : Chunk<CHmsLightMap>;
+    public class Chunk0602100E : Chunk<CHmsLightMap>;
+    public class Chunk0602100F : Chunk<CHmsLightMap>;
+    public class Chunk06021013 : Chunk<CHmsLightMap>;
+    public class Chunk06021014 : Chunk<CHmsLightMap>;
+    public class Chunk06021017 : Chunk<CHmsLightMap>;
+    public class Chunk0602101C : Chunk<CHmsLightMap>;
+    public class Chunk0602101D : Chunk<CHmsLightMap>;
+    public class Chunk06021023 : Chunk<CHmsLightMap>;
+    public class Chunk06021024 : Chunk<CHmsLightMap>;
+    public class Chunk06021025 : Chunk<CHmsLightMap>;
+    public class Chunk06021026 : Chunk<CHmsLightMap>;
+    public class Chunk06021027 : Chunk<CHmsLightMap>;
+    public class Chunk0602102B : Chunk<CHmsLightMap>;
+
     public readonly partial struct NodeRefView
     {
+        private readonly CHmsLightMap owner;
+
         /// <summary>
         /// The view keeps the owning node and reads its fields on each access, so it reflects later
         /// changes and copies the reference rather than the data.

@@ -61,6 +61,11 @@ public partial class CHmsLightMap : CMwNod, IClass
     [Chunk(0x06021004, "references"), NodeMember(ExactlyNamed = true)]
     public partial class Chunk06021004 : Chunk<CHmsLightMap>
     {
+        public NodeRefList<CMwNod>? U03;
+        private NodeRef<CMwNod>? U01Ref;
+        private NodeRef<CMwNod>? U02Ref;
+        private NodeRef<CMwNod>? U04Ref;
+
         [NodeMember] public readonly struct NodeRefView
         {
             private readonly Chunk06021004 owner;
@@ -85,6 +90,8 @@ public partial class CHmsLightMap : CMwNod, IClass
     [Chunk(0x06021005, "references"), NodeMember(ExactlyNamed = true)]
     public partial class Chunk06021005 : Chunk<CHmsLightMap>
     {
+        private NodeRef<CMwNod>? U01Ref;
+
         [NodeMember] public readonly struct NodeRefView
         {
             private readonly Chunk06021005 owner;
@@ -101,6 +108,8 @@ public partial class CHmsLightMap : CMwNod, IClass
     [Chunk(0x06021007, "references"), NodeMember(ExactlyNamed = true)]
     public partial class Chunk06021007 : Chunk<CHmsLightMap>
     {
+        public NodeRefList<CMwNod>? U01;
+
         [NodeMember] public readonly struct NodeRefView
         {
             private readonly Chunk06021007 owner;

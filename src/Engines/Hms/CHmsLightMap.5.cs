@@ -13,22 +13,11 @@ public partial class CHmsLightMap : CMwNod, IClass
 
 	#region 0x01F chunk
 
-	public class Chunk0602101F : Chunk<CHmsLightMap>
+	/// <summary>
+	/// Its references (U01) are enumerated in the other part, CHmsLightMap.Chunk0602101F.cs.
+	/// </summary>
+	public partial class Chunk0602101F : Chunk<CHmsLightMap>
 	{
-		#region IReadableWritable
-
-		/// <summary>
-		/// Adds nothing of its own; the result is exactly what the base enumerates.
-		/// </summary>
-		public override IEnumerable<KeyValuePair<string, NodeRef>> GetEnumerator()
-		{
-			foreach (var item in base.GetEnumerator())
-			{
-				yield return item;
-			}
-		}
-
-		#endregion
 	}
 
 	#endregion
@@ -37,6 +26,8 @@ public partial class CHmsLightMap : CMwNod, IClass
 
 	public partial class Chunk06021020 : Chunk<CHmsLightMap>
 	{
+		public NodeRefList<CMwNod>? U01;
+
 		/// <summary>
 		/// A readonly struct that reads the owner's fields on each access, so it always reflects
 		/// the chunk's current state rather than a snapshot.
@@ -63,9 +54,9 @@ public partial class CHmsLightMap : CMwNod, IClass
 		/// Entries from the base come first, then one entry per list element, keyed "U01[0]",
 		/// "U01[1]" and so on, so a key maps back to its index.
 		/// </summary>
-		public override IEnumerable<KeyValuePair<string, NodeRef>> GetEnumerator()
+		public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
-			foreach (var item in base.GetEnumerator())
+			foreach (var item in base.EnumerateReferences())
 			{
 				yield return item;
 			}
@@ -90,6 +81,8 @@ public partial class CHmsLightMap : CMwNod, IClass
 
 	public partial class Chunk06021021 : Chunk<CHmsLightMap>
 	{
+		public NodeRefList<CMwNod>? U01;
+
 		public readonly struct NodeRefView
 		{
 			private readonly Chunk06021021 owner;
@@ -104,9 +97,9 @@ public partial class CHmsLightMap : CMwNod, IClass
 
 		#region IReadableWritable
 
-		public override IEnumerable<KeyValuePair<string, NodeRef>> GetEnumerator()
+		public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
-			foreach (var item in base.GetEnumerator())
+			foreach (var item in base.EnumerateReferences())
 			{
 				yield return item;
 			}
@@ -129,11 +122,14 @@ public partial class CHmsLightMap : CMwNod, IClass
 
 	public partial class Chunk06021022 : Chunk<CHmsLightMap>
 	{
+		private NodeRef<CMwNod>? U01Ref;
+		public CMwNod? U01 { get => U01Ref?.Resolve(); set => NodeRef.SetEmbedded(ref U01Ref, value); }
+
 		#region IReadableWritable
 
-		public override IEnumerable<KeyValuePair<string, NodeRef>> GetEnumerator()
+		public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
-			foreach (var item in base.GetEnumerator())
+			foreach (var item in base.EnumerateReferences())
 			{
 				yield return item;
 			}
@@ -168,6 +164,8 @@ public partial class CHmsLightMap : CMwNod, IClass
 
 	public partial class Chunk06021028 : Chunk<CHmsLightMap>
 	{
+		public NodeRefList<CMwNod>? U01;
+
 		public readonly struct NodeRefView
 		{
 			private readonly Chunk06021028 owner;
@@ -182,9 +180,9 @@ public partial class CHmsLightMap : CMwNod, IClass
 
 		#region IReadableWritable
 
-		public override IEnumerable<KeyValuePair<string, NodeRef>> GetEnumerator()
+		public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
-			foreach (var item in base.GetEnumerator())
+			foreach (var item in base.EnumerateReferences())
 			{
 				yield return item;
 			}
@@ -207,11 +205,25 @@ public partial class CHmsLightMap : CMwNod, IClass
 
 	public partial class Chunk06021029 : Chunk<CHmsLightMap>, IVersionable
 	{
+		public int Version { get; set; }
+		public CMwNod? U01 { get => U01Ref?.Resolve(); set => NodeRef.SetEmbedded(ref U01Ref, value); }
+		private NodeRef<CMwNod>? U01Ref;
+		public CMwNod? U02 { get => U02Ref?.Resolve(); set => NodeRef.SetEmbedded(ref U02Ref, value); }
+		private NodeRef<CMwNod>? U02Ref;
+		public CMwNod? U03 { get => U03Ref?.Resolve(); set => NodeRef.SetEmbedded(ref U03Ref, value); }
+		private NodeRef<CMwNod>? U03Ref;
+		public CMwNod? U04 { get => U04Ref?.Resolve(); set => NodeRef.SetEmbedded(ref U04Ref, value); }
+		private NodeRef<CMwNod>? U04Ref;
+		public CMwNod? U05 { get => U05Ref?.Resolve(); set => NodeRef.SetEmbedded(ref U05Ref, value); }
+		private NodeRef<CMwNod>? U05Ref;
+		public CMwNod? U06 { get => U06Ref?.Resolve(); set => NodeRef.SetEmbedded(ref U06Ref, value); }
+		private NodeRef<CMwNod>? U06Ref;
+
 		#region IReadableWritable
 
-		public override IEnumerable<KeyValuePair<string, NodeRef>> GetEnumerator()
+		public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
-			foreach (var item in base.GetEnumerator())
+			foreach (var item in base.EnumerateReferences())
 			{
 				yield return item;
 			}
@@ -252,6 +264,13 @@ public partial class CHmsLightMap : CMwNod, IClass
 
 	public partial class Chunk0602102A : Chunk<CHmsLightMap>, IVersionable
 	{
+		public int Version { get; set; }
+		private NodeRef<CMwNod>? U01Ref;
+		private NodeRef<CMwNod>? U02Ref;
+		public NodeRefList<CMwNod>? U03;
+		private NodeRef<CMwNod>? U05Ref;
+		private NodeRef<CPlugFileGPU>? U06Ref;
+
 		public readonly struct NodeRefView
 		{
 			private readonly Chunk0602102A owner;
@@ -278,9 +297,9 @@ public partial class CHmsLightMap : CMwNod, IClass
 
 		#region IReadableWritable
 
-		public override IEnumerable<KeyValuePair<string, NodeRef>> GetEnumerator()
+		public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
-			foreach (var item in base.GetEnumerator())
+			foreach (var item in base.EnumerateReferences())
 			{
 				yield return item;
 			}

@@ -7,23 +7,23 @@ namespace GBX.NET.Engines.Hms;
 public partial class CHmsLightMap
 {
 #region 0x00A chunk
-    public class Chunk0602100A : Chunk<CHmsLightMap>
+    public partial class Chunk0602100A : Chunk<CHmsLightMap>
     {
         /// <summary>
-        /// U01, U02 and U04 are nullable ints passed by ref, so NodeRef.GetOrCreate can fill the
+        /// U01, U02 and U04 are node references passed by ref, so NodeRef.GetOrCreate can fill the
         /// field on first use.
         /// </summary>
-        private int? U01Ref;
-        private int? U02Ref;
+        private NodeRef<CMwNod>? U01Ref;
+        private NodeRef<CMwNod>? U02Ref;
         public NodeRefList<CMwNod>? U03 { get; set; }
-        private int? U04Ref;
+        private NodeRef<CMwNod>? U04Ref;
 
         /// <summary>
         /// Yields the base links first, then U01, U02, each U03 entry and U04, in that order.
         /// </summary>
-        protected override IEnumerable<KeyValuePair<string, NodeRef>> GetNodeRefs()
+        public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
         {
-            foreach (var nodeRef in base.GetNodeRefs())
+            foreach (var nodeRef in base.EnumerateReferences())
             {
                 yield return nodeRef;
             }

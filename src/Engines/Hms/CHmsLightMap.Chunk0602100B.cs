@@ -33,9 +33,9 @@ public partial class CHmsLightMap
         /// <summary>
         /// Names each list entry by its index, so three links give "U01[0]" to "U01[2]".
         /// </summary>
-        protected override IEnumerable<KeyValuePair<string, NodeRef>> GetNodeRefs()
+        public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
         {
-            foreach (var nodeRef in base.GetNodeRefs())
+            foreach (var nodeRef in base.EnumerateReferences())
             {
                 yield return nodeRef;
             }

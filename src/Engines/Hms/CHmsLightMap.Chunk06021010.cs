@@ -12,10 +12,10 @@ public partial class CHmsLightMap
     /// </summary>
     public class Chunk06021010 : Chunk<CHmsLightMap>
     {
-        private int? U01Ref;
-        private int? U02Ref;
+        private NodeRef<CMwNod>? U01Ref;
+        private NodeRef<CMwNod>? U02Ref;
         public NodeRefList<CMwNod>? U03 { get; set; }
-        private int? U04Ref;
+        private NodeRef<CMwNod>? U04Ref;
 
         /// <summary>
         /// The view keeps only a reference to its owner, so every property reads the chunk's
@@ -50,9 +50,9 @@ public partial class CHmsLightMap
         /// Order is base links, U01, U02, U03 entries by index, then U04; a null U03 only drops its
         /// own entries.
         /// </summary>
-        protected override IEnumerable<KeyValuePair<string, NodeRef>> GetNodeRefs()
+        public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
         {
-            foreach (var nodeRef in base.GetNodeRefs())
+            foreach (var nodeRef in base.EnumerateReferences())
             {
                 yield return nodeRef;
             }

@@ -33,9 +33,9 @@ public partial class CHmsLightMap
         /// Yields base links, then one "U01[i]" entry per list item, such as "U01[0]" and "U01[1]"
         /// for two items.
         /// </summary>
-        protected override IEnumerable<KeyValuePair<string, NodeRef>> GetNodeRefs()
+        public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
         {
-            foreach (var nodeRef in base.GetNodeRefs())
+            foreach (var nodeRef in base.EnumerateReferences())
             {
                 yield return nodeRef;
             }

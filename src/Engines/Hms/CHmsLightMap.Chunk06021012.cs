@@ -8,11 +8,11 @@ public partial class CHmsLightMap
 {
 #region 0x012 chunk
     /// <summary>
-    /// Holds one single link, stored as a nullable int until GetOrCreate fills it.
+    /// Holds one single link, a node reference that stays null until GetOrCreate fills it.
     /// </summary>
     public class Chunk06021012 : Chunk<CHmsLightMap>
     {
-        private int? U01Ref;
+        private NodeRef<CMwNod>? U01Ref;
 
         public readonly struct NodeRefView
         {
@@ -29,9 +29,9 @@ public partial class CHmsLightMap
             public NodeRef<CMwNod> U01 => NodeRef.GetOrCreate<CMwNod>(ref owner.U01Ref);
         }
 
-        protected override IEnumerable<KeyValuePair<string, NodeRef>> GetNodeRefs()
+        public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
         {
-            foreach (var nodeRef in base.GetNodeRefs())
+            foreach (var nodeRef in base.EnumerateReferences())
             {
                 yield return nodeRef;
             }

@@ -32,9 +32,9 @@ public partial class CHmsLightMap
         /// <summary>
         /// Yields base links, then "U01[0]" to "U01[n-1]" for a list of n items.
         /// </summary>
-        protected override IEnumerable<KeyValuePair<string, NodeRef>> GetNodeRefs()
+        public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
         {
-            foreach (var nodeRef in base.GetNodeRefs())
+            foreach (var nodeRef in base.EnumerateReferences())
             {
                 yield return nodeRef;
             }

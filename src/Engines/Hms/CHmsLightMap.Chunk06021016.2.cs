@@ -4,11 +4,11 @@ public partial class CHmsLightMap
 {
 	public partial class Chunk06021016 : Chunk<CHmsLightMap>
 	{
-		public IEnumerable<KeyValuePair<string, NodeRef>> NodeRefsView()
+		public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
 			// Entries from the base chunk come first, so keys from this section always follow them
 			// in the sequence.
-			foreach (var nodeRefView in base.NodeRefsView())
+			foreach (var nodeRefView in base.EnumerateReferences())
 			{
 				yield return nodeRefView;
 			}

@@ -10,7 +10,7 @@ public partial class CHmsLightMap
     /// <summary>
     /// Holds one optional list of links, U01, and overrides no link listing.
     /// </summary>
-    public class Chunk06021016 : Chunk<CHmsLightMap>
+    public partial class Chunk06021016 : Chunk<CHmsLightMap>
     {
         public NodeRefList<CMwNod>? U01;
 

@@ -6,6 +6,8 @@ public partial class CHmsLightMap
 {
 	public partial class Chunk06021018 : Chunk<CHmsLightMap>
 	{
+		public NodeRefList<CMwNod>? U01;
+
 		/// <summary>
 		/// A struct view over the owning chunk; it holds no data of its own, so every read goes
 		/// through to the chunk.
@@ -23,9 +25,9 @@ public partial class CHmsLightMap
 			public IReadOnlyList<NodeRef<CMwNod>>? U01 => owner.U01?.References;
 		}
 
-		public IEnumerable<KeyValuePair<string, NodeRef>> NodeRefsView()
+		public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
-			foreach (var nodeRefView in base.NodeRefsView())
+			foreach (var nodeRefView in base.EnumerateReferences())
 			{
 				yield return nodeRefView;
 			}

@@ -4,6 +4,8 @@ public partial class CHmsLightMap
 {
 	public partial class Chunk06021019 : Chunk<CHmsLightMap>
 	{
+		private NodeRef<Plug.CPlugBitmap>? U01Ref;
+
 		public readonly struct NodeRefView
 		{
 			private readonly Chunk06021019 owner;
@@ -17,9 +19,9 @@ public partial class CHmsLightMap
 			public NodeRef<Plug.CPlugBitmap> U01 => NodeRef.GetOrCreate(ref owner.U01Ref);
 		}
 
-		public IEnumerable<KeyValuePair<string, NodeRef>> NodeRefsView()
+		public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
-			foreach (var nodeRefView in base.NodeRefsView())
+			foreach (var nodeRefView in base.EnumerateReferences())
 			{
 				yield return nodeRefView;
 			}

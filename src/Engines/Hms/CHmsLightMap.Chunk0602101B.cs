@@ -6,6 +6,9 @@ public partial class CHmsLightMap
 {
 	public partial class Chunk0602101B : Chunk<CHmsLightMap>
 	{
+		private NodeRef<CMwNod>? U01Ref;
+		public NodeRefList<CMwNod>? U02;
+
 		public readonly struct NodeRefView
 		{
 			private readonly Chunk0602101B owner;
@@ -17,9 +20,9 @@ public partial class CHmsLightMap
 			public IReadOnlyList<NodeRef<CMwNod>>? U02 => owner.U02?.References;
 		}
 
-		public IEnumerable<KeyValuePair<string, NodeRef>> NodeRefsView()
+		public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
-			foreach (var nodeRefView in base.NodeRefsView())
+			foreach (var nodeRefView in base.EnumerateReferences())
 			{
 				yield return nodeRefView;
 			}

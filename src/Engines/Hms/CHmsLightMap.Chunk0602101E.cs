@@ -6,6 +6,8 @@ public partial class CHmsLightMap
 {
 	public partial class Chunk0602101E : Chunk<CHmsLightMap>
 	{
+		public NodeRefList<CMwNod>? U01;
+
 		public readonly struct NodeRefView
 		{
 			private readonly Chunk0602101E owner;
@@ -19,9 +21,9 @@ public partial class CHmsLightMap
 			public IReadOnlyList<NodeRef<CMwNod>>? U01 => owner.U01?.References;
 		}
 
-		public IEnumerable<KeyValuePair<string, NodeRef>> NodeRefsView()
+		public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
-			foreach (var nodeRefView in base.NodeRefsView())
+			foreach (var nodeRefView in base.EnumerateReferences())
 			{
 				yield return nodeRefView;
 			}

@@ -6,6 +6,8 @@ public partial class CHmsLightMap
 {
 	public partial class Chunk0602101F : Chunk<CHmsLightMap>
 	{
+		private NodeRef<CMwNod>? U01Ref;
+
 		public readonly struct NodeRefView
 		{
 			private readonly Chunk0602101F owner;
@@ -19,9 +21,9 @@ public partial class CHmsLightMap
 			public NodeRef<CMwNod> U01 => NodeRef.GetOrCreate(ref owner.U01Ref);
 		}
 
-		public IEnumerable<KeyValuePair<string, NodeRef>> NodeRefsView()
+		public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
-			foreach (var nodeRefView in base.NodeRefsView())
+			foreach (var nodeRefView in base.EnumerateReferences())
 			{
 				yield return nodeRefView;
 			}

@@ -17,6 +17,36 @@ public partial class CHmsLightMap : CMwNod, IClass, GBX.NET.Interfaces.Hms.IHmsL
     Interfaces.Hms.IHmsLightMapMembers4<Interfaces.Hms.IHmsLightMapMoodTMU, Interfaces.Plug.IPlugPointsInSphereOptTMU>,
     Interfaces.Hms.IHmsLightMapMembers4<Interfaces.Hms.IHmsLightMapMoodTMF, Interfaces.Plug.IPlugPointsInSphereOptTMF>
 {
+    private NodeRef<CPlugPointsInSphereOpt>? pointsInSphereOptRef;
+    private NodeRef<CHmsLightMapMood>? moodRef;
+    private NodeRefList<CPlugBitmap>? bitmapLightSumBumpLegacy;
+    private bool clampDir_PosY;
+    private bool useHDR;
+    private NodeRef<CPlugBitmap>? bitmapSM_ColorPeeledRef;
+    private NodeRef<CPlugBitmap>? bitmapLM_ILightInputRef;
+    private NodeRef<CPlugBitmap>? bitmapLM_ILightDirRef;
+    private bool clampAmb_PosY;
+    private bool sRGB;
+    private NodeRef<CPlugBitmapArray>? bitmapArrayLightSHRef;
+    private NodeRef<CPlugBitmapArray>? bitmapLightSumBumpRef;
+    private ECompressMode compressMode;
+    private NodeRef<CPlugBitmap>? bitmapSprite3x3_LightRef;
+    private NodeRef<CPlugBitmap>? bitmapSprite_PosAndRadiusRef;
+    private NodeRef<CPlugBitmap>? bitmapSprite_ILightDirRef;
+    private NodeRef<CPlugBitmap>? bitmapShadowRef;
+    private NodeRef<CPlugBitmap>? bitmapLM_LListUVRef;
+    private bool storeLDir0Legacy;
+    private bool isSpriteLDirInAlpha;
+    private NodeRef<CPlugBitmap>? bitmapLM_LListWRef;
+    private NodeRef<CPlugBitmap>? bitmapSM_DepthToPeelRef;
+    private NodeRef<CPlugBitmap>? bitmapProbeGeom_BBoxInvHDiag_ThroughBounceRef;
+    private EStoreLDir0 storeLDir0;
+    private NodeRef<CPlugBitmap>? bitmapLM_LocalDirectRef;
+    private bool backgroundUseClouds;
+    private uint gameTimerSeconds;
+    private NodeRef<CPlugBitmap>? bitmapProbeGridAmbSVRef;
+    private NodeRef<CPlugBitmap>? bitmapProbeGridAmbSV_Spread1Ref;
+
     /// <summary>
     /// Returns the same class id as the static Id, so instance and type lookups agree.
     /// </summary>
@@ -329,50 +359,50 @@ public partial class CHmsLightMap : CMwNod, IClass, GBX.NET.Interfaces.Hms.IHmsL
     /// </summary>
     internal override IChunk NewChunk(uint chunkId) => chunkId switch
     {
-        Chunk06021000.Id => new Chunk06021000(),
-        Chunk06021001.Id => new Chunk06021001(),
-        Chunk06021002.Id => new Chunk06021002(),
-        Chunk06021003.Id => new Chunk06021003(),
-        Chunk06021004.Id => new Chunk06021004(),
-        Chunk06021005.Id => new Chunk06021005(),
-        Chunk06021006.Id => new Chunk06021006(),
-        Chunk06021007.Id => new Chunk06021007(),
-        Chunk06021008.Id => new Chunk06021008(),
-        Chunk06021009.Id => new Chunk06021009(),
-        Chunk0602100A.Id => new Chunk0602100A(),
-        Chunk0602100B.Id => new Chunk0602100B(),
-        Chunk0602100C.Id => new Chunk0602100C(),
-        Chunk0602100D.Id => new Chunk0602100D(),
-        Chunk0602100E.Id => new Chunk0602100E(),
-        Chunk0602100F.Id => new Chunk0602100F(),
-        Chunk06021010.Id => new Chunk06021010(),
-        Chunk06021011.Id => new Chunk06021011(),
-        Chunk06021012.Id => new Chunk06021012(),
-        Chunk06021013.Id => new Chunk06021013(),
-        Chunk06021014.Id => new Chunk06021014(),
-        Chunk06021015.Id => new Chunk06021015(),
-        Chunk06021016.Id => new Chunk06021016(),
-        Chunk06021017.Id => new Chunk06021017(),
-        Chunk06021018.Id => new Chunk06021018(),
-        Chunk06021019.Id => new Chunk06021019(),
-        Chunk0602101A.Id => new Chunk0602101A(),
-        Chunk0602101B.Id => new Chunk0602101B(),
-        Chunk0602101C.Id => new Chunk0602101C(),
-        Chunk0602101D.Id => new Chunk0602101D(),
-        Chunk0602101E.Id => new Chunk0602101E(),
-        Chunk0602101F.Id => new Chunk0602101F(),
-        Chunk06021020.Id => new Chunk06021020(),
-        Chunk06021021.Id => new Chunk06021021(),
-        Chunk06021022.Id => new Chunk06021022(),
-        Chunk06021023.Id => new Chunk06021023(),
-        Chunk06021024.Id => new Chunk06021024(),
-        Chunk06021025.Id => new Chunk06021025(),
-        Chunk06021026.Id => new Chunk06021026(),
-        Chunk06021027.Id => new Chunk06021027(),
-        Chunk06021028.Id => new Chunk06021028(),
-        Chunk06021029.Id => new Chunk06021029(),
-        Chunk0602102A.Id => new Chunk0602102A(),
-        Chunk0602102B.Id => new Chunk0602102B(),
+        0x06021000 => new Chunk06021000(),
+        0x06021001 => new Chunk06021001(),
+        0x06021002 => new Chunk06021002(),
+        0x06021003 => new Chunk06021003(),
+        0x06021004 => new Chunk06021004(),
+        0x06021005 => new Chunk06021005(),
+        0x06021006 => new Chunk06021006(),
+        0x06021007 => new Chunk06021007(),
+        0x06021008 => new Chunk06021008(),
+        0x06021009 => new Chunk06021009(),
+        0x0602100A => new Chunk0602100A(),
+        0x0602100B => new Chunk0602100B(),
+        0x0602100C => new Chunk0602100C(),
+        0x0602100D => new Chunk0602100D(),
+        0x0602100E => new Chunk0602100E(),
+        0x0602100F => new Chunk0602100F(),
+        0x06021010 => new Chunk06021010(),
+        0x06021011 => new Chunk06021011(),
+        0x06021012 => new Chunk06021012(),
+        0x06021013 => new Chunk06021013(),
+        0x06021014 => new Chunk06021014(),
+        0x06021015 => new Chunk06021015(),
+        0x06021016 => new Chunk06021016(),
+        0x06021017 => new Chunk06021017(),
+        0x06021018 => new Chunk06021018(),
+        0x06021019 => new Chunk06021019(),
+        0x0602101A => new Chunk0602101A(),
+        0x0602101B => new Chunk0602101B(),
+        0x0602101C => new Chunk0602101C(),
+        0x0602101D => new Chunk0602101D(),
+        0x0602101E => new Chunk0602101E(),
+        0x0602101F => new Chunk0602101F(),
+        0x06021020 => new Chunk06021020(),
+        0x06021021 => new Chunk06021021(),
+        0x06021022 => new Chunk06021022(),
+        0x06021023 => new Chunk06021023(),
+        0x06021024 => new Chunk06021024(),
+        0x06021025 => new Chunk06021025(),
+        0x06021026 => new Chunk06021026(),
+        0x06021027 => new Chunk06021027(),
+        0x06021028 => new Chunk06021028(),
+        0x06021029 => new Chunk06021029(),
+        0x0602102A => new Chunk0602102A(),
+        0x0602102B => new Chunk0602102B(),
         _ => base.NewChunk(chunkId),
     };
 

@@ -10,13 +10,15 @@ using System.Collections.Generic;
 namespace GBX.NET.Engines.Motion;
 
 /// <summary>
-/// Motion Manager Trails (0x090E5000)
+/// Motion Manager Trails (0x0804F000)
 /// </summary>
 public partial class CMotionManagerTrails : CMotionManager, IClass, IMotionManagerTrails,
 	IMotionManagerTrailsMembers1<ISceneMobilTrailsTM10>,
 	IMotionManagerTrailsMembers1<ISceneMobilTrailsTMPU>,
 	IMotionManagerTrailsMembers1<ISceneMobilTrailsTMSX>
 {
+	private NodeRef<CSceneMobilTrails>? mobilTrailsRef;
+
 	#region Chunks
 
 	public class Chunk0804F000 : Chunk<CMotionManagerTrails>
@@ -41,7 +43,7 @@ public partial class CMotionManagerTrails : CMotionManager, IClass, IMotionManag
 
 	#region Properties
 
-	public static new uint Id => 0x090E5000;
+	public static new uint Id => 0x0804F000;
 
 	/// <summary>
 	/// Mobil
@@ -57,6 +59,8 @@ public partial class CMotionManagerTrails : CMotionManager, IClass, IMotionManag
 
 	public readonly partial struct NodeRefView
 	{
+		private readonly CMotionManagerTrails owner;
+
 		internal NodeRefView(CMotionManagerTrails owner) => this.owner = owner;
 
 		public NodeRef<CSceneMobilTrails> MobilTrails => NodeRef.GetOrCreate(ref owner.mobilTrailsRef);

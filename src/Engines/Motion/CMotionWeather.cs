@@ -6,6 +6,8 @@ namespace GBX.NET.Engines.Motion;
 public partial class CMotionWeather : CMotionManaged, IClass
 #pragma warning restore GBX02
 {
+    private NodeRef<MwFoundations.CMwNod>? legacyModelRef;
+
     public new static uint Id => 0x08054000;
 
     internal override uint GetId() => Id;
@@ -21,6 +23,8 @@ public partial class CMotionWeather : CMotionManaged, IClass
 
     public readonly partial struct NodeRefView
     {
+        private readonly CMotionWeather owner;
+
         internal NodeRefView(CMotionWeather owner)
         {
             this.owner = owner;

@@ -7,7 +7,15 @@ namespace GBX.NET.Engines.MwFoundations;
 /// Node class for the command block whose chunks 0x01067003, 0x01067004 and 0x01067005 hold three
 /// layouts of the same data; only 0x01067004 and 0x01067005 fill Methods.
 /// </summary>
-public class CMwCmdBlockMain : CMwCmdBlock, IClass
+public class CMwCmdBlockMain : CMwCmdBlock, IClass,
+    Interfaces.MwFoundations.IMwCmdBlockMain,
+    Interfaces.MwFoundations.IMwCmdBlockMainTM10,
+    Interfaces.MwFoundations.IMwCmdBlockMainTMPU,
+    Interfaces.MwFoundations.IMwCmdBlockMainTMSX,
+    Interfaces.MwFoundations.IMwCmdBlockMainTMNESWC,
+    Interfaces.MwFoundations.IMwCmdBlockMainTMU,
+    Interfaces.MwFoundations.IMwCmdBlockMainVSK5,
+    Interfaces.MwFoundations.IMwCmdBlockMainTMF
 {
     #region Static properties
 

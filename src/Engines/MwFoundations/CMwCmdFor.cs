@@ -1,10 +1,16 @@
+using GBX.NET.Interfaces.MwFoundations;
 namespace GBX.NET.Engines.MwFoundations;
 
 /// <summary>
 /// Class ID: 0x01035000
 /// </summary>
-public partial class CMwCmdFor : CMwCmdInst, IClass
+public partial class CMwCmdFor : CMwCmdInst, IClass, IMwCmdFor, IMwCmdForMembers1<IMwCmdBlockTM10>, IMwCmdForMembers1<IMwCmdBlockTMPU>, IMwCmdForMembers1<IMwCmdBlockTMSX>, IMwCmdForMembers1<IMwCmdBlockTMNESWC>, IMwCmdForMembers1<IMwCmdBlockTMU>, IMwCmdForMembers1<IMwCmdBlockVSK5>, IMwCmdForMembers1<IMwCmdBlockTMF>
 {
+	private string variableName;
+	private NodeRef<CMwCmdExp>? minRef;
+	private NodeRef<CMwCmdExp>? maxRef;
+	private NodeRef<CMwCmdBlock>? blockRef;
+
 	#region Static properties
 
 	public static uint Id => 0x01035000;
@@ -138,6 +144,8 @@ public partial class CMwCmdFor : CMwCmdInst, IClass
 
 	public readonly partial struct NodeRefView
 	{
+		private readonly CMwCmdFor owner;
+
 		internal NodeRefView(CMwCmdFor owner)
 		{
 			this.owner = owner;

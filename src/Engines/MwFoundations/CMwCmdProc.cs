@@ -13,6 +13,9 @@ namespace GBX.NET.Engines.MwFoundations;
 [NodeExtension("ProcEdit")]
 public partial class CMwCmdProc : CMwCmdInst, IClass
 {
+    private CMwCmdExpClassParam.ParamArchive? parameter;
+    private NodeRefList<CMwCmdExp>? arguments;
+
     public static new uint Id => 0x01097000;
 
     internal override uint GetId() => Id;
@@ -48,6 +51,8 @@ public partial class CMwCmdProc : CMwCmdInst, IClass
 
 	public readonly partial struct NodeRefView
 	{
+		private readonly CMwCmdProc owner;
+
 		internal NodeRefView(CMwCmdProc owner)
 		{
 			this.owner = owner;
@@ -94,6 +99,8 @@ public partial class CMwCmdProc : CMwCmdInst, IClass
     [Chunk(0x01097002)]
     public partial class Chunk01097002 : Chunk<CMwCmdProc>
     {
+        private NodeRef<CMwNod>? U01Ref;
+
         public override uint Id => 0x01097002;
 
         public override GameVersion GameVersion => GameVersion.TM10 | GameVersion.TMPU | GameVersion.TMSX | GameVersion.TMU | GameVersion.TMNESWC | GameVersion.TMF | GameVersion.VSK5;
@@ -123,6 +130,8 @@ public partial class CMwCmdProc : CMwCmdInst, IClass
 
         public readonly partial struct NodeRefView
         {
+            private readonly Chunk01097002 owner;
+
             internal NodeRefView(Chunk01097002 owner)
             {
                 this.owner = owner;

@@ -13,8 +13,10 @@ namespace GBX.NET.Engines.MwFoundations;
 /// </summary>
 [Node(0x01082000), WritingNotSupported]
 [NodeExtension("Sleep")]
-public partial class CMwCmdSleep : CMwCmdInst, IClass, IMwCmdSleep
+public partial class CMwCmdSleep : CMwCmdInst, IClass, IMwCmdSleep, IMwCmdSleepMembers1<IMwCmdExpNumTM10>, IMwCmdSleepMembers1<IMwCmdExpNumTMPU>, IMwCmdSleepMembers1<IMwCmdExpNumTMSX>, IMwCmdSleepMembers1<IMwCmdExpNumTMNESWC>, IMwCmdSleepMembers1<IMwCmdExpNumTMU>, IMwCmdSleepMembers1<IMwCmdExpNumTMF>
 {
+    private NodeRef<CMwCmdExpNum>? timeRef;
+
     public static new uint Id => 0x01082000;
 
     internal override uint GetId() => Id;
@@ -89,6 +91,8 @@ public partial class CMwCmdSleep : CMwCmdInst, IClass, IMwCmdSleep
 
 	public readonly partial struct NodeRefView
 	{
+		private readonly CMwCmdSleep owner;
+
 		internal NodeRefView(CMwCmdSleep owner)
 		{
 			this.owner = owner;

@@ -4,8 +4,11 @@ using GBX.NET.Serialization.Chunking;
 
 namespace GBX.NET.Engines.MwFoundations;
 
-public partial class CMwCmdWhile : CMwCmdInst, IClass, IMwCmdWhile
+public partial class CMwCmdWhile : CMwCmdInst, IClass, IMwCmdWhile, IMwCmdWhileMembers1<IMwCmdBlockTMNESWC>, IMwCmdWhileMembers1<IMwCmdBlockTMU>, IMwCmdWhileMembers1<IMwCmdBlockVSK5>, IMwCmdWhileMembers1<IMwCmdBlockTMF>, IMwCmdWhileMembers1<IMwCmdBlockTM10>, IMwCmdWhileMembers1<IMwCmdBlockTMPU>, IMwCmdWhileMembers1<IMwCmdBlockTMSX>
 {
+    private NodeRef<CMwCmdExp>? conditionRef;
+    private NodeRef<CMwCmdBlock>? blockRef;
+
     public static uint Id => 0x01037000;
 
     internal override uint GetId() => Id;
@@ -27,6 +30,8 @@ public partial class CMwCmdWhile : CMwCmdInst, IClass, IMwCmdWhile
 
     public readonly partial struct NodeRefView
     {
+        private readonly CMwCmdWhile owner;
+
         internal NodeRefView(CMwCmdWhile owner)
         {
             this.owner = owner;

@@ -3,8 +3,10 @@ using GBX.NET.Serialization.Chunking;
 
 namespace GBX.NET.Engines.MwFoundations;
 
-public partial class CMwRefBufferSelect : CMwNod, IClass
+public partial class CMwRefBufferSelect : CMwNod, IClass, Interfaces.MwFoundations.IMwRefBufferSelect
 {
+    private NodeRefList<CMwNod>? nods;
+
     public static uint Id => 0x010C1000;
 
     internal override uint GetId() => Id;
@@ -17,6 +19,8 @@ public partial class CMwRefBufferSelect : CMwNod, IClass
 
     public readonly partial struct NodeRefView
     {
+        private readonly CMwRefBufferSelect owner;
+
         internal NodeRefView(CMwRefBufferSelect owner)
         {
             this.owner = owner;
@@ -73,6 +77,8 @@ public partial class CMwRefBufferSelect : CMwNod, IClass
 
     public partial class Chunk010C1000 : Chunk<CMwRefBufferSelect>
     {
+        public int U01;
+
         public override uint Id => 0x010C1000;
 
         public override GameVersion GameVersion => GameVersion.MP4;
@@ -99,6 +105,8 @@ public partial class CMwRefBufferSelect : CMwNod, IClass
 
     public partial class Chunk010C1001 : Chunk<CMwRefBufferSelect>
     {
+        public string? U01;
+
         public override uint Id => 0x010C1001;
 
         public override GameVersion GameVersion => GameVersion.MP4;

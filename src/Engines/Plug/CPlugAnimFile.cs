@@ -7,15 +7,23 @@ using GBX.NET.Serialization;
 namespace GBX.NET.Engines.Plug;
 
 [Node(0x2E003000)]
-public partial class CPlugAnimFile : CMwNod, IClass
+public partial class CPlugAnimFile : CMwNod, IClass, Interfaces.Plug.IPlugAnimFile, Interfaces.Plug.IPlugAnimFileTM2020, global::GBX.NET.Interfaces.Plug.IPlugAnimFileMP4
 {
+    private NodeRefList<CMwNod>? variantGroups;
+    private NodeRefList<CMwNod>? editionPoses;
+    private NodeRefList<CPlugAnimClip>? clips;
+    private NodeRefList<CMwNod>? poseGroups;
+    private NodeRefList<CPlugAnimPoseGrid>? poseGrids;
+    private NodeRefList<CPlugAnimGraphStack>? graphStacks;
+    private NodeRefList<CMwNod>? jointGroupNodes;
+
     /// <summary>
     /// Yields the base node's references first, then one entry per element of each list that is
     /// set, keyed by list name and index, e.g. "Clips[2]".
     /// </summary>
-    internal override IEnumerable<KeyValuePair<string, NodeRef>> GetReferencesEnumerator()
+    public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
     {
-        foreach (var kv in base.GetReferencesEnumerator())
+        foreach (var kv in base.EnumerateReferences())
         {
             yield return kv;
         }
@@ -81,9 +89,33 @@ public partial class CPlugAnimFile : CMwNod, IClass
         }
     }
 
+    public NodeRefList<CPlugAnimClip>? Clips { get => clips; set => clips = value; }
+    public NodeRefList<CPlugAnimPoseGrid>? PoseGrids { get => poseGrids; set => poseGrids = value; }
+    public NodeRefList<CPlugAnimGraphStack>? GraphStacks { get => graphStacks; set => graphStacks = value; }
+
+    internal NodeRefList<CPlugAnimClip>? GetClipsInterfaceReferences() => Clips;
+    internal NodeRefList<CPlugAnimPoseGrid>? GetPoseGridsInterfaceReferences() => PoseGrids;
+    internal NodeRefList<CPlugAnimGraphStack>? GetGraphStacksInterfaceReferences() => GraphStacks;
+
     public partial class Resource : IReadableWritable, IDeepCloneable
     {
-        internal IEnumerable<KeyValuePair<string, NodeRef>> GetReferencesEnumerator()
+        /// <summary>
+        /// The layout of a resource is not given anywhere in this code, so reading or writing one
+        /// fails instead of misreading the data around it.
+        /// </summary>
+        public void ReadWrite(GbxReaderWriter rw, int v = 0) => throw new NotSupportedException("The layout of CPlugAnimFile.Resource is not known.");
+
+        object IDeepCloneable.DeepClone(DeepCloneContext context)
+        {
+            var clone = (Resource)MemberwiseClone();
+            context.Register(this, clone);
+            clone.valueRef = context.Clone(valueRef);
+            return clone;
+        }
+
+        private NodeRef<CMwNod>? valueRef;
+
+        public virtual IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
         {
             // Always yields exactly one entry, because GetOrCreate creates the reference holder in
             // place when the field is empty.
@@ -92,6 +124,8 @@ public partial class CPlugAnimFile : CMwNod, IClass
 
         public readonly partial struct NodeRefView
         {
+            private readonly Resource owner;
+
             /// <summary>
             /// Keeps only the owner, so each read of Value reflects the owner's current reference
             /// field.

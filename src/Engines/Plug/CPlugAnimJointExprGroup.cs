@@ -11,6 +11,9 @@ namespace GBX.NET.Engines.Plug;
 [Node(0x09164000)]
 public partial class CPlugAnimJointExprGroup : CMwNod, IClass, IReadableWritable, IVersionable
 {
+    public int Version { get; set; }
+    private CPlugAnimJointExprGroup.Expression[]? expressions;
+
     public static uint Id => 0x09164000;
 
     internal override uint GetId() => Id;
@@ -58,6 +61,10 @@ public partial class CPlugAnimJointExprGroup : CMwNod, IClass, IReadableWritable
 
     public partial class Expression : IReadableWritable, IDeepCloneable
     {
+        private string? name;
+        private string? value;
+        private byte type;
+
         public string? Name { get => name; set => name = value; }
 
         public byte Type { get => type; set => type = value; }

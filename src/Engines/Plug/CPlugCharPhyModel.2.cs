@@ -7,7 +7,7 @@ using GBX.NET.Serialization.Chunking;
 namespace GBX.NET.Engines.Plug;
 
 [Class(0x090C9000)]
-public partial class CPlugCharPhyModel : CMwNod, IClass
+public partial class CPlugCharPhyModel : CMwNod, IClass, Interfaces.Plug.IPlugCharPhyModel, Interfaces.Plug.IPlugCharPhyModelTM2020
 {
     /// <summary>
     /// Physics settings block whose layout grows with Version, from 0 to 5. Fields added by later
@@ -582,7 +582,7 @@ public partial class CPlugCharPhyModel : CMwNod, IClass
     /// Three floats stored in order, with no version field of its own. The v argument is accepted
     /// but does not change the layout.
     /// </summary>
-    public class SmoothRealModel : IReadableWritable
+    public class SmoothRealModel : IReadableWritable, IDeepCloneable
     {
         private float u01;
         private float u02;

@@ -7,9 +7,9 @@ using GBX.NET.Serialization.Chunking;
 namespace GBX.NET.Engines.Plug;
 
 /// <summary>
-/// CPlugCharVisModel class (0x09046000)
+/// CPlugCharVisModel class (0x090C7000)
 /// </summary>
-[Node(0x09046000)]
+[Node(0x090C7000)]
 public partial class CPlugCharVisModel : CMwNod, IClass
 {
     #region Chunks

@@ -11,7 +11,7 @@ namespace GBX.NET.Engines.Plug;
 /// CPlugCloudsSolids (0x09183000)
 /// </summary>
 [Class(0x09183000)]
-public class CPlugCloudsSolids : CFunc, IClass
+public class CPlugCloudsSolids : CFunc, IClass, Interfaces.Plug.IPlugCloudsSolids, Interfaces.Plug.IPlugCloudsSolidsTM2020
 {
     #region Fields
 
@@ -30,6 +30,8 @@ public class CPlugCloudsSolids : CFunc, IClass
     /// </summary>
     [AppliedWithChunk<Chunk09183000>(sinceVersion: 0)]
     public NodeRefList<CPlugSolid>? SolidFids { get => solidFids; set => solidFids = value; }
+
+    internal NodeRefList<CPlugSolid>? GetSolidFidsInterfaceReferences() => solidFids;
 
     [AppliedWithChunk<Chunk09183001>(sinceVersion: 0)]
     public Vec2 GridSizeXZ { get => gridSizeXZ; set => gridSizeXZ = value; }

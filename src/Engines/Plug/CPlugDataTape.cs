@@ -10,7 +10,7 @@ namespace GBX.NET.Engines.Plug;
 /// count and notice bytes in the versioned layout.
 /// </summary>
 [Class(0x090CE000)]
-public class CPlugDataTape : MwFoundations.CMwNod, IClass
+public class CPlugDataTape : MwFoundations.CMwNod, IClass, Interfaces.Plug.IPlugDataTape
 {
     [Hexadecimal]
     public static uint Id => 0x090CE000;
@@ -137,7 +137,7 @@ public class CPlugDataTape : MwFoundations.CMwNod, IClass
         }
     }
 
-    public class TapeHeader : IReadableWritable
+    public class TapeHeader : IReadableWritable, IDeepCloneable
     {
         private int u01;
 

@@ -41,6 +41,8 @@ public class CPlugDestructibleFx : CMwNod, IClass
     /// </summary>
     public class Chunk090D6000 : GBX.NET.Serialization.Chunking.Chunk<CPlugDestructibleFx>, IVersionable
     {
+        public int Version { get; set; }
+
         /// <summary>
         /// Node references are held as NodeRef fields, so a reference can exist before its node is
         /// resolved or embedded.
@@ -237,6 +239,8 @@ public class CPlugDestructibleFx : CMwNod, IClass
     /// </summary>
     public class Chunk090D6001 : GBX.NET.Serialization.Chunking.Chunk<CPlugDestructibleFx>, IVersionable
     {
+        public int Version { get; set; }
+
         public int U01;
         public float U02;
         public float U03;

@@ -7,6 +7,10 @@ public partial class CPlugFxAnimFromTexture1dArray
 {
 	public partial class Elem : IReadableWritable, IDeepCloneable
 	{
+		private NodeRef<CPlugFileImg>? textureRef;
+		private float periodScMin;
+		private float periodScMax;
+
 		public CPlugFileImg? Texture
 		{
 			// Returns null when no texture reference is set.
@@ -30,6 +34,8 @@ public partial class CPlugFxAnimFromTexture1dArray
 
 		public readonly partial struct NodeRefView
 		{
+			private readonly Elem owner;
+
 			internal NodeRefView(Elem owner)
 			{
 				this.owner = owner;

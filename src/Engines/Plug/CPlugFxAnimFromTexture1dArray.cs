@@ -5,6 +5,9 @@ namespace GBX.NET.Engines.Plug;
 
 public partial class CPlugFxAnimFromTexture1dArray : CMwNod, IClass, IReadableWritable, IVersionable
 {
+	public int Version { get; set; }
+	private Elem[] elems;
+
 	public override void ReadWrite(GbxReaderWriter rw) => ReadWrite(rw);
 
 	public static uint Id => 0x09149000;

@@ -1,10 +1,14 @@
+using GBX.NET.Interfaces.Plug;
 namespace GBX.NET.Engines.Plug;
 
 /// <summary>
 /// CPlugLocatedSound node
 /// </summary>
-public partial class CPlugLocatedSound : MwFoundations.CMwNod, IClass
+public partial class CPlugLocatedSound : MwFoundations.CMwNod, IClass, IPlugLocatedSound, IPlugLocatedSoundMembers1<IPlugSoundMP3>, IPlugLocatedSoundMembers1<IPlugSoundTMT>, IPlugLocatedSoundMembers1<IPlugSoundMP4>, IPlugLocatedSoundMembers1<IPlugSoundTM2020>
 {
+    private NodeRef<CPlugSound>? soundRef;
+    private Iso4 loc;
+
     public static new uint Id => 0x09061000;
 
     internal override uint GetId() => Id;
@@ -30,6 +34,8 @@ public partial class CPlugLocatedSound : MwFoundations.CMwNod, IClass
 
     public readonly partial struct NodeRefView
     {
+        private readonly CPlugLocatedSound owner;
+
         internal NodeRefView(CPlugLocatedSound owner)
         {
             this.owner = owner;

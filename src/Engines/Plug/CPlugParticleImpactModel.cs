@@ -11,7 +11,7 @@ namespace GBX.NET.Engines.Plug;
 /// <summary>
 /// 090B6000 - TMT, MP4, TM2020
 /// </summary>
-public partial class CPlugParticleImpactModel : CMwNod, IClass
+public partial class CPlugParticleImpactModel : CMwNod, IClass, IPlugParticleImpactModel, IPlugParticleImpactModelMembers1<IPlugDecalModelTMT, IPlugParticleEmitterModelTMT, IPlugSoundTMT>, IPlugParticleImpactModelMembers1<IPlugDecalModelMP4, IPlugParticleEmitterModelMP4, IPlugSoundMP4>, IPlugParticleImpactModelMembers1<IPlugDecalModelTM2020, IPlugParticleEmitterModelTM2020, IPlugSoundTM2020>
 {
     /// <summary>
     /// CPlugParticleImpactModel ID (0x090B6000)
@@ -23,6 +23,10 @@ public partial class CPlugParticleImpactModel : CMwNod, IClass
     /// value.
     /// </summary>
     internal override uint GetId() => Id;
+
+    private NodeRef<CPlugSound>? soundRef;
+    private NodeRef<CPlugParticleEmitterModel>? particleEmitterModelRef;
+    private NodeRef<CPlugDecalModel>? decalModelRef;
 
     /// <summary>
     /// Sound (ref)
@@ -248,6 +252,8 @@ public partial class CPlugParticleImpactModel : CMwNod, IClass
     /// </summary>
     public readonly partial struct NodeRefView
     {
+        private readonly CPlugParticleImpactModel owner;
+
         internal NodeRefView(CPlugParticleImpactModel owner)
         {
             this.owner = owner;

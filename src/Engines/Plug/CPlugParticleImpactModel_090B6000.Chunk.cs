@@ -14,6 +14,13 @@ public partial class CPlugParticleImpactModel
         public override uint Id => 0x090B6000;
         public override GameVersion GameVersion => GameVersion.TMT | GameVersion.MP4 | GameVersion.TM2020;
 
+        public int Version { get; set; }
+
+        public float U01;
+        public string U02;
+        public float U03;
+        public float U04;
+
         #region Constructors
 
         public Chunk090B6000() : this(GameVersion.Unspecified)

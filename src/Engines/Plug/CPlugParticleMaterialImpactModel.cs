@@ -12,7 +12,7 @@ namespace GBX.NET.Engines.Plug;
 /// </summary>
 #endregion
 [Class(0x090B7000)]
-public partial class CPlugParticleMaterialImpactModel : CMwNod, IClass
+public partial class CPlugParticleMaterialImpactModel : CMwNod, IClass, Interfaces.Plug.IPlugParticleMaterialImpactModelTMT, Interfaces.Plug.IPlugParticleMaterialImpactModelMP4, global::GBX.NET.Interfaces.Plug.IPlugParticleMaterialImpactModel
 {
     [Hexadecimal]
     public static uint Id => 0x090B7000;
@@ -25,6 +25,8 @@ public partial class CPlugParticleMaterialImpactModel : CMwNod, IClass
     /// Null when nothing is set; the list is filled by the chunk.
     /// </summary>
     private NodeRefList<CPlugParticleImpactModel>? materialImpacts;
+
+    internal NodeRefList<CPlugParticleImpactModel>? GetMaterialImpactsInterfaceReferences() => materialImpacts;
 
     [AppliedWithChunk<Chunk090B7000>(0)]
     public NodeRefList<CPlugParticleImpactModel>? MaterialImpacts

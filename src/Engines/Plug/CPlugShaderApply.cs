@@ -1,6 +1,7 @@
 using GBX.NET.Engines.MwFoundations;
 using GBX.NET.Serialization;
 using GBX.NET.Serialization.Chunking;
+using GBX.NET.Interfaces.Plug;
 
 namespace GBX.NET.Engines.Plug;
 
@@ -8,8 +9,27 @@ namespace GBX.NET.Engines.Plug;
 /// CPlugShaderApply
 /// </summary>
 /// <remarks>ID: 0x09026000</remarks>
-public partial class CPlugShaderApply : CPlugShaderGeneric, IClass
+public partial class CPlugShaderApply : CPlugShaderGeneric, IClass, IPlugShaderApply, IPlugShaderApplyMembers3<IPlugBitmapAddressTM10>, IPlugShaderApplyMembers2<IPlugBitmapAddressTM10>, IPlugShaderApplyTM10, IPlugShaderApplyMembers3<IPlugBitmapAddressTMPU>, IPlugShaderApplyMembers2<IPlugBitmapAddressTMPU>, IPlugShaderApplyTMPU, IPlugShaderApplyMembers3<IPlugBitmapAddressTMSX>, IPlugShaderApplyMembers2<IPlugBitmapAddressTMSX>, IPlugShaderApplyTMSX, IPlugShaderApplyMembers3<IPlugBitmapAddressTMNESWC>, IPlugShaderApplyMembers2<IPlugBitmapAddressTMNESWC>, IPlugShaderApplyTMNESWC, IPlugShaderApplyTMU, IPlugShaderApplyMembers3<IPlugBitmapAddressVSK5>, IPlugShaderApplyVSK5, IPlugShaderApplyMembers3<IPlugBitmapAddressTMF>, IPlugShaderApplyTMF, IPlugShaderApplyMembers3<IPlugBitmapAddressMP3>, IPlugShaderApplyMP3, IPlugShaderApplyMembers1<IPlugBitmapAddressMP3>, IPlugShaderApplyMembers3<IPlugBitmapAddressTMT>, IPlugShaderApplyMembers5<IPlugBitmapApplyArrayTMT>, IPlugShaderApplyTMT, IPlugShaderApplyMembers1<IPlugBitmapAddressTMT>, IPlugShaderApplyMembers3<IPlugBitmapAddressMP4>, IPlugShaderApplyMembers5<IPlugBitmapApplyArrayMP4>, IPlugShaderApplyMP4, IPlugShaderApplyMembers1<IPlugBitmapAddressMP4>, IPlugShaderApplyMembers3<IPlugBitmapAddressTM2020>, IPlugShaderApplyMembers5<IPlugBitmapApplyArrayTM2020>, IPlugShaderApplyTM2020, IPlugShaderApplyMembers1<IPlugBitmapAddressTM2020>
 {
+	private NodeRefList<CPlugBitmapAddress>? bitmapAddresses;
+	private uint legacyAlphaFlags;
+	private uint legacyApplyField;
+	private uint texOpConstant;
+	private uint applyField;
+	private uint applyField2;
+	private uint applyField3;
+	private NodeRefList<CPlugBitmapAddress>? unusedBitmapAddresses;
+	private byte applyFlags;
+	private NodeRef<CPlugBitmapApplyArray>? bitmapApplyArrayRef;
+	private uint legacyMaterialFlags0;
+	private int envMapTexOp;
+	private NodeRef<CPlugBitmapAddress>? diffuseRef;
+	private NodeRef<CPlugBitmapAddress>? lightMapRef;
+	private NodeRef<CPlugBitmapAddress>? bumpMapRef;
+	private NodeRef<CPlugBitmapAddress>? selfIllumRef;
+	private NodeRef<CPlugBitmapAddress>? envMapRef;
+	private uint legacyMaterialFlags;
+
 	#region Properties
 
 	#region ApplyField members
@@ -445,10 +465,10 @@ public partial class CPlugShaderApply : CPlugShaderGeneric, IClass
 	/// </summary>
 	IReadOnlyList<Interfaces.Plug.IPlugBitmapAddressTM10>? Interfaces.Plug.IPlugShaderApplyMembers3<Interfaces.Plug.IPlugBitmapAddressTM10>.BitmapAddresses
 	{
-		get => BitmapAddresses is not null ? new Interfaces.ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTM10>(GetBitmapAddressesInterfaceReferences, true, nameof(BitmapAddresses)) : null;
+		get => BitmapAddresses is not null ? new ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTM10>(GetBitmapAddressesInterfaceReferences, true, nameof(BitmapAddresses)) : null;
 		// Setting builds a new NodeRefList from the given items and replaces the list. Null clears
 		// it.
-		set => BitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTM10>(value, false));
+		set => BitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTM10>(value, false));
 	}
 
 	/// <summary>
@@ -471,8 +491,8 @@ public partial class CPlugShaderApply : CPlugShaderGeneric, IClass
 
 	IReadOnlyList<Interfaces.Plug.IPlugShaderPassTM10>? Interfaces.Plug.IPlugShaderApplyTM10.Passes
 	{
-		get => Passes is not null ? new Interfaces.ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTM10>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
-		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTM10>(value, false));
+		get => Passes is not null ? new ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTM10>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
+		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTM10>(value, false));
 	}
 
 	Interfaces.Plug.IPlugBitmapAddressTM10? Interfaces.Plug.IPlugShaderApplyMembers2<Interfaces.Plug.IPlugBitmapAddressTM10>.SelfIllum { get => SelfIllum; set => SelfIllum = value is null ? null : value as CPlugBitmapAddress ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
@@ -481,8 +501,8 @@ public partial class CPlugShaderApply : CPlugShaderGeneric, IClass
 
 	IReadOnlyList<Interfaces.Plug.IPlugBitmapAddressTMPU>? Interfaces.Plug.IPlugShaderApplyMembers3<Interfaces.Plug.IPlugBitmapAddressTMPU>.BitmapAddresses
 	{
-		get => BitmapAddresses is not null ? new Interfaces.ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMPU>(GetBitmapAddressesInterfaceReferences, true, nameof(BitmapAddresses)) : null;
-		set => BitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMPU>(value, false));
+		get => BitmapAddresses is not null ? new ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMPU>(GetBitmapAddressesInterfaceReferences, true, nameof(BitmapAddresses)) : null;
+		set => BitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMPU>(value, false));
 	}
 
 	Interfaces.Plug.IPlugBitmapAddressTMPU? Interfaces.Plug.IPlugShaderApplyMembers2<Interfaces.Plug.IPlugBitmapAddressTMPU>.BumpMap { get => BumpMap; set => BumpMap = value is null ? null : value as CPlugBitmapAddress ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
@@ -497,8 +517,8 @@ public partial class CPlugShaderApply : CPlugShaderGeneric, IClass
 
 	IReadOnlyList<Interfaces.Plug.IPlugShaderPassTMPU>? Interfaces.Plug.IPlugShaderApplyTMPU.Passes
 	{
-		get => Passes is not null ? new Interfaces.ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMPU>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
-		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMPU>(value, false));
+		get => Passes is not null ? new ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMPU>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
+		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMPU>(value, false));
 	}
 
 	Interfaces.Plug.IPlugBitmapAddressTMPU? Interfaces.Plug.IPlugShaderApplyMembers2<Interfaces.Plug.IPlugBitmapAddressTMPU>.SelfIllum { get => SelfIllum; set => SelfIllum = value is null ? null : value as CPlugBitmapAddress ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
@@ -507,8 +527,8 @@ public partial class CPlugShaderApply : CPlugShaderGeneric, IClass
 
 	IReadOnlyList<Interfaces.Plug.IPlugBitmapAddressTMSX>? Interfaces.Plug.IPlugShaderApplyMembers3<Interfaces.Plug.IPlugBitmapAddressTMSX>.BitmapAddresses
 	{
-		get => BitmapAddresses is not null ? new Interfaces.ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMSX>(GetBitmapAddressesInterfaceReferences, true, nameof(BitmapAddresses)) : null;
-		set => BitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMSX>(value, false));
+		get => BitmapAddresses is not null ? new ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMSX>(GetBitmapAddressesInterfaceReferences, true, nameof(BitmapAddresses)) : null;
+		set => BitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMSX>(value, false));
 	}
 
 	Interfaces.Plug.IPlugBitmapAddressTMSX? Interfaces.Plug.IPlugShaderApplyMembers2<Interfaces.Plug.IPlugBitmapAddressTMSX>.BumpMap { get => BumpMap; set => BumpMap = value is null ? null : value as CPlugBitmapAddress ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
@@ -523,8 +543,8 @@ public partial class CPlugShaderApply : CPlugShaderGeneric, IClass
 
 	IReadOnlyList<Interfaces.Plug.IPlugShaderPassTMSX>? Interfaces.Plug.IPlugShaderApplyTMSX.Passes
 	{
-		get => Passes is not null ? new Interfaces.ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMSX>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
-		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMSX>(value, false));
+		get => Passes is not null ? new ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMSX>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
+		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMSX>(value, false));
 	}
 
 	Interfaces.Plug.IPlugBitmapAddressTMSX? Interfaces.Plug.IPlugShaderApplyMembers2<Interfaces.Plug.IPlugBitmapAddressTMSX>.SelfIllum { get => SelfIllum; set => SelfIllum = value is null ? null : value as CPlugBitmapAddress ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
@@ -533,8 +553,8 @@ public partial class CPlugShaderApply : CPlugShaderGeneric, IClass
 
 	IReadOnlyList<Interfaces.Plug.IPlugBitmapAddressTMNESWC>? Interfaces.Plug.IPlugShaderApplyMembers3<Interfaces.Plug.IPlugBitmapAddressTMNESWC>.BitmapAddresses
 	{
-		get => BitmapAddresses is not null ? new Interfaces.ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMNESWC>(GetBitmapAddressesInterfaceReferences, true, nameof(BitmapAddresses)) : null;
-		set => BitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMNESWC>(value, false));
+		get => BitmapAddresses is not null ? new ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMNESWC>(GetBitmapAddressesInterfaceReferences, true, nameof(BitmapAddresses)) : null;
+		set => BitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMNESWC>(value, false));
 	}
 
 	Interfaces.Plug.IPlugBitmapAddressTMNESWC? Interfaces.Plug.IPlugShaderApplyMembers2<Interfaces.Plug.IPlugBitmapAddressTMNESWC>.BumpMap { get => BumpMap; set => BumpMap = value is null ? null : value as CPlugBitmapAddress ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
@@ -549,8 +569,8 @@ public partial class CPlugShaderApply : CPlugShaderGeneric, IClass
 
 	IReadOnlyList<Interfaces.Plug.IPlugShaderPassTMNESWC>? Interfaces.Plug.IPlugShaderApplyTMNESWC.Passes
 	{
-		get => Passes is not null ? new Interfaces.ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMNESWC>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
-		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMNESWC>(value, false));
+		get => Passes is not null ? new ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMNESWC>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
+		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMNESWC>(value, false));
 	}
 
 	Interfaces.Plug.IPlugBitmapAddressTMNESWC? Interfaces.Plug.IPlugShaderApplyMembers2<Interfaces.Plug.IPlugBitmapAddressTMNESWC>.SelfIllum { get => SelfIllum; set => SelfIllum = value is null ? null : value as CPlugBitmapAddress ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
@@ -561,56 +581,56 @@ public partial class CPlugShaderApply : CPlugShaderGeneric, IClass
 
 	IReadOnlyList<Interfaces.Plug.IPlugShaderPassTMU>? Interfaces.Plug.IPlugShaderApplyTMU.Passes
 	{
-		get => Passes is not null ? new Interfaces.ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMU>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
-		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMU>(value, false));
+		get => Passes is not null ? new ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMU>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
+		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMU>(value, false));
 	}
 
 	Interfaces.Plug.IPlugBitmapApplyTMU? Interfaces.Plug.IPlugShaderApplyTMU.SolidWiredApply { get => SolidWiredApply; set => SolidWiredApply = value is null ? null : value as CPlugBitmapApply ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
 	IReadOnlyList<Interfaces.Plug.IPlugBitmapAddressVSK5>? Interfaces.Plug.IPlugShaderApplyMembers3<Interfaces.Plug.IPlugBitmapAddressVSK5>.BitmapAddresses
 	{
-		get => BitmapAddresses is not null ? new Interfaces.ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressVSK5>(GetBitmapAddressesInterfaceReferences, true, nameof(BitmapAddresses)) : null;
-		set => BitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressVSK5>(value, false));
+		get => BitmapAddresses is not null ? new ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressVSK5>(GetBitmapAddressesInterfaceReferences, true, nameof(BitmapAddresses)) : null;
+		set => BitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressVSK5>(value, false));
 	}
 
 	Interfaces.Function.IFuncShaderVSK5? Interfaces.Plug.IPlugShaderApplyVSK5.FuncShader { get => FuncShader; set => FuncShader = value is null ? null : value as Function.CFuncShader ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
 	IReadOnlyList<Interfaces.Plug.IPlugShaderPassVSK5>? Interfaces.Plug.IPlugShaderApplyVSK5.Passes
 	{
-		get => Passes is not null ? new Interfaces.ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassVSK5>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
-		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassVSK5>(value, false));
+		get => Passes is not null ? new ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassVSK5>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
+		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassVSK5>(value, false));
 	}
 
 	Interfaces.Plug.IPlugBitmapApplyVSK5? Interfaces.Plug.IPlugShaderApplyVSK5.SolidWiredApply { get => SolidWiredApply; set => SolidWiredApply = value is null ? null : value as CPlugBitmapApply ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
 	IReadOnlyList<Interfaces.Plug.IPlugBitmapAddressTMF>? Interfaces.Plug.IPlugShaderApplyMembers3<Interfaces.Plug.IPlugBitmapAddressTMF>.BitmapAddresses
 	{
-		get => BitmapAddresses is not null ? new Interfaces.ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMF>(GetBitmapAddressesInterfaceReferences, true, nameof(BitmapAddresses)) : null;
-		set => BitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMF>(value, false));
+		get => BitmapAddresses is not null ? new ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMF>(GetBitmapAddressesInterfaceReferences, true, nameof(BitmapAddresses)) : null;
+		set => BitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMF>(value, false));
 	}
 
 	Interfaces.Function.IFuncShaderTMF? Interfaces.Plug.IPlugShaderApplyTMF.FuncShader { get => FuncShader; set => FuncShader = value is null ? null : value as Function.CFuncShader ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
 	IReadOnlyList<Interfaces.Plug.IPlugShaderPassTMF>? Interfaces.Plug.IPlugShaderApplyTMF.Passes
 	{
-		get => Passes is not null ? new Interfaces.ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMF>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
-		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMF>(value, false));
+		get => Passes is not null ? new ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMF>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
+		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMF>(value, false));
 	}
 
 	Interfaces.Plug.IPlugBitmapApplyTMF? Interfaces.Plug.IPlugShaderApplyTMF.SolidWiredApply { get => SolidWiredApply; set => SolidWiredApply = value is null ? null : value as CPlugBitmapApply ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
 	IReadOnlyList<Interfaces.Plug.IPlugBitmapAddressMP3>? Interfaces.Plug.IPlugShaderApplyMembers3<Interfaces.Plug.IPlugBitmapAddressMP3>.BitmapAddresses
 	{
-		get => BitmapAddresses is not null ? new Interfaces.ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressMP3>(GetBitmapAddressesInterfaceReferences, true, nameof(BitmapAddresses)) : null;
-		set => BitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressMP3>(value, false));
+		get => BitmapAddresses is not null ? new ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressMP3>(GetBitmapAddressesInterfaceReferences, true, nameof(BitmapAddresses)) : null;
+		set => BitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressMP3>(value, false));
 	}
 
 	Interfaces.Function.IFuncShaderMP3? Interfaces.Plug.IPlugShaderApplyMP3.FuncShader { get => FuncShader; set => FuncShader = value is null ? null : value as Function.CFuncShader ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
 	IReadOnlyList<Interfaces.Plug.IPlugShaderPassMP3>? Interfaces.Plug.IPlugShaderApplyMP3.Passes
 	{
-		get => Passes is not null ? new Interfaces.ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassMP3>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
-		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassMP3>(value, false));
+		get => Passes is not null ? new ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassMP3>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
+		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassMP3>(value, false));
 	}
 
 	Interfaces.Plug.IPlugBitmapApplyMP3? Interfaces.Plug.IPlugShaderApplyMP3.SolidWiredApply { get => SolidWiredApply; set => SolidWiredApply = value is null ? null : value as CPlugBitmapApply ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
@@ -621,14 +641,14 @@ public partial class CPlugShaderApply : CPlugShaderGeneric, IClass
 	/// </summary>
 	IReadOnlyList<Interfaces.Plug.IPlugBitmapAddressMP3>? Interfaces.Plug.IPlugShaderApplyMembers1<Interfaces.Plug.IPlugBitmapAddressMP3>.UnusedBitmapAddresses
 	{
-		get => UnusedBitmapAddresses is not null ? new Interfaces.ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressMP3>(GetUnusedBitmapAddressesInterfaceReferences, true, nameof(UnusedBitmapAddresses)) : null;
-		set => UnusedBitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressMP3>(value, false));
+		get => UnusedBitmapAddresses is not null ? new ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressMP3>(GetUnusedBitmapAddressesInterfaceReferences, true, nameof(UnusedBitmapAddresses)) : null;
+		set => UnusedBitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressMP3>(value, false));
 	}
 
 	IReadOnlyList<Interfaces.Plug.IPlugBitmapAddressTMT>? Interfaces.Plug.IPlugShaderApplyMembers3<Interfaces.Plug.IPlugBitmapAddressTMT>.BitmapAddresses
 	{
-		get => BitmapAddresses is not null ? new Interfaces.ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMT>(GetBitmapAddressesInterfaceReferences, true, nameof(BitmapAddresses)) : null;
-		set => BitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMT>(value, false));
+		get => BitmapAddresses is not null ? new ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMT>(GetBitmapAddressesInterfaceReferences, true, nameof(BitmapAddresses)) : null;
+		set => BitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMT>(value, false));
 	}
 
 	/// <summary>
@@ -641,22 +661,22 @@ public partial class CPlugShaderApply : CPlugShaderGeneric, IClass
 
 	IReadOnlyList<Interfaces.Plug.IPlugShaderPassTMT>? Interfaces.Plug.IPlugShaderApplyTMT.Passes
 	{
-		get => Passes is not null ? new Interfaces.ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMT>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
-		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMT>(value, false));
+		get => Passes is not null ? new ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMT>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
+		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTMT>(value, false));
 	}
 
 	Interfaces.Plug.IPlugBitmapApplyTMT? Interfaces.Plug.IPlugShaderApplyTMT.SolidWiredApply { get => SolidWiredApply; set => SolidWiredApply = value is null ? null : value as CPlugBitmapApply ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
 	IReadOnlyList<Interfaces.Plug.IPlugBitmapAddressTMT>? Interfaces.Plug.IPlugShaderApplyMembers1<Interfaces.Plug.IPlugBitmapAddressTMT>.UnusedBitmapAddresses
 	{
-		get => UnusedBitmapAddresses is not null ? new Interfaces.ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMT>(GetUnusedBitmapAddressesInterfaceReferences, true, nameof(UnusedBitmapAddresses)) : null;
-		set => UnusedBitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMT>(value, false));
+		get => UnusedBitmapAddresses is not null ? new ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMT>(GetUnusedBitmapAddressesInterfaceReferences, true, nameof(UnusedBitmapAddresses)) : null;
+		set => UnusedBitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTMT>(value, false));
 	}
 
 	IReadOnlyList<Interfaces.Plug.IPlugBitmapAddressMP4>? Interfaces.Plug.IPlugShaderApplyMembers3<Interfaces.Plug.IPlugBitmapAddressMP4>.BitmapAddresses
 	{
-		get => BitmapAddresses is not null ? new Interfaces.ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressMP4>(GetBitmapAddressesInterfaceReferences, true, nameof(BitmapAddresses)) : null;
-		set => BitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressMP4>(value, false));
+		get => BitmapAddresses is not null ? new ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressMP4>(GetBitmapAddressesInterfaceReferences, true, nameof(BitmapAddresses)) : null;
+		set => BitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressMP4>(value, false));
 	}
 
 	Interfaces.Plug.IPlugBitmapApplyArrayMP4? Interfaces.Plug.IPlugShaderApplyMembers5<Interfaces.Plug.IPlugBitmapApplyArrayMP4>.BitmapApplyArray { get => BitmapApplyArray; set => BitmapApplyArray = value is null ? null : value as CPlugBitmapApplyArray ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
@@ -665,22 +685,22 @@ public partial class CPlugShaderApply : CPlugShaderGeneric, IClass
 
 	IReadOnlyList<Interfaces.Plug.IPlugShaderPassMP4>? Interfaces.Plug.IPlugShaderApplyMP4.Passes
 	{
-		get => Passes is not null ? new Interfaces.ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassMP4>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
-		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassMP4>(value, false));
+		get => Passes is not null ? new ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassMP4>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
+		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassMP4>(value, false));
 	}
 
 	Interfaces.Plug.IPlugBitmapApplyMP4? Interfaces.Plug.IPlugShaderApplyMP4.SolidWiredApply { get => SolidWiredApply; set => SolidWiredApply = value is null ? null : value as CPlugBitmapApply ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
 	IReadOnlyList<Interfaces.Plug.IPlugBitmapAddressMP4>? Interfaces.Plug.IPlugShaderApplyMembers1<Interfaces.Plug.IPlugBitmapAddressMP4>.UnusedBitmapAddresses
 	{
-		get => UnusedBitmapAddresses is not null ? new Interfaces.ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressMP4>(GetUnusedBitmapAddressesInterfaceReferences, true, nameof(UnusedBitmapAddresses)) : null;
-		set => UnusedBitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressMP4>(value, false));
+		get => UnusedBitmapAddresses is not null ? new ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressMP4>(GetUnusedBitmapAddressesInterfaceReferences, true, nameof(UnusedBitmapAddresses)) : null;
+		set => UnusedBitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressMP4>(value, false));
 	}
 
 	IReadOnlyList<Interfaces.Plug.IPlugBitmapAddressTM2020>? Interfaces.Plug.IPlugShaderApplyMembers3<Interfaces.Plug.IPlugBitmapAddressTM2020>.BitmapAddresses
 	{
-		get => BitmapAddresses is not null ? new Interfaces.ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTM2020>(GetBitmapAddressesInterfaceReferences, true, nameof(BitmapAddresses)) : null;
-		set => BitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTM2020>(value, false));
+		get => BitmapAddresses is not null ? new ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTM2020>(GetBitmapAddressesInterfaceReferences, true, nameof(BitmapAddresses)) : null;
+		set => BitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTM2020>(value, false));
 	}
 
 	Interfaces.Plug.IPlugBitmapApplyArrayTM2020? Interfaces.Plug.IPlugShaderApplyMembers5<Interfaces.Plug.IPlugBitmapApplyArrayTM2020>.BitmapApplyArray { get => BitmapApplyArray; set => BitmapApplyArray = value is null ? null : value as CPlugBitmapApplyArray ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
@@ -689,16 +709,16 @@ public partial class CPlugShaderApply : CPlugShaderGeneric, IClass
 
 	IReadOnlyList<Interfaces.Plug.IPlugShaderPassTM2020>? Interfaces.Plug.IPlugShaderApplyTM2020.Passes
 	{
-		get => Passes is not null ? new Interfaces.ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTM2020>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
-		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTM2020>(value, false));
+		get => Passes is not null ? new ScopedNodeList<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTM2020>(GetPassesInterfaceReferences, true, nameof(Passes)) : null;
+		set => Passes = value is null ? null : new NodeRefList<CPlugShaderPass>(NodeInterfaceReferences.ToNodes<CPlugShaderPass, Interfaces.Plug.IPlugShaderPassTM2020>(value, false));
 	}
 
 	Interfaces.Plug.IPlugBitmapApplyTM2020? Interfaces.Plug.IPlugShaderApplyTM2020.SolidWiredApply { get => SolidWiredApply; set => SolidWiredApply = value is null ? null : value as CPlugBitmapApply ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 
 	IReadOnlyList<Interfaces.Plug.IPlugBitmapAddressTM2020>? Interfaces.Plug.IPlugShaderApplyMembers1<Interfaces.Plug.IPlugBitmapAddressTM2020>.UnusedBitmapAddresses
 	{
-		get => UnusedBitmapAddresses is not null ? new Interfaces.ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTM2020>(GetUnusedBitmapAddressesInterfaceReferences, true, nameof(UnusedBitmapAddresses)) : null;
-		set => UnusedBitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(Interfaces.NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTM2020>(value, false));
+		get => UnusedBitmapAddresses is not null ? new ScopedNodeList<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTM2020>(GetUnusedBitmapAddressesInterfaceReferences, true, nameof(UnusedBitmapAddresses)) : null;
+		set => UnusedBitmapAddresses = value is null ? null : new NodeRefList<CPlugBitmapAddress>(NodeInterfaceReferences.ToNodes<CPlugBitmapAddress, Interfaces.Plug.IPlugBitmapAddressTM2020>(value, false));
 	}
 
 	/// <summary>
@@ -1138,6 +1158,8 @@ public partial class CPlugShaderApply : CPlugShaderGeneric, IClass
 	/// </summary>
 	public class Chunk09026011 : Chunk<CPlugShaderApply>, IVersionable
 	{
+		public int Version { get; set; }
+
 		public override uint Id => 0x0902_6011;
 		public override GameVersion GameVersion => GameVersion.MP3 | GameVersion.TMT | GameVersion.MP4 | GameVersion.TM2020;
 
@@ -1173,6 +1195,8 @@ public partial class CPlugShaderApply : CPlugShaderGeneric, IClass
 	/// </summary>
 	public class Chunk09026012 : Chunk0902600A, IVersionable
 	{
+		public int Version { get; set; }
+
 		public override uint Id => 0x0902_6012;
 		public override GameVersion GameVersion => GameVersion.TM2020;
 

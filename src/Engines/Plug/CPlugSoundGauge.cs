@@ -8,6 +8,59 @@ namespace GBX.NET.Engines.Plug;
 
 public partial class CPlugSoundGauge : CPlugSound, IClass
 {
+    private NodeRef<CPlugFileSnd>? fileSndFillingRef;
+    private NodeRef<CPlugFileSnd>? fileSndEmptyingRef;
+    private NodeRef<CPlugFileSnd>? fileSndOnStopFillingRef;
+    private NodeRef<CPlugFileSnd>? fileSndOnStopEmptyingRef;
+    private NodeRef<CPlugFileSnd>? fileSndOnFullRef;
+    private NodeRef<CPlugFileSnd>? fileSndOnEmptyRef;
+    private NodeRef<CPlugFileSnd>? fileSndOnGradFullRef;
+    private NodeRef<CPlugFileSnd>? fileSndOnGradEmptyRef;
+    private NodeRef<CPlugFileSnd>? fileSndFillingFastRef;
+    private NodeRef<CPlugFileSnd>? fileSndEmptyingFastRef;
+    private NodeRef<CPlugFileSnd>? fileSndOnStartFillingRef;
+    private NodeRef<CPlugFileSnd>? fileSndOnStartEmptyingRef;
+    private float fastRate;
+    private float fadeOutDuration;
+    private float fadeInDuration;
+    private bool restartLoopOnChange;
+    private PlugCurve? pitchFromRateFilling;
+    private PlugCurve? pitchFromRateOnStopFilling;
+    private PlugCurve? pitchFromRateOnFullOrEmpty;
+    private PlugCurve? pitchFromRateOnGradFull;
+    private PlugCurve? pitchFromRatioFilling;
+    private PlugCurve? pitchFromRatioOnStopFilling;
+    private PlugCurve? pitchFromRatioOnFullOrEmpty;
+    private PlugCurve? pitchFromRatioOnGradFull;
+    private PlugCurve? volumeFromRateFilling;
+    private PlugCurve? volumeFromRateOnStopFilling;
+    private PlugCurve? volumeFromRateOnFullOrEmpty;
+    private PlugCurve? volumeFromRateOnGradFull;
+    private PlugCurve? volumeFromRatioFilling;
+    private PlugCurve? volumeFromRatioOnStopFilling;
+    private PlugCurve? volumeFromRatioOnFullOrEmpty;
+    private PlugCurve? volumeFromRatioOnGradFull;
+    private PlugCurve? pitchFromRateOnStartFilling;
+    private PlugCurve? pitchFromRatioOnStartFilling;
+    private PlugCurve? volumeFromRateOnStartFilling;
+    private PlugCurve? volumeFromRatioOnStartFilling;
+    private PlugCurve? pitchFromRateEmptying;
+    private PlugCurve? pitchFromRateOnStopEmptying;
+    private PlugCurve? pitchFromRateOnGradEmpty;
+    private PlugCurve? pitchFromRatioEmptying;
+    private PlugCurve? pitchFromRatioOnStopEmptying;
+    private PlugCurve? pitchFromRatioOnGradEmpty;
+    private PlugCurve? volumeFromRateEmptying;
+    private PlugCurve? volumeFromRateOnStopEmptying;
+    private PlugCurve? volumeFromRateOnGradEmpty;
+    private PlugCurve? volumeFromRatioEmptying;
+    private PlugCurve? volumeFromRatioOnStopEmptying;
+    private PlugCurve? volumeFromRatioOnGradEmpty;
+    private PlugCurve? pitchFromRateOnStartEmptying;
+    private PlugCurve? pitchFromRatioOnStartEmptying;
+    private PlugCurve? volumeFromRateOnStartEmptying;
+    private PlugCurve? volumeFromRatioOnStartEmptying;
+
     #region Static/const properties
 
     /// <summary>
@@ -451,6 +504,8 @@ public partial class CPlugSoundGauge : CPlugSound, IClass
     /// <inheritdoc cref="References"/>
     public readonly partial struct NodeRefView
     {
+        private readonly CPlugSoundGauge owner;
+
         /// <summary>
         /// The view holds only the owner. Every member reads or creates the owner's fields
         /// directly, so no state is copied.
@@ -615,6 +670,8 @@ public partial class CPlugSoundGauge : CPlugSound, IClass
     /// </summary>
     public class Chunk09052000 : Chunk<CPlugSoundGauge>, IVersionable
     {
+        public int Version { get; set; }
+
         public override uint Id => 0x09052000;
 
         /// <summary>
@@ -711,6 +768,8 @@ public partial class CPlugSoundGauge : CPlugSound, IClass
     /// </summary>
     public class Chunk09052001 : Chunk<CPlugSoundGauge>, IVersionable
     {
+        public int Version { get; set; }
+
         public override uint Id => 0x09052001;
 
         /// <summary>

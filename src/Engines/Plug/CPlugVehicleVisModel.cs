@@ -19,6 +19,24 @@ public partial class CPlugVehicleVisModel : CMwNod, IClass,
 	IPlugVehicleVisModelMembers3<IPlugAudioEnvironmentMP4>,
 	IPlugVehicleVisModelMembers3<IPlugAudioEnvironmentTM2020>
 {
+	private NodeRef<CPlugVehicleVisModelShared>? sharedRef;
+	private int surfVersion;
+	private SoundSet sounds;
+	private float defaultDamperMinLen;
+	private float defaultWheelOffsetY;
+	private float defaultSparkleRelSpeedThreshold;
+	private float defaultSparkleScale;
+	private CPlugVehicleVisGeomModel geomModel;
+	private NodeRef<CPlugFxSystem>? fxSystemRef;
+	private SoundEventSet soundEvents;
+	private float soundWheelImpact_Hard_ThresholdKmh;
+	private float soundWheelImpact_Soft_ThresholdKmh;
+	private float soundBodyImpact_Hard_ThresholdKmh;
+	private float soundBodyImpact_Soft_ThresholdKmh;
+	private NodeRef<CPlugAudioEnvironment>? audioEnvironmentForFirstPersonRef;
+	private Vec3 soundImpactWheelFrontPos;
+	private Vec3 soundImpactWheelBackPos;
+
 	public static new uint Id => 0x090E7000;
 
 	internal override uint GetId() => Id;
@@ -53,6 +71,8 @@ public partial class CPlugVehicleVisModel : CMwNod, IClass,
 
 	public readonly partial struct NodeRefView
 	{
+		private readonly CPlugVehicleVisModel owner;
+
 		internal NodeRefView(CPlugVehicleVisModel owner) => this.owner = owner;
 
 		public NodeRef<CPlugVehicleVisModelShared> Shared => NodeRef.GetOrCreate(ref owner.sharedRef);
@@ -204,8 +224,29 @@ public partial class CPlugVehicleVisModel : CMwNod, IClass,
 		set => Shared = value is null ? null : value as CPlugVehicleVisModelShared ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
-	public partial class SoundSet : IReadableWritable
+	public partial class SoundSet : IReadableWritable, IDeepCloneable
 	{
+		private NodeRef<CPlugLocatedSound>? bodySurface_DeprecatedRef;
+		private NodeRef<CPlugLocatedSound>? hornRef;
+		private NodeRef<CPlugLocatedSound>? wheelSurfaceLeftRef;
+		private NodeRef<CPlugLocatedSound>? engineRef;
+		private NodeRef<CPlugLocatedSound>? turboRef;
+		private NodeRef<CPlugLocatedSound>? wheelSurfaceRightRef;
+		private NodeRef<CPlugLocatedSound>? brakesRef;
+		private NodeRef<CPlugLocatedSound>? gearChangeRef;
+		private NodeRef<CPlugLocatedSound>? brakeLightsRef;
+		private NodeRef<CPlugLocatedSound>? roarRef;
+		private NodeRef<CPlugLocatedSound>? vibrationsRef;
+		private NodeRef<CPlugLocatedSound>? sparklesRef;
+		private NodeRef<CPlugLocatedSound>? freeWheelingRef;
+		private NodeRef<CPlugLocatedSound>? waterWakeRef;
+		private NodeRef<CPlugLocatedSound>? u01Ref;
+		private NodeRef<CPlugLocatedSound>? u02Ref;
+		private NodeRef<CPlugLocatedSound>? u03Ref;
+		private NodeRef<CPlugLocatedSound>? u04Ref;
+		private NodeRef<CPlugLocatedSound>? u05Ref;
+		private NodeRef<CPlugLocatedSound>? u06Ref;
+
 		[Obsolete("The body surface sound is unused by the game.")]
 		public CPlugLocatedSound BodySurface_Deprecated { get => bodySurface_DeprecatedRef?.Resolve(); set => NodeRef.SetEmbedded(ref bodySurface_DeprecatedRef, value); }
 		public CPlugLocatedSound Horn { get => hornRef?.Resolve(); set => NodeRef.SetEmbedded(ref hornRef, value); }
@@ -235,6 +276,8 @@ public partial class CPlugVehicleVisModel : CMwNod, IClass,
 
 		public readonly partial struct NodeRefView
 		{
+			private readonly SoundSet owner;
+
 			internal NodeRefView(SoundSet owner) => this.owner = owner;
 
 			public NodeRef<CPlugLocatedSound> Horn => NodeRef.GetOrCreate(ref owner.hornRef);
@@ -372,6 +415,12 @@ public partial class CPlugVehicleVisModel : CMwNod, IClass,
 
 	public partial class Chunk090E7000 : Chunk<CPlugVehicleVisModel>, IVersionable
 	{
+		public int Version { get; set; }
+		private NodeRef<CPlugSolid>? U01Ref;
+		private NodeRef<CPlugSolid>? U02Ref;
+		private NodeRef<CPlugSolid>? U03Ref;
+		private NodeRef<CPlugVFXFile>? U04Ref;
+
 		public override uint Id => 0x090E7000;
 
 		/// <summary>
@@ -416,6 +465,8 @@ public partial class CPlugVehicleVisModel : CMwNod, IClass,
 
 		public readonly partial struct NodeRefView
 		{
+			private readonly Chunk090E7000 owner;
+
 			internal NodeRefView(Chunk090E7000 owner) => this.owner = owner;
 
 			public NodeRef<CPlugSolid> U01 => NodeRef.GetOrCreate(ref owner.U01Ref);
@@ -502,8 +553,29 @@ public partial class CPlugVehicleVisModel : CMwNod, IClass,
 		}
 	}
 
-	public partial class SoundEventSet : IReadableWritable
+	public partial class SoundEventSet : IReadableWritable, IDeepCloneable
 	{
+		private NodeRef<CPlugLocatedSound>? glassSmashRef;
+		private NodeRef<CPlugLocatedSound>? bodyImpactRef;
+		private NodeRef<CPlugLocatedSound>? backFireRef;
+		private NodeRef<CPlugLocatedSound>? wheelLandRef;
+		private NodeRef<CPlugLocatedSound>? wheelJumpRef;
+		private NodeRef<CPlugLocatedSound>? bodyPartDetachedRef;
+		private NodeRef<CPlugLocatedSound>? bodyPartImpactRef;
+		private NodeRef<CPlugLocatedSound>? turboStartRef;
+		private NodeRef<CPlugLocatedSound>? helicoReleaseRef;
+		private NodeRef<CPlugLocatedSound>? beginFreeWheelingRef;
+		private NodeRef<CPlugLocatedSound>? endFreeWheelingRef;
+		private NodeRef<CPlugLocatedSound>? u01Ref;
+		private NodeRef<CPlugLocatedSound>? u02Ref;
+		private NodeRef<CPlugLocatedSound>? u03Ref;
+		private NodeRef<CPlugLocatedSound>? u04Ref;
+		private NodeRef<CPlugLocatedSound>? u05Ref;
+		private NodeRef<CPlugLocatedSound>? u06Ref;
+		private NodeRef<CPlugLocatedSound>? u07Ref;
+		private NodeRef<CPlugLocatedSound>? u08Ref;
+		private NodeRef<CPlugLocatedSound>? u09Ref;
+
 		public CPlugLocatedSound GlassSmash { get => glassSmashRef?.Resolve(); set => NodeRef.SetEmbedded(ref glassSmashRef, value); }
 		public CPlugLocatedSound BodyImpact { get => bodyImpactRef?.Resolve(); set => NodeRef.SetEmbedded(ref bodyImpactRef, value); }
 		public CPlugLocatedSound BackFire { get => backFireRef?.Resolve(); set => NodeRef.SetEmbedded(ref backFireRef, value); }
@@ -532,6 +604,8 @@ public partial class CPlugVehicleVisModel : CMwNod, IClass,
 
 		public readonly partial struct NodeRefView
 		{
+			private readonly SoundEventSet owner;
+
 			internal NodeRefView(SoundEventSet owner) => this.owner = owner;
 
 			public NodeRef<CPlugLocatedSound> GlassSmash => NodeRef.GetOrCreate(ref owner.glassSmashRef);
@@ -700,6 +774,8 @@ public partial class CPlugVehicleVisModel : CMwNod, IClass,
 
 	public partial class Chunk090E7001 : Chunk<CPlugVehicleVisModel>, IVersionable
 	{
+		public int Version { get; set; }
+
 		public override uint Id => 0x090E7001;
 
 		/// <summary>
@@ -746,6 +822,14 @@ public partial class CPlugVehicleVisModel : CMwNod, IClass,
 
 	public partial class Chunk090E7002 : Chunk<CPlugVehicleVisModel>, IVersionable
 	{
+		public int Version { get; set; }
+		private NodeRef<CFuncKeysReal>? U01Ref;
+		private NodeRef<CFuncKeysReal>? U02Ref;
+		private float? legacyWheelHardThreshold;
+		private float? legacyWheelSoftThreshold;
+		private float? legacyBodyHardThreshold;
+		private float? legacyBodySoftThreshold;
+
 		public override uint Id => 0x090E7002;
 
 		public override GameVersion GameVersion => GameVersion.TMT | GameVersion.MP4 | GameVersion.TM2020;
@@ -772,6 +856,8 @@ public partial class CPlugVehicleVisModel : CMwNod, IClass,
 
 		public readonly partial struct NodeRefView
 		{
+			private readonly Chunk090E7002 owner;
+
 			internal NodeRefView(Chunk090E7002 owner) => this.owner = owner;
 
 			public NodeRef<CFuncKeysReal> U01 => NodeRef.GetOrCreate(ref owner.U01Ref);

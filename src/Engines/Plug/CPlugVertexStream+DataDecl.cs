@@ -6,6 +6,9 @@ public partial class CPlugVertexStream
 {
 	public partial class DataDecl : IReadableWritable, IDeepCloneable
 	{
+		public bool Legacy { get; set; }
+		public int VertexCount { get; set; }
+
 		#region Fields
 
 		/// <summary>

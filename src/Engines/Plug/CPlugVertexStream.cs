@@ -10,7 +10,26 @@ namespace GBX.NET.Engines.Plug;
 /// <summary>
 /// CPlugVertexStream (0x09056000)
 /// </summary>
-public partial class CPlugVertexStream : CPlug, IClass
+public partial class CPlugVertexStream : CPlug, IClass,
+    Interfaces.Plug.IPlugVertexStream,
+    Interfaces.Plug.IPlugVertexStreamTMSX,
+    Interfaces.Plug.IPlugVertexStreamTMNESWC,
+    Interfaces.Plug.IPlugVertexStreamTMU,
+    Interfaces.Plug.IPlugVertexStreamVSK5,
+    Interfaces.Plug.IPlugVertexStreamTMF,
+    Interfaces.Plug.IPlugVertexStreamMP3,
+    Interfaces.Plug.IPlugVertexStreamTMT,
+    Interfaces.Plug.IPlugVertexStreamMP4,
+    Interfaces.Plug.IPlugVertexStreamTM2020,
+    Interfaces.Plug.IPlugVertexStreamMembers2<Interfaces.Plug.IPlugVertexStreamTMSX>,
+    Interfaces.Plug.IPlugVertexStreamMembers2<Interfaces.Plug.IPlugVertexStreamTMNESWC>,
+    Interfaces.Plug.IPlugVertexStreamMembers2<Interfaces.Plug.IPlugVertexStreamTMU>,
+    Interfaces.Plug.IPlugVertexStreamMembers2<Interfaces.Plug.IPlugVertexStreamVSK5>,
+    Interfaces.Plug.IPlugVertexStreamMembers2<Interfaces.Plug.IPlugVertexStreamTMF>,
+    Interfaces.Plug.IPlugVertexStreamMembers2<Interfaces.Plug.IPlugVertexStreamMP3>,
+    Interfaces.Plug.IPlugVertexStreamMembers2<Interfaces.Plug.IPlugVertexStreamTMT>,
+    Interfaces.Plug.IPlugVertexStreamMembers2<Interfaces.Plug.IPlugVertexStreamMP4>,
+    Interfaces.Plug.IPlugVertexStreamMembers2<Interfaces.Plug.IPlugVertexStreamTM2020>
 {
 	#region Fields
 
@@ -43,6 +62,16 @@ public partial class CPlugVertexStream : CPlug, IClass
 	public bool CompressLocalFloat3 { get => compressLocalFloat3; set => compressLocalFloat3 = value; }
 	public SortedDictionary<int, Vec2[]> UVs { get => uvs; set => uvs = value; }
 	public SortedDictionary<int, int[]> Colors { get => colors; set => colors = value; }
+	public Vec3[]? Positions { get; set; }
+	public Vec3[]? Positions2 { get; set; }
+	public Vec3[]? Normals { get; set; }
+	public Vec3[]? Normals2 { get; set; }
+	public Vec3[]? TangentUs { get; set; }
+	public Vec3[]? TangentUs2 { get; set; }
+	public Vec3[]? TangentVs { get; set; }
+	public Vec3[]? TangentVs2 { get; set; }
+	public Vec2[]? BlendWeight { get; set; }
+	public int[]? BlendIndices { get; set; }
 
 	/// <summary>
 	/// When true, all the vertex data is set by user with G-Component-Order.

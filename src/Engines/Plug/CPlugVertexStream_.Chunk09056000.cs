@@ -10,6 +10,8 @@ public partial class CPlugVertexStream
 	/// </summary>
 	public class Chunk09056000 : Chunk<CPlugVertexStream>, IVersionable
 	{
+		public int Version { get; set; }
+
 		public Chunk09056000()
 			: this(GameVersion.Unspecified)
 		{

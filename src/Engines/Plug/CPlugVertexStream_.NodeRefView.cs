@@ -6,6 +6,8 @@ public partial class CPlugVertexStream
 {
 	public readonly partial struct NodeRefView
 	{
+		private readonly CPlugVertexStream owner;
+
 		internal NodeRefView(CPlugVertexStream owner)
 		{
 			this.owner = owner;

@@ -12,7 +12,7 @@ namespace GBX.NET.Engines.Plug;
 /// CPlugVisEntFxModel (0x09115000)
 /// </summary>
 [Class(0x09115000)]
-public class CPlugVisEntFxModel : CMwNod, IClass
+public class CPlugVisEntFxModel : CMwNod, IClass, global::GBX.NET.Interfaces.Plug.IPlugVisEntFxModel
 {
     private NodeRef<CPlugParticleEmitterModel>? part_DeactivatedShotRef;
     private NodeRef<CPlugParticleEmitterModel>? part_DeactivatedRef;

@@ -18,6 +18,9 @@ namespace GBX.NET.Engines.Scene;
 /// </remarks>
 public partial class CSceneFxDistor2d : CSceneFxCompo, IClass, ISceneFxDistor2d
 {
+    private float distorScale;
+    private NodeRef<CPlugShaderApply>? bitmapDistorRef;
+
     /// <summary>
     /// The class ID.
     /// </summary>
@@ -49,6 +52,8 @@ public partial class CSceneFxDistor2d : CSceneFxCompo, IClass, ISceneFxDistor2d
     /// </summary>
     public readonly partial struct NodeRefView
     {
+        private readonly CSceneFxDistor2d owner;
+
         /// <summary>
         /// The view only wraps the owner. Every property on it reads or creates the owner's
         /// reference fields directly, so changes through the view affect the owner.
@@ -263,6 +268,8 @@ public partial class CSceneFxDistor2d
     /// </summary>
     public partial class Chunk0A07B000 : Chunk<CSceneFxDistor2d>
     {
+        private NodeRef<CMwNod>? U01Ref;
+
         /// <summary>
         /// The ID of the chunk.
         /// </summary>
@@ -288,6 +295,8 @@ public partial class CSceneFxDistor2d
         /// </summary>
         public readonly partial struct NodeRefView
         {
+            private readonly Chunk0A07B000 owner;
+
             /// <summary>
             /// This view wraps the chunk, not the node, because U01Ref belongs to the chunk.
             /// </summary>

@@ -20,6 +20,9 @@ public partial class CSceneGate : CMwNod, IClass,
     ISceneGateMembers1<IHmsPortalVSK5>,
     ISceneGateMembers1<IHmsPortalTMF>
 {
+    private NodeRef<GBX.NET.Engines.Hms.CHmsPortal>? firstPortalRef;
+    private NodeRef<GBX.NET.Engines.Hms.CHmsPortal>? secondPortalRef;
+
     public static new uint Id => 0x0A006000;
 
     internal override uint GetId() => Id;
@@ -40,6 +43,8 @@ public partial class CSceneGate : CMwNod, IClass,
 
     public readonly partial struct NodeRefView
     {
+        private readonly CSceneGate owner;
+
         internal NodeRefView(CSceneGate owner) => this.owner = owner;
 
         public NodeRef<GBX.NET.Engines.Hms.CHmsPortal> FirstPortal => NodeRef.GetOrCreate(ref owner.firstPortalRef);
@@ -196,6 +201,12 @@ public partial class CSceneGate : CMwNod, IClass,
     /// </summary>
     public partial class Chunk0A006000 : Chunk<CSceneGate>
     {
+        private NodeRef<CMwNod>? U02Ref;
+        private NodeRef<CMwNod>? U04Ref;
+        public int U01;
+        public string? U03;
+        public string? U05;
+
         public override uint Id => 0x0A006000;
 
         public CMwNod? U02
@@ -214,6 +225,8 @@ public partial class CSceneGate : CMwNod, IClass,
 
         public readonly partial struct NodeRefView
         {
+            private readonly Chunk0A006000 owner;
+
             internal NodeRefView(Chunk0A006000 owner) => this.owner = owner;
 
             public NodeRef<CMwNod> U02 => NodeRef.GetOrCreate(ref owner.U02Ref);
@@ -272,6 +285,16 @@ public partial class CSceneGate : CMwNod, IClass,
     /// </summary>
     public partial class Chunk0A006001 : Chunk<CSceneGate>
     {
+        private NodeRef<CMwNod>? U02Ref;
+        private NodeRef<CMwNod>? U06Ref;
+        public int U01;
+        public int U03;
+        public string? U04;
+        public string? U05;
+        public int U07;
+        public string? U08;
+        public string? U09;
+
         public override uint Id => 0x0A006001;
 
         /// <summary>
@@ -298,6 +321,8 @@ public partial class CSceneGate : CMwNod, IClass,
 
         public readonly partial struct NodeRefView
         {
+            private readonly Chunk0A006001 owner;
+
             internal NodeRefView(Chunk0A006001 owner) => this.owner = owner;
 
             public NodeRef<CMwNod> U02 => NodeRef.GetOrCreate(ref owner.U02Ref);

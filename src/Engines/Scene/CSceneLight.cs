@@ -1,3 +1,7 @@
+using GBX.NET.Engines.Motion;
+using GBX.NET.Interfaces.Motion;
+using GBX.NET.Interfaces.Scene;
+
 namespace GBX.NET.Engines.Scene;
 
 /// <summary>

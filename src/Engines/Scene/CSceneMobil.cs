@@ -22,10 +22,16 @@ namespace GBX.NET.Engines.Scene;
 /// <summary>
 /// Class ID <c>0x0A011000</c> (<c>167841792</c>)
 /// </summary>
-public partial class CSceneMobil : CSceneObject, IClass
+public partial class CSceneMobil : CSceneObject, IClass, ISceneMobilMembers2<ISceneObjectLinkTMF>, ISceneMobilMP3, ISceneMobilMembers2<ISceneObjectLinkMP3>, ISceneMobilTMT, ISceneMobilMembers2<ISceneObjectLinkTMT>, ISceneMobilMP4, ISceneMobilMembers2<ISceneObjectLinkMP4>, ISceneMobilTM2020, ISceneMobil, ISceneMobilMembers1<ISceneMessageHandlerTM10>, ISceneMobilTM10, ISceneMobilMembers2<ISceneObjectLinkTM10>, ISceneMobilMembers1<ISceneMessageHandlerTMPU>, ISceneMobilTMPU, ISceneMobilMembers2<ISceneObjectLinkTMPU>, ISceneMobilMembers1<ISceneMessageHandlerTMSX>, ISceneMobilTMSX, ISceneMobilMembers2<ISceneObjectLinkTMSX>, ISceneMobilMembers1<ISceneMessageHandlerTMNESWC>, ISceneMobilTMNESWC, ISceneMobilMembers2<ISceneObjectLinkTMNESWC>, ISceneMobilMembers1<ISceneMessageHandlerTMU>, ISceneMobilTMU, ISceneMobilMembers2<ISceneObjectLinkTMU>, ISceneMobilMembers1<ISceneMessageHandlerVSK5>, ISceneMobilVSK5, ISceneMobilMembers2<ISceneObjectLinkVSK5>, ISceneMobilMembers1<ISceneMessageHandlerTMF>, ISceneMobilTMF
 {
+	private NodeRefList<CSceneObjectLink>? objectLink;
+	private NodeRef<CSceneMessageHandler>? messageHandlerRef;
+	private CHmsItem? item;
+
 	public readonly partial struct NodeRefView
 	{
+		private readonly CSceneMobil owner;
+
 		internal NodeRefView(CSceneMobil owner)
 		{
 			this.owner = owner;
@@ -61,8 +67,12 @@ public partial class CSceneMobil : CSceneObject, IClass
 
 	public partial class Chunk0A011004 : Chunk<CSceneMobil>
 	{
+		private NodeRef<CMwNod>? U01Ref;
+
 		public readonly partial struct NodeRefView
 		{
+			private readonly Chunk0A011004 owner;
+
 			internal NodeRefView(CSceneMobil.Chunk0A011004 owner)
 			{
 				this.owner = owner;
@@ -174,8 +184,24 @@ public partial class CSceneMobil : CSceneObject, IClass
 
 	public partial class MobilPtr : IReadableWritable, IReadable, IWritable, IDeepCloneable
 	{
+		private NodeRef<CSceneMobil>? modelRef;
+		private NodeRefList<CSceneObjectLink>? objectLinks;
+		private NodeRef<CMwCmdBlockMain>? onBeforeShowScriptRef;
+		private NodeRef<CMwCmdBlockMain>? onShowScriptRef;
+		private NodeRef<CMwCmdBlockMain>? onHideScriptRef;
+		private NodeRef<CSceneMobil>? mobilRef;
+		private int dataVersion;
+		private int u01;
+		private string name;
+		private int legacyContainerDataVersion;
+		private int legacyContainerDataCount;
+		private int legacyMenuFrameDataVersion;
+		private string u02;
+
 		public readonly partial struct NodeRefView
 		{
+			private readonly MobilPtr owner;
+
 			internal NodeRefView(CSceneMobil.MobilPtr owner)
 			{
 				this.owner = owner;
@@ -194,16 +220,22 @@ public partial class CSceneMobil : CSceneObject, IClass
 			public NodeRef<CSceneMobil> Mobil => NodeRef.GetOrCreate(ref owner.mobilRef);
 		}
 
+		/// <summary>
+		/// The class of the model node when that node is already in memory (read or set), found
+		/// without loading a file; null otherwise.
+		/// </summary>
+		private global::System.Type? ModelType => modelRef?.CachedNode?.GetType();
+
 		internal bool IsContainerModel
 		{
 			get
 			{
-				System.Type? modelType = ModelType;
+				global::System.Type? modelType = ModelType;
 				if (modelType == null)
 				{
 					// All is true on an empty sequence. Any makes "no known type" count as not a
 					// container.
-					return ModelFileTypes().All((System.Type type) => typeof(CControlContainer).IsAssignableFrom(type)) && ModelFileTypes().Any();
+					return ModelFileTypes().All((global::System.Type type) => typeof(CControlContainer).IsAssignableFrom(type)) && ModelFileTypes().Any();
 				}
 				return typeof(CControlContainer).IsAssignableFrom(modelType);
 			}
@@ -213,7 +245,7 @@ public partial class CSceneMobil : CSceneObject, IClass
 		{
 			get
 			{
-				System.Type? modelType = ModelType;
+				global::System.Type? modelType = ModelType;
 				// An unknown model type is never treated as a menu frame. There is no fallback to
 				// file types here.
 				return modelType != null && typeof(CGameMenuFrame).IsAssignableFrom(modelType);
@@ -225,7 +257,7 @@ public partial class CSceneMobil : CSceneObject, IClass
 		/// file is missing, or when reading fails with an IO, access or not-a-Gbx error. Any other
 		/// exception propagates to the reader.
 		/// </summary>
-		private static System.Type? GetExternalModelType(GbxRefTableFile file)
+		private static global::System.Type? GetExternalModelType(GbxRefTableFile file)
 		{
 			if (file.RefTable.FileSystemPath is null)
 			{
@@ -252,7 +284,7 @@ public partial class CSceneMobil : CSceneObject, IClass
 		/// the type parsed from disk, followed by the mobil's class, so the result may hold zero,
 		/// one or two types.
 		/// </summary>
-		private IEnumerable<System.Type> ModelFileTypes()
+		private IEnumerable<global::System.Type> ModelFileTypes()
 		{
 			if (modelRef is not null && modelRef.Kind == NodeRefKind.Internal)
 			{
@@ -278,7 +310,7 @@ public partial class CSceneMobil : CSceneObject, IClass
 			}
 			if (externalRef?.File is not null)
 			{
-				System.Type? externalModelType = GetExternalModelType(externalRef.File);
+				global::System.Type? externalModelType = GetExternalModelType(externalRef.File);
 				if (externalModelType is not null)
 				{
 					yield return externalModelType;
@@ -694,15 +726,15 @@ public partial class CSceneMobil : CSceneObject, IClass
 			{
 				// The view is built over GetObjectLinkInterfaceReferences rather than a snapshot,
 				// and it permits null entries. A null list gives a null view, not an empty one.
-				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLink>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink");
+				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLink>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 			}
 			return null;
 		}
 		set
 		{
-			// Assigning copies the given items into a new list that rejects null entries.
+			// Assigning copies the given items into a new list that keeps null entries.
 			// Assigning null clears the links.
-			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLink>(allowNull: false)));
+			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLink>(original: false)));
 		}
 	}
 
@@ -739,13 +771,13 @@ public partial class CSceneMobil : CSceneObject, IClass
 		{
 			if (ObjectLink is not null)
 			{
-				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink");
+				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 			}
 			return null;
 		}
 		set
 		{
-			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(allowNull: false)));
+			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(original: false)));
 		}
 	}
 
@@ -779,13 +811,13 @@ public partial class CSceneMobil : CSceneObject, IClass
 		{
 			if (ObjectLink is not null)
 			{
-				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink");
+				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 			}
 			return null;
 		}
 		set
 		{
-			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(allowNull: false)));
+			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(original: false)));
 		}
 	}
 
@@ -819,13 +851,13 @@ public partial class CSceneMobil : CSceneObject, IClass
 		{
 			if (ObjectLink is not null)
 			{
-				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink");
+				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 			}
 			return null;
 		}
 		set
 		{
-			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(allowNull: false)));
+			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(original: false)));
 		}
 	}
 
@@ -859,13 +891,13 @@ public partial class CSceneMobil : CSceneObject, IClass
 		{
 			if (ObjectLink is not null)
 			{
-				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink");
+				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 			}
 			return null;
 		}
 		set
 		{
-			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(allowNull: false)));
+			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(original: false)));
 		}
 	}
 
@@ -899,13 +931,13 @@ public partial class CSceneMobil : CSceneObject, IClass
 		{
 			if (ObjectLink is not null)
 			{
-				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink");
+				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 			}
 			return null;
 		}
 		set
 		{
-			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(allowNull: false)));
+			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(original: false)));
 		}
 	}
 
@@ -939,13 +971,13 @@ public partial class CSceneMobil : CSceneObject, IClass
 		{
 			if (ObjectLink is not null)
 			{
-				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink");
+				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 			}
 			return null;
 		}
 		set
 		{
-			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(allowNull: false)));
+			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(original: false)));
 		}
 	}
 
@@ -979,13 +1011,13 @@ public partial class CSceneMobil : CSceneObject, IClass
 		{
 			if (ObjectLink is not null)
 			{
-				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink");
+				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 			}
 			return null;
 		}
 		set
 		{
-			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(allowNull: false)));
+			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(original: false)));
 		}
 	}
 
@@ -1007,13 +1039,13 @@ public partial class CSceneMobil : CSceneObject, IClass
 		{
 			if (ObjectLink is not null)
 			{
-				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink");
+				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 			}
 			return null;
 		}
 		set
 		{
-			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(allowNull: false)));
+			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(original: false)));
 		}
 	}
 
@@ -1035,13 +1067,13 @@ public partial class CSceneMobil : CSceneObject, IClass
 		{
 			if (ObjectLink is not null)
 			{
-				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink");
+				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 			}
 			return null;
 		}
 		set
 		{
-			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(allowNull: false)));
+			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(original: false)));
 		}
 	}
 
@@ -1063,13 +1095,13 @@ public partial class CSceneMobil : CSceneObject, IClass
 		{
 			if (ObjectLink is not null)
 			{
-				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, allowNull: true, "ObjectLink");
+				return new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 			}
 			return null;
 		}
 		set
 		{
-			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(allowNull: false)));
+			ObjectLink = ((value is null) ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(original: false)));
 		}
 	}
 

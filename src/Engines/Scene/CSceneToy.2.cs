@@ -46,7 +46,7 @@ public partial class CSceneToy : CSceneMobil, ISceneToy
 /// </summary>
 IMotionTM10 ISceneToyTM10.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 
 /// <summary>
 /// The getter returns a fresh list on every read that reads through
@@ -64,7 +64,7 @@ IReadOnlyList<ISceneObjectLinkTM10> ISceneToyTM10.ObjectLink { get => ObjectLink
 /// </summary>
 IMotionTMPU ISceneToyTMPU.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 
 /// <summary>
 /// Same shape as the TM10 view. Each version-specific list wraps the one shared ObjectLink field,
@@ -78,7 +78,7 @@ IReadOnlyList<ISceneObjectLinkTMPU> ISceneToyTMPU.ObjectLink { get => ObjectLink
 #region ISceneToyTMSX
 IMotionTMSX ISceneToyTMSX.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 
 IReadOnlyList<ISceneObjectLinkTMSX> ISceneToyTMSX.ObjectLink { get => ObjectLink is not null
                 ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, "ObjectLink")
@@ -88,7 +88,7 @@ IReadOnlyList<ISceneObjectLinkTMSX> ISceneToyTMSX.ObjectLink { get => ObjectLink
 #region ISceneToyTMNESWC
 IMotionTMNESWC ISceneToyTMNESWC.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 
 IReadOnlyList<ISceneObjectLinkTMNESWC> ISceneToyTMNESWC.ObjectLink { get => ObjectLink is not null
                 ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, "ObjectLink")
@@ -98,7 +98,7 @@ IReadOnlyList<ISceneObjectLinkTMNESWC> ISceneToyTMNESWC.ObjectLink { get => Obje
 #region ISceneToyTMU
 IMotionTMU ISceneToyTMU.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 
 IReadOnlyList<ISceneObjectLinkTMU> ISceneToyTMU.ObjectLink { get => ObjectLink is not null
                 ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, "ObjectLink")
@@ -108,7 +108,7 @@ IReadOnlyList<ISceneObjectLinkTMU> ISceneToyTMU.ObjectLink { get => ObjectLink i
 #region ISceneToyVSK5
 IMotionVSK5 ISceneToyVSK5.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 
 IReadOnlyList<ISceneObjectLinkVSK5> ISceneToyVSK5.ObjectLink { get => ObjectLink is not null
                 ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, "ObjectLink")
@@ -118,7 +118,7 @@ IReadOnlyList<ISceneObjectLinkVSK5> ISceneToyVSK5.ObjectLink { get => ObjectLink
 #region ISceneToyTMF
 IMotionTMF ISceneToyTMF.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 
 IReadOnlyList<ISceneObjectLinkTMF> ISceneToyTMF.ObjectLink { get => ObjectLink is not null
                 ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, "ObjectLink")
@@ -128,7 +128,7 @@ IReadOnlyList<ISceneObjectLinkTMF> ISceneToyTMF.ObjectLink { get => ObjectLink i
 #region ISceneToyMP3
 IMotionMP3 ISceneToyMP3.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 
 IReadOnlyList<ISceneObjectLinkMP3> ISceneToyMP3.ObjectLink { get => ObjectLink is not null
                 ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, "ObjectLink")
@@ -138,7 +138,7 @@ IReadOnlyList<ISceneObjectLinkMP3> ISceneToyMP3.ObjectLink { get => ObjectLink i
 #region ISceneToyTMT
 IMotionTMT ISceneToyTMT.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 
 IReadOnlyList<ISceneObjectLinkTMT> ISceneToyTMT.ObjectLink { get => ObjectLink is not null
                 ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, "ObjectLink")
@@ -148,7 +148,7 @@ IReadOnlyList<ISceneObjectLinkTMT> ISceneToyTMT.ObjectLink { get => ObjectLink i
 #region ISceneToyMP4
 IMotionMP4 ISceneToyMP4.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 
 IReadOnlyList<ISceneObjectLinkMP4> ISceneToyMP4.ObjectLink { get => ObjectLink is not null
                 ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, "ObjectLink")
@@ -162,7 +162,7 @@ IReadOnlyList<ISceneObjectLinkMP4> ISceneToyMP4.ObjectLink { get => ObjectLink i
 /// </summary>
 IMotionTM2020 ISceneToyTM2020.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 #endregion
     #endregion Interface implementations
 }

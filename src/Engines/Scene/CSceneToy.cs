@@ -48,11 +48,11 @@ public class CSceneToy : CSceneMobil, IClass, Interfaces.Scene.ISceneToyTM10, In
 		// Each get builds a new scoped list over GetObjectLinkInterfaceReferences rather than a
 		// snapshot, so the same instance is not returned twice; a null ObjectLink stays null
 		// rather than becoming an empty list.
-		get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
 		// The assigned list is turned into a fresh collection of CSceneObjectLink nodes, so later
 		// changes to the caller's list are not tracked; null clears ObjectLink, while an empty
 		// list gives an empty collection.
-		set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(value, false));
+		set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(value, false));
 	}
 
 	/// <summary>
@@ -62,16 +62,16 @@ public class CSceneToy : CSceneMobil, IClass, Interfaces.Scene.ISceneToyTM10, In
 	IMotionTMPU Interfaces.Scene.ISceneToyTMPU.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMPU> Interfaces.Scene.ISceneToyTMPU.ObjectLink
 	{
-		get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
 		// Same conversion as the TM10 setter, with the TMPU element interface.
-		set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(value, false));
+		set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(value, false));
 	}
 
 	IMotionTMSX Interfaces.Scene.ISceneToyTMSX.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMSX> Interfaces.Scene.ISceneToyTMSX.ObjectLink
 	{
-		get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMSX>(value, false));
+		get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMSX>(value, false));
 	}
 
 	/// <summary>
@@ -80,15 +80,15 @@ public class CSceneToy : CSceneMobil, IClass, Interfaces.Scene.ISceneToyTM10, In
 	IMotionTMNESWC Interfaces.Scene.ISceneToyTMNESWC.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMNESWC> Interfaces.Scene.ISceneToyTMNESWC.ObjectLink
 	{
-		get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMNESWC>(value, false));
+		get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMNESWC>(value, false));
 	}
 
 	IMotionTMU Interfaces.Scene.ISceneToyTMU.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMU> Interfaces.Scene.ISceneToyTMU.ObjectLink
 	{
-		get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMU>(value, false));
+		get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMU>(value, false));
 	}
 
 	/// <summary>
@@ -97,8 +97,8 @@ public class CSceneToy : CSceneMobil, IClass, Interfaces.Scene.ISceneToyTM10, In
 	IMotionVSK5 Interfaces.Scene.ISceneToyVSK5.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkVSK5> Interfaces.Scene.ISceneToyVSK5.ObjectLink
 	{
-		get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkVSK5>(value, false));
+		get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkVSK5>(value, false));
 	}
 
 	/// <summary>
@@ -107,8 +107,8 @@ public class CSceneToy : CSceneMobil, IClass, Interfaces.Scene.ISceneToyTM10, In
 	IMotionTMF Interfaces.Scene.ISceneToyTMF.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMF> Interfaces.Scene.ISceneToyTMF.ObjectLink
 	{
-		get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(value, false));
+		get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(value, false));
 	}
 
 	/// <summary>
@@ -117,8 +117,8 @@ public class CSceneToy : CSceneMobil, IClass, Interfaces.Scene.ISceneToyTM10, In
 	IMotionMP3 Interfaces.Scene.ISceneToyMP3.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkMP3> Interfaces.Scene.ISceneToyMP3.ObjectLink
 	{
-		get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP3>(value, false));
+		get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP3>(value, false));
 	}
 
 	/// <summary>
@@ -127,8 +127,8 @@ public class CSceneToy : CSceneMobil, IClass, Interfaces.Scene.ISceneToyTM10, In
 	IMotionTMT Interfaces.Scene.ISceneToyTMT.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMT> Interfaces.Scene.ISceneToyTMT.ObjectLink
 	{
-		get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMT>(value, false));
+		get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMT>(value, false));
 	}
 
 	/// <summary>
@@ -137,8 +137,8 @@ public class CSceneToy : CSceneMobil, IClass, Interfaces.Scene.ISceneToyTM10, In
 	IMotionMP4 Interfaces.Scene.ISceneToyMP4.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 	IReadOnlyList<Interfaces.Scene.ISceneObjectLinkMP4> Interfaces.Scene.ISceneToyMP4.ObjectLink
 	{
-		get => ObjectLink is null ? null : new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP4>(value, false));
+		get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
+		set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP4>(value, false));
 	}
 
 	/// <summary>

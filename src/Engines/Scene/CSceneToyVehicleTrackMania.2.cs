@@ -51,7 +51,7 @@ public partial class CSceneToyVehicleTrackMania : CSceneVehicleCar, ISceneToyVeh
 /// </summary>
 IMotionTM10 ISceneToyVehicleTrackManiaTM10.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 
 /// <summary>
 /// The getter yields null when ObjectLink is null, otherwise a new ScopedNodeList view over the
@@ -69,7 +69,7 @@ IReadOnlyList<ISceneObjectLinkTM10> ISceneToyVehicleTrackManiaTM10.ObjectLink { 
 /// </summary>
 IMotionTMPU ISceneToyVehicleTrackManiaTMPU.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 
 /// <summary>
 /// Same shared backing list as the other versions. A list assigned through any one view replaces
@@ -83,7 +83,7 @@ IReadOnlyList<ISceneObjectLinkTMPU> ISceneToyVehicleTrackManiaTMPU.ObjectLink { 
 #region ISceneToyVehicleTrackManiaTMSX
 IMotionTMSX ISceneToyVehicleTrackManiaTMSX.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 
 IReadOnlyList<ISceneObjectLinkTMSX> ISceneToyVehicleTrackManiaTMSX.ObjectLink { get => ObjectLink is not null
                 ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, "ObjectLink")
@@ -93,7 +93,7 @@ IReadOnlyList<ISceneObjectLinkTMSX> ISceneToyVehicleTrackManiaTMSX.ObjectLink { 
 #region ISceneToyVehicleTrackManiaTMNESWC
 IMotionTMNESWC ISceneToyVehicleTrackManiaTMNESWC.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 
 IReadOnlyList<ISceneObjectLinkTMNESWC> ISceneToyVehicleTrackManiaTMNESWC.ObjectLink { get => ObjectLink is not null
                 ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, "ObjectLink")
@@ -103,7 +103,7 @@ IReadOnlyList<ISceneObjectLinkTMNESWC> ISceneToyVehicleTrackManiaTMNESWC.ObjectL
 #region ISceneToyVehicleTrackManiaTMU
 IMotionTMU ISceneToyVehicleTrackManiaTMU.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 
 IReadOnlyList<ISceneObjectLinkTMU> ISceneToyVehicleTrackManiaTMU.ObjectLink { get => ObjectLink is not null
                 ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, "ObjectLink")
@@ -113,7 +113,7 @@ IReadOnlyList<ISceneObjectLinkTMU> ISceneToyVehicleTrackManiaTMU.ObjectLink { ge
 #region ISceneToyVehicleTrackManiaVSK5
 IMotionVSK5 ISceneToyVehicleTrackManiaVSK5.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 
 IReadOnlyList<ISceneObjectLinkVSK5> ISceneToyVehicleTrackManiaVSK5.ObjectLink { get => ObjectLink is not null
                 ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, "ObjectLink")
@@ -123,7 +123,7 @@ IReadOnlyList<ISceneObjectLinkVSK5> ISceneToyVehicleTrackManiaVSK5.ObjectLink { 
 #region ISceneToyVehicleTrackManiaTMF
 IMotionTMF ISceneToyVehicleTrackManiaTMF.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 
 IReadOnlyList<ISceneObjectLinkTMF> ISceneToyVehicleTrackManiaTMF.ObjectLink { get => ObjectLink is not null
                 ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, "ObjectLink")
@@ -133,7 +133,7 @@ IReadOnlyList<ISceneObjectLinkTMF> ISceneToyVehicleTrackManiaTMF.ObjectLink { ge
 #region ISceneToyVehicleTrackManiaMP3
 IMotionMP3 ISceneToyVehicleTrackManiaMP3.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 
 IReadOnlyList<ISceneObjectLinkMP3> ISceneToyVehicleTrackManiaMP3.ObjectLink { get => ObjectLink is not null
                 ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, "ObjectLink")
@@ -143,7 +143,7 @@ IReadOnlyList<ISceneObjectLinkMP3> ISceneToyVehicleTrackManiaMP3.ObjectLink { ge
 #region ISceneToyVehicleTrackManiaTMT
 IMotionTMT ISceneToyVehicleTrackManiaTMT.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 
 IReadOnlyList<ISceneObjectLinkTMT> ISceneToyVehicleTrackManiaTMT.ObjectLink { get => ObjectLink is not null
                 ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, "ObjectLink")
@@ -153,7 +153,7 @@ IReadOnlyList<ISceneObjectLinkTMT> ISceneToyVehicleTrackManiaTMT.ObjectLink { ge
 #region ISceneToyVehicleTrackManiaMP4
 IMotionMP4 ISceneToyVehicleTrackManiaMP4.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 
 IReadOnlyList<ISceneObjectLinkMP4> ISceneToyVehicleTrackManiaMP4.ObjectLink { get => ObjectLink is not null
                 ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, "ObjectLink")
@@ -167,7 +167,7 @@ IReadOnlyList<ISceneObjectLinkMP4> ISceneToyVehicleTrackManiaMP4.ObjectLink { ge
 /// </summary>
 IMotionTM2020 ISceneToyVehicleTrackManiaTM2020.Motion { get => Motion; set =>
                     Motion = value is null ? null :
-                    (value as CMotion) ?? throw new System.ArgumentException("A GBX.NET node is required.", "value"); }
+                    (value as CMotion) ?? throw new global::System.ArgumentException("A GBX.NET node is required.", "value"); }
 #endregion
     #endregion Interface implementations
 }

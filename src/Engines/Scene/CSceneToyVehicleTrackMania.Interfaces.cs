@@ -54,7 +54,7 @@ public partial class CSceneToyVehicleTrackMania : ISceneToyVehicleTrackManiaTM10
         get => ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(
-                GetObjectLinkInterfaceReferences, isScoped: true, nameof(ObjectLink));
+                GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         
         // Null clears the links. Otherwise the given interface items are turned back into
         // CSceneObjectLink nodes and a new list replaces the old one, so later edits to the
@@ -105,7 +105,7 @@ public partial class CSceneToyVehicleTrackMania : ISceneToyVehicleTrackManiaTMPU
         get => ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(
-                GetObjectLinkInterfaceReferences, isScoped: true, nameof(ObjectLink));
+                GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         
         set => ObjectLink = value is null
             ? null
@@ -152,7 +152,7 @@ public partial class CSceneToyVehicleTrackMania : ISceneToyVehicleTrackManiaTMSX
         get => ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(
-                GetObjectLinkInterfaceReferences, isScoped: true, nameof(ObjectLink));
+                GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         
         set => ObjectLink = value is null
             ? null
@@ -198,7 +198,7 @@ public partial class CSceneToyVehicleTrackMania : ISceneToyVehicleTrackManiaTMNE
         get => ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(
-                GetObjectLinkInterfaceReferences, isScoped: true, nameof(ObjectLink));
+                GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         
         set => ObjectLink = value is null
             ? null
@@ -244,7 +244,7 @@ public partial class CSceneToyVehicleTrackMania : ISceneToyVehicleTrackManiaTMU
         get => ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(
-                GetObjectLinkInterfaceReferences, isScoped: true, nameof(ObjectLink));
+                GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         
         set => ObjectLink = value is null
             ? null
@@ -290,7 +290,7 @@ public partial class CSceneToyVehicleTrackMania : ISceneToyVehicleTrackManiaVSK5
         get => ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(
-                GetObjectLinkInterfaceReferences, isScoped: true, nameof(ObjectLink));
+                GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         
         set => ObjectLink = value is null
             ? null
@@ -336,7 +336,7 @@ public partial class CSceneToyVehicleTrackMania : ISceneToyVehicleTrackManiaTMF
         get => ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(
-                GetObjectLinkInterfaceReferences, isScoped: true, nameof(ObjectLink));
+                GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         
         set => ObjectLink = value is null
             ? null
@@ -382,7 +382,7 @@ public partial class CSceneToyVehicleTrackMania : ISceneToyVehicleTrackManiaMP3
         get => ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(
-                GetObjectLinkInterfaceReferences, isScoped: true, nameof(ObjectLink));
+                GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         
         set => ObjectLink = value is null
             ? null
@@ -428,7 +428,7 @@ public partial class CSceneToyVehicleTrackMania : ISceneToyVehicleTrackManiaTMT
         get => ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(
-                GetObjectLinkInterfaceReferences, isScoped: true, nameof(ObjectLink));
+                GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         
         set => ObjectLink = value is null
             ? null
@@ -474,7 +474,7 @@ public partial class CSceneToyVehicleTrackMania : ISceneToyVehicleTrackManiaMP4
         get => ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(
-                GetObjectLinkInterfaceReferences, isScoped: true, nameof(ObjectLink));
+                GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         
         set => ObjectLink = value is null
             ? null

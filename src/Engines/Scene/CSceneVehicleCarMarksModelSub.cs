@@ -10,7 +10,7 @@ namespace GBX.NET.Engines.Scene;
 /// The decimal number here equals 0x0A082000, the same value as Id.
 /// </summary>
 [Class(168304640)]
-public class CSceneVehicleCarMarksModelSub : CMwNod, IClass
+public class CSceneVehicleCarMarksModelSub : CMwNod, IClass, global::GBX.NET.Interfaces.Scene.ISceneVehicleCarMarksModelSub
 {
     [Hexadecimal]
     public static uint Id => 0x0A082000;

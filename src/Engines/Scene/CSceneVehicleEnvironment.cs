@@ -11,8 +11,10 @@ namespace GBX.NET.Engines.Scene;
 /// <summary>
 /// CSceneVehicleEnvironment (0x0A033000)
 /// </summary>
-public partial class CSceneVehicleEnvironment : CMwNod, IClass, ISceneVehicleEnvironment
+public partial class CSceneVehicleEnvironment : CMwNod, IClass, ISceneVehicleEnvironment, ISceneVehicleEnvironmentMembers1<IPlugMaterialTMSX>, ISceneVehicleEnvironmentMembers1<IPlugMaterialTMNESWC>, ISceneVehicleEnvironmentMembers1<IPlugMaterialVSK5>, ISceneVehicleEnvironmentMembers1<IPlugMaterialTMF>, ISceneVehicleEnvironmentMembers1<IPlugMaterialTMPU>
 {
+    private NodeRefList<CPlugMaterial>? materials;
+
     public static uint Id => 0x0A033000;
 
     internal override uint GetId() => Id;
@@ -168,6 +170,8 @@ public partial class CSceneVehicleEnvironment : CMwNod, IClass, ISceneVehicleEnv
 
     public readonly partial struct NodeRefView
     {
+        private readonly CSceneVehicleEnvironment owner;
+
         internal NodeRefView(CSceneVehicleEnvironment owner) => this.owner = owner;
 
         /// <summary>
@@ -178,6 +182,8 @@ public partial class CSceneVehicleEnvironment : CMwNod, IClass, ISceneVehicleEnv
 
     public partial class Chunk0A033000 : Chunk<CSceneVehicleEnvironment>
     {
+        public bool U01;
+
         public override uint Id => 0x0A033000;
         public override GameVersion GameVersion => GameVersion.TMPU | GameVersion.TMSX | GameVersion.TMNESWC | GameVersion.VSK5 | GameVersion.TMF;
 

@@ -9,6 +9,144 @@ namespace GBX.NET.Engines.System;
 /// </summary>
 public partial class CSystemConfig : CMwNod, IClass
 {
+    private int displayResolutionPreset;
+    private int displayTexturesQuality;
+    private int displayColorDepth;
+    private int displayShaderQuality;
+    private int displayAntialiasing;
+    private int displayRefreshRate;
+    private bool displayVSync;
+    private bool displayFullScreen;
+    private int displayMaxFiltering;
+    private int displayShadows;
+    private string? masterServerLogin;
+    private string? masterServerPassword;
+    private bool networkUseProxy;
+    private string? networkProxyLogin;
+    private string? networkProxyPassword;
+    private string? networkMasterServerAddress;
+    private int networkServerPort;
+    private int networkClientPort;
+    private bool networkForceUseLocalAddress;
+    private string? networkForceServerAddress;
+    private string? masterServerKey;
+    private bool audioEnabled;
+    private float audioSoundVolume;
+    private float audioMusicVolume;
+    private EAudioAcceleration audioAcceleration_Dx9;
+    private EAudioQuality3d audioQuality3d_Dx9;
+    private bool audioUseEAX;
+    private int audioMaxSounds;
+    private int audioUpdatePeriod;
+    private int audioSoundsPerUpdate;
+    private EVsk3SeaQuality vsk3SeaQuality;
+    private EVsk3BoatVisibility vsk3TeamMate;
+    private EVsk3BoatVisibility vsk3Stem;
+    private Int2 displayScreenSizeFS;
+    private int displayHLQuality;
+    private bool masterServerIsRegistred;
+    private string? desiredLanguageId;
+    private bool displayDisableShadowBuffer;
+    private EVsk3BoatQuality vsk3BoatQuality;
+    private bool isIgnorePlayerSkins;
+    private int networkConnection;
+    private int tmCarQuality;
+    private ETmCarParticlesQuality tmCarParticlesQuality;
+    private int tmOpponents;
+    private float inputsDeadZone;
+    private float inputsSensitivity;
+    private ETmCarProjector tmCarProjector;
+    private bool tmOppShadows;
+    private int displayGpuSync;
+    private bool displayEmulateCursorGDI;
+    private int displayScreenSizeWin;
+    private bool displayForceSoftVP;
+    private int displayVertexProcess;
+    private bool networkEnableAvatarDownload;
+    private bool displayOptimPartDynaGeom;
+    private bool isSkipRollingDemo;
+    private bool isSafeMode;
+    private CSystemConfigDisplay? display;
+    private bool inputsAlternateMethod;
+    private bool inputsFreezeUnusedAxes;
+    private bool fileTransferEnableDownload;
+    private bool fileTransferEnableUpload;
+    private uint fileTransferMaxCacheSize32;
+    private string? autoUpdateLocatorDBUrl;
+    private string? blackListUrl;
+    private EAudioSpeakerConfig audioSpeakerConfig;
+    private int audioGlobalQuality;
+    private bool audioDisableDoppler;
+    private bool autoUpdateFromLocatorAtInternetConnection;
+    private bool enableLocators;
+    private EAdvertisingEnabled advertising_Enabled;
+    private bool advertising_DisabledByUser;
+    private float advertising_TunningCoef;
+    private int tmMaxOpponents;
+    private bool enableCrashLogUpload;
+    private bool autoUpdateFromLocator;
+    private bool networkUseNatUPnP;
+    private int networkP2PServerPort;
+    private int tmBackgroundQuality;
+    private bool networkTestInternetConnection;
+    private int networkServerBroadcastLength;
+    private string? installCdKey;
+    private bool profileEnableMulti;
+    private string? profileName;
+    private int networkDownloadRate;
+    private int networkUploadRate;
+    private string? audioDevice_Oal;
+    private int playerInfoDisplaySize;
+    private DateTime? parentalLockLastUnlockedTime;
+    private UInt128 parentalLockPasswordHash;
+    private string? encryptedKey;
+    private bool inputsEnableRumble;
+    private string? menuSkin;
+    private string? networkLastUsedMSAddress;
+    private string? networkLastUsedMSPath;
+    private uint[]? networkFirewallTestedExeChecksums;
+    private bool inputsCaptureKeyboard;
+    private EPlayerInfoDisplayType playerInfoDisplayType;
+    private string[]? keyHashes;
+    private bool audioAllowEFX;
+    private bool edDontConnect;
+    private int playerShadow;
+    private EPlayerOcclusion playerOcclusion;
+    private bool audioSoundHdr;
+    private ulong fileTransferMaxCacheSize;
+    private bool audioAllowHRTF;
+    private int audioDontMuteWhenApplicationUnfocused;
+    private int networkSpeed;
+    private EGamePackQuality gamePackQuality;
+    private bool fileTransferEnableAvatarDownload;
+    private bool fileTransferEnableAvatarUpload;
+    private bool fileTransferEnableAvatarLocators;
+    private bool fileTransferEnableMapDownload;
+    private bool fileTransferEnableMapUpload;
+    private bool fileTransferEnableMapLocators;
+    private bool fileTransferEnableMapModDownload;
+    private bool fileTransferEnableMapModUpload;
+    private bool fileTransferEnableMapModLocators;
+    private bool fileTransferEnableMapSkinDownload;
+    private bool fileTransferEnableMapSkinUpload;
+    private bool fileTransferEnableMapSkinLocators;
+    private bool fileTransferEnableTagSkinDownload;
+    private bool fileTransferEnableTagSkinUpload;
+    private bool fileTransferEnableTagSkinLocators;
+    private bool fileTransferEnableVehicleSkinDownload;
+    private bool fileTransferEnableVehicleSkinUpload;
+    private bool fileTransferEnableVehicleSkinLocators;
+    private bool fileTransferEnableUnknownTypeDownload;
+    private bool fileTransferEnableUnknownTypeUpload;
+    private bool fileTransferEnableUnknownTypeLocators;
+    private bool disableReplayRecording;
+    private string? antiCheatServerUrl;
+    private string? badWordListUrl;
+    private int smMaxPlayerResimStepPerFrame;
+    private string? installUid;
+    private string? networkProxyUrl;
+    private bool inputsEnableJoysticks;
+
     /// <inheritdoc cref="InstallCdKey"/>
     [Obsolete($"Use {nameof(InstallCdKey)} instead.")]
     public string? Key { get => InstallCdKey; set => InstallCdKey = value; }
@@ -2273,6 +2411,8 @@ public partial class CSystemConfig : CMwNod, IClass
     /// </summary>
     public partial class Chunk0B00503B : SkippableChunk<CSystemConfig>, IVersionable
     {
+        public int Version { get; set; }
+
         /// <inheritdoc/>
         public override uint Id => 0x0B00503B;
 
@@ -3481,6 +3621,8 @@ public partial class CSystemConfig : CMwNod, IClass
     /// </summary>
     public partial class Chunk0B00505B : SkippableChunk<CSystemConfig>, IVersionable
     {
+        public int Version { get; set; }
+
         /// <inheritdoc/>
         public override uint Id => 0x0B00505B;
 
@@ -3561,6 +3703,8 @@ public partial class CSystemConfig : CMwNod, IClass
     /// </summary>
     public partial class Chunk0B00505C : SkippableChunk<CSystemConfig>, IVersionable
     {
+        public int Version { get; set; }
+
         /// <inheritdoc/>
         public override uint Id => 0x0B00505C;
 
@@ -3600,6 +3744,8 @@ public partial class CSystemConfig : CMwNod, IClass
     /// </summary>
     public partial class Chunk0B00505D : SkippableChunk<CSystemConfig>, IVersionable
     {
+        public int Version { get; set; }
+
         /// <inheritdoc/>
         public override uint Id => 0x0B00505D;
 
@@ -3639,6 +3785,8 @@ public partial class CSystemConfig : CMwNod, IClass
     /// </summary>
     public partial class Chunk0B00505E : SkippableChunk<CSystemConfig>, IVersionable
     {
+        public int Version { get; set; }
+
         /// <inheritdoc/>
         public override uint Id => 0x0B00505E;
 
@@ -3744,6 +3892,8 @@ public partial class CSystemConfig : CMwNod, IClass
     /// </summary>
     public partial class Chunk0B005060 : SkippableChunk<CSystemConfig>, IVersionable
     {
+        public int Version { get; set; }
+
         /// <inheritdoc/>
         public override uint Id => 0x0B005060;
 

@@ -32,7 +32,7 @@ using GBX.NET.Engines.Game;
 namespace GBX.NET.Engines.TrackMania;
 
 [Node(0x2408F000)]
-public partial class CTrackManiaControlCard : CGameControlCard, IClass
+public partial class CTrackManiaControlCard : CGameControlCard, IClass, ITrackManiaControlCardTM10, ITrackManiaControlCardTMPU, ITrackManiaControlCardTMSX, ITrackManiaControlCardTMNESWC, ITrackManiaControlCardTMU, ITrackManiaControlCardVSK5, ITrackManiaControlCardTMF, ITrackManiaControlCardMP3, ITrackManiaControlCardTMT, ITrackManiaControlCardMP4, ITrackManiaControlCardTM2020
 {
     /// <summary>
     /// Must equal the value in the Node attribute and the id returned by GetId, or lookups by
@@ -157,7 +157,7 @@ public partial class CTrackManiaControlCard : CGameControlCard, IClass
         // Assigning null clears ObjectLink; any other list is converted element by element into
         // concrete nodes and the result replaces the whole list, so later changes to the passed
         // list are not seen here.
-        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(writeable: false));
+        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(original: false));
     }
 
     #endregion
@@ -231,7 +231,7 @@ public partial class CTrackManiaControlCard : CGameControlCard, IClass
     IReadOnlyList<ISceneObjectLinkTMPU>? ITrackManiaControlCardTMPU.ObjectLink
     {
         get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(writeable: false));
+        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(original: false));
     }
 
     #endregion
@@ -305,7 +305,7 @@ public partial class CTrackManiaControlCard : CGameControlCard, IClass
     IReadOnlyList<ISceneObjectLinkTMSX>? ITrackManiaControlCardTMSX.ObjectLink
     {
         get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(writeable: false));
+        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(original: false));
     }
 
     #endregion
@@ -379,7 +379,7 @@ public partial class CTrackManiaControlCard : CGameControlCard, IClass
     IReadOnlyList<ISceneObjectLinkTMNESWC>? ITrackManiaControlCardTMNESWC.ObjectLink
     {
         get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(writeable: false));
+        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(original: false));
     }
 
     #endregion
@@ -453,7 +453,7 @@ public partial class CTrackManiaControlCard : CGameControlCard, IClass
     IReadOnlyList<ISceneObjectLinkTMU>? ITrackManiaControlCardTMU.ObjectLink
     {
         get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(writeable: false));
+        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(original: false));
     }
 
     #endregion
@@ -527,7 +527,7 @@ public partial class CTrackManiaControlCard : CGameControlCard, IClass
     IReadOnlyList<ISceneObjectLinkVSK5>? ITrackManiaControlCardVSK5.ObjectLink
     {
         get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(writeable: false));
+        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(original: false));
     }
 
     #endregion
@@ -601,7 +601,7 @@ public partial class CTrackManiaControlCard : CGameControlCard, IClass
     IReadOnlyList<ISceneObjectLinkTMF>? ITrackManiaControlCardTMF.ObjectLink
     {
         get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(writeable: false));
+        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(original: false));
     }
 
     #endregion
@@ -647,7 +647,7 @@ public partial class CTrackManiaControlCard : CGameControlCard, IClass
     IReadOnlyList<ISceneObjectLinkMP3>? ITrackManiaControlCardMP3.ObjectLink
     {
         get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(writeable: false));
+        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(original: false));
     }
 
     #endregion
@@ -709,7 +709,7 @@ public partial class CTrackManiaControlCard : CGameControlCard, IClass
     IReadOnlyList<ISceneObjectLinkTMT>? ITrackManiaControlCardTMT.ObjectLink
     {
         get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(writeable: false));
+        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(original: false));
     }
 
 
@@ -768,7 +768,7 @@ public partial class CTrackManiaControlCard : CGameControlCard, IClass
     IReadOnlyList<ISceneObjectLinkMP4>? ITrackManiaControlCardMP4.ObjectLink
     {
         get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
-        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(writeable: false));
+        set => ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(original: false));
     }
 
     #endregion

@@ -187,12 +187,12 @@ namespace GBX.NET.Engines.TrackMania
 		IReadOnlyList<ISceneObjectLinkTM10?>? ITrackManiaControlPlayerInfoCardTM10.ObjectLink
 		{
 			// Returns null when there is no list, not an empty wrapper, so callers can tell
-			// "absent" from "empty". The wrapper is built with updateOriginalList set, so edits
-			// through it target ObjectLink rather than a detached copy.
-			get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, updateOriginalList: true, nameof(ObjectLink)) : null;
+			// "absent" from "empty". The wrapper is built with original set, so reads
+			// through it see ObjectLink rather than a detached copy.
+			get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
 			// The setter replaces ObjectLink with a new NodeRefList built from the given items,
-			// with updateValueNodes turned off. Assigning null removes the list entirely.
-			set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes(updateValueNodes: false));
+			// with original turned off. Assigning null removes the list entirely.
+			set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(original: false));
 		}
 
 		IMwCmdBlockMainTMPU ITrackManiaControlPlayerInfoCardTMPU.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
@@ -201,8 +201,8 @@ namespace GBX.NET.Engines.TrackMania
 		IMotionTMPU? ITrackManiaControlPlayerInfoCardTMPU.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 		IReadOnlyList<ISceneObjectLinkTMPU?>? ITrackManiaControlPlayerInfoCardTMPU.ObjectLink
 		{
-			get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, updateOriginalList: true, nameof(ObjectLink)) : null;
-			set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes(updateValueNodes: false));
+			get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
+			set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(original: false));
 		}
 
 		IMwCmdBlockMainTMSX ITrackManiaControlPlayerInfoCardTMSX.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
@@ -211,8 +211,8 @@ namespace GBX.NET.Engines.TrackMania
 		IMotionTMSX? ITrackManiaControlPlayerInfoCardTMSX.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 		IReadOnlyList<ISceneObjectLinkTMSX?>? ITrackManiaControlPlayerInfoCardTMSX.ObjectLink
 		{
-			get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, updateOriginalList: true, nameof(ObjectLink)) : null;
-			set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes(updateValueNodes: false));
+			get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
+			set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(original: false));
 		}
 
 		IMwCmdBlockMainTMNESWC ITrackManiaControlPlayerInfoCardTMNESWC.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
@@ -221,8 +221,8 @@ namespace GBX.NET.Engines.TrackMania
 		IMotionTMNESWC? ITrackManiaControlPlayerInfoCardTMNESWC.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 		IReadOnlyList<ISceneObjectLinkTMNESWC?>? ITrackManiaControlPlayerInfoCardTMNESWC.ObjectLink
 		{
-			get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, updateOriginalList: true, nameof(ObjectLink)) : null;
-			set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes(updateValueNodes: false));
+			get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
+			set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(original: false));
 		}
 
 		IMwCmdBlockMainTMU ITrackManiaControlPlayerInfoCardTMU.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
@@ -231,8 +231,8 @@ namespace GBX.NET.Engines.TrackMania
 		IMotionTMU? ITrackManiaControlPlayerInfoCardTMU.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 		IReadOnlyList<ISceneObjectLinkTMU?>? ITrackManiaControlPlayerInfoCardTMU.ObjectLink
 		{
-			get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, updateOriginalList: true, nameof(ObjectLink)) : null;
-			set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes(updateValueNodes: false));
+			get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
+			set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(original: false));
 		}
 
 		IMwCmdBlockMainVSK5 ITrackManiaControlPlayerInfoCardVSK5.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
@@ -241,8 +241,8 @@ namespace GBX.NET.Engines.TrackMania
 		IMotionVSK5? ITrackManiaControlPlayerInfoCardVSK5.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 		IReadOnlyList<ISceneObjectLinkVSK5?>? ITrackManiaControlPlayerInfoCardVSK5.ObjectLink
 		{
-			get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, updateOriginalList: true, nameof(ObjectLink)) : null;
-			set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes(updateValueNodes: false));
+			get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
+			set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(original: false));
 		}
 
 		IMwCmdBlockMainTMF ITrackManiaControlPlayerInfoCardTMF.CreateScript { get => CreateScript; set => CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
@@ -251,8 +251,8 @@ namespace GBX.NET.Engines.TrackMania
 		IMotionTMF? ITrackManiaControlPlayerInfoCardTMF.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 		IReadOnlyList<ISceneObjectLinkTMF?>? ITrackManiaControlPlayerInfoCardTMF.ObjectLink
 		{
-			get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, updateOriginalList: true, nameof(ObjectLink)) : null;
-			set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes(updateValueNodes: false));
+			get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
+			set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(original: false));
 		}
 
 		/// <summary>
@@ -263,8 +263,8 @@ namespace GBX.NET.Engines.TrackMania
 		IMotionMP3? ITrackManiaControlPlayerInfoCardMP3.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 		IReadOnlyList<ISceneObjectLinkMP3?>? ITrackManiaControlPlayerInfoCardMP3.ObjectLink
 		{
-			get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, updateOriginalList: true, nameof(ObjectLink)) : null;
-			set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes(updateValueNodes: false));
+			get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
+			set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(original: false));
 		}
 
 		/// <summary>
@@ -275,8 +275,8 @@ namespace GBX.NET.Engines.TrackMania
 		IMotionTMT? ITrackManiaControlPlayerInfoCardTMT.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 		IReadOnlyList<ISceneObjectLinkTMT?>? ITrackManiaControlPlayerInfoCardTMT.ObjectLink
 		{
-			get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, updateOriginalList: true, nameof(ObjectLink)) : null;
-			set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes(updateValueNodes: false));
+			get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
+			set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(original: false));
 		}
 
 		IControlLayoutMP4 ITrackManiaControlPlayerInfoCardMP4.Layout { get => Layout; set => Layout = value is null ? null : value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
@@ -284,8 +284,8 @@ namespace GBX.NET.Engines.TrackMania
 		IMotionMP4? ITrackManiaControlPlayerInfoCardMP4.Motion { get => Motion; set => Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 		IReadOnlyList<ISceneObjectLinkMP4?>? ITrackManiaControlPlayerInfoCardMP4.ObjectLink
 		{
-			get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, updateOriginalList: true, nameof(ObjectLink)) : null;
-			set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes(updateValueNodes: false));
+			get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
+			set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(original: false));
 		}
 
 		/// <summary>

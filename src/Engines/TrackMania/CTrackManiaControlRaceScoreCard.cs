@@ -47,7 +47,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
         // the stored property is left unchanged. Null passes the pattern and clears the reference,
         // because "null as T" is null.
         set => CreateScript = value is not null and not CMwCmdBlockMain
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CMwCmdBlockMain;
     }
 
@@ -60,7 +60,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Layout;
         set => Layout = value is not null and not CControlLayout
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlLayout;
     }
 
@@ -71,7 +71,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => LegacyStyle;
         set => LegacyStyle = value is not null and not CControlStyle
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlStyle;
     }
 
@@ -83,7 +83,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Motion;
         set => Motion = value is not null and not CMotion
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CMotion;
     }
 
@@ -110,7 +110,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => CreateScript;
         set => CreateScript = value is not null and not CMwCmdBlockMain
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CMwCmdBlockMain;
     }
 
@@ -118,7 +118,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Layout;
         set => Layout = value is not null and not CControlLayout
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlLayout;
     }
 
@@ -126,7 +126,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => LegacyStyle;
         set => LegacyStyle = value is not null and not CControlStyle
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlStyle;
     }
 
@@ -134,7 +134,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Motion;
         set => Motion = value is not null and not CMotion
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CMotion;
     }
 
@@ -152,7 +152,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => CreateScript;
         set => CreateScript = value is not null and not CMwCmdBlockMain
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CMwCmdBlockMain;
     }
 
@@ -160,7 +160,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Layout;
         set => Layout = value is not null and not CControlLayout
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlLayout;
     }
 
@@ -168,7 +168,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => LegacyStyle;
         set => LegacyStyle = value is not null and not CControlStyle
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlStyle;
     }
 
@@ -176,7 +176,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Motion;
         set => Motion = value is not null and not CMotion
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CMotion;
     }
 
@@ -190,7 +190,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => CreateScript;
         set => CreateScript = value is not null and not CMwCmdBlockMain
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CMwCmdBlockMain;
     }
 
@@ -198,7 +198,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Layout;
         set => Layout = value is not null and not CControlLayout
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlLayout;
     }
 
@@ -206,7 +206,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => LegacyStyle;
         set => LegacyStyle = value is not null and not CControlStyle
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlStyle;
     }
 
@@ -214,7 +214,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Motion;
         set => Motion = value is not null and not CMotion
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CMotion;
     }
 
@@ -228,7 +228,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => CreateScript;
         set => CreateScript = value is not null and not CMwCmdBlockMain
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CMwCmdBlockMain;
     }
 
@@ -236,7 +236,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Layout;
         set => Layout = value is not null and not CControlLayout
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlLayout;
     }
 
@@ -244,7 +244,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => LegacyStyle;
         set => LegacyStyle = value is not null and not CControlStyle
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlStyle;
     }
 
@@ -252,7 +252,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Motion;
         set => Motion = value is not null and not CMotion
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CMotion;
     }
 
@@ -266,7 +266,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => CreateScript;
         set => CreateScript = value is not null and not CMwCmdBlockMain
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CMwCmdBlockMain;
     }
 
@@ -274,7 +274,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Layout;
         set => Layout = value is not null and not CControlLayout
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlLayout;
     }
 
@@ -282,7 +282,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => LegacyStyle;
         set => LegacyStyle = value is not null and not CControlStyle
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlStyle;
     }
 
@@ -290,7 +290,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Motion;
         set => Motion = value is not null and not CMotion
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CMotion;
     }
 
@@ -304,7 +304,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => CreateScript;
         set => CreateScript = value is not null and not CMwCmdBlockMain
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CMwCmdBlockMain;
     }
 
@@ -312,7 +312,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Layout;
         set => Layout = value is not null and not CControlLayout
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlLayout;
     }
 
@@ -320,7 +320,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => LegacyStyle;
         set => LegacyStyle = value is not null and not CControlStyle
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlStyle;
     }
 
@@ -328,7 +328,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Motion;
         set => Motion = value is not null and not CMotion
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CMotion;
     }
 
@@ -346,7 +346,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => LegacyStyle;
         set => LegacyStyle = value is not null and not CControlStyle
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlStyle;
     }
 
@@ -354,7 +354,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Motion;
         set => Motion = value is not null and not CMotion
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CMotion;
     }
 
@@ -371,7 +371,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Layout;
         set => Layout = value is not null and not CControlLayout
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlLayout;
     }
 
@@ -379,7 +379,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => LegacyStyle;
         set => LegacyStyle = value is not null and not CControlStyle
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlStyle;
     }
 
@@ -387,7 +387,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Motion;
         set => Motion = value is not null and not CMotion
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CMotion;
     }
 
@@ -404,7 +404,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Layout;
         set => Layout = value is not null and not CControlLayout
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlLayout;
     }
 
@@ -412,7 +412,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => LegacyStyle;
         set => LegacyStyle = value is not null and not CControlStyle
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlStyle;
     }
 
@@ -420,7 +420,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Motion;
         set => Motion = value is not null and not CMotion
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CMotion;
     }
 
@@ -438,7 +438,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Layout;
         set => Layout = value is not null and not CControlLayout
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlLayout;
     }
 
@@ -446,7 +446,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => LegacyStyle;
         set => LegacyStyle = value is not null and not CControlStyle
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CControlStyle;
     }
 
@@ -454,7 +454,7 @@ public partial class CTrackManiaControlRaceScoreCard : CTrackManiaControlCard, I
     {
         get => Motion;
         set => Motion = value is not null and not CMotion
-            ? throw new System.ArgumentException($"A GBX.NET node is required.", nameof(value))
+            ? throw new global::System.ArgumentException($"A GBX.NET node is required.", nameof(value))
             : value as CMotion;
     }
 

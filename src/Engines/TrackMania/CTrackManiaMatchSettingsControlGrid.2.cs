@@ -84,7 +84,7 @@ public partial class CTrackManiaMatchSettingsControlGrid
         // GetObjectLinkInterfaceReferences supplies its contents. A null backing list yields null,
         // not an empty view.
         get => ObjectLink == null ? null : new ScopedNodeList<Scene.CSceneObjectLink,GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(
-											GetObjectLinkInterfaceReferences, manipulate: true, nameof(ObjectLink));
+											GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         // Setting the list replaces the whole backing list with a newly built one, so later
         // changes to the source list do not reach this node. Null clears it. ToNodes does the
         // conversion from interface items to CSceneObjectLink.
@@ -146,7 +146,7 @@ public partial class CTrackManiaMatchSettingsControlGrid
         // Wrapped in a new view on each read, the same as for TM10. Edits go through the
         // manipulate flag.
         get => ObjectLink == null ? null : new ScopedNodeList<Scene.CSceneObjectLink,GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(
-											GetObjectLinkInterfaceReferences, manipulate: true, nameof(ObjectLink));
+											GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         // Replaces the list rather than merging into it. Links that were there before the
         // assignment are dropped.
         set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(value, false));
@@ -201,7 +201,7 @@ public partial class CTrackManiaMatchSettingsControlGrid
         // The same shared backing list is seen from this edition, so edits here change what the
         // other editions read.
         get => ObjectLink == null ? null : new ScopedNodeList<Scene.CSceneObjectLink,GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(
-											GetObjectLinkInterfaceReferences, manipulate: true, nameof(ObjectLink));
+											GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(value, false));
     }
     
@@ -252,7 +252,7 @@ public partial class CTrackManiaMatchSettingsControlGrid
     IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>? GBX.NET.Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMNESWC.ObjectLink
     {
         get => ObjectLink == null ? null : new ScopedNodeList<Scene.CSceneObjectLink,GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>(
-											GetObjectLinkInterfaceReferences, manipulate: true, nameof(ObjectLink));
+											GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         // A null value clears the links, while an empty sequence stores an empty list. The two
         // states stay distinct.
         set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>(value, false));
@@ -305,7 +305,7 @@ public partial class CTrackManiaMatchSettingsControlGrid
     IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>? GBX.NET.Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMU.ObjectLink
     {
         get => ObjectLink == null ? null : new ScopedNodeList<Scene.CSceneObjectLink,GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>(
-											GetObjectLinkInterfaceReferences, manipulate: true, nameof(ObjectLink));
+											GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>(value, false));
     }
     
@@ -360,7 +360,7 @@ public partial class CTrackManiaMatchSettingsControlGrid
     IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>? GBX.NET.Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridVSK5.ObjectLink
     {
         get => ObjectLink == null ? null : new ScopedNodeList<Scene.CSceneObjectLink,GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>(
-											GetObjectLinkInterfaceReferences, manipulate: true, nameof(ObjectLink));
+											GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         // This conversion has the same list-replacement semantics as the other editions' setters.
         set => ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>(value, false));
     }

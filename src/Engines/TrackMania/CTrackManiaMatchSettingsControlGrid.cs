@@ -11,8 +11,34 @@ using System.Collections.Generic;
 namespace GBX.NET.Engines.TrackMania;
 
 [Node(0x2409C000)]
-public partial class CTrackManiaMatchSettingsControlGrid : CControlGrid, IClass
+public partial class CTrackManiaMatchSettingsControlGrid : CControlGrid, IClass,
+    Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTM10,
+    Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMPU,
+    Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMSX,
+    Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMNESWC,
+    Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMU,
+    Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridVSK5,
+    Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMF,
+    Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMP3,
+    Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMT,
+    Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMP4,
+    Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTM2020,
+    Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMembers1<Interfaces.Control.IControlButtonTMNESWC, Interfaces.Game.IGameControlCardCtnChallengeInfoTMNESWC, Interfaces.Control.IControlLabelTMNESWC>,
+    Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMembers1<Interfaces.Control.IControlButtonTMU, Interfaces.Game.IGameControlCardCtnChallengeInfoTMU, Interfaces.Control.IControlLabelTMU>,
+    Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMembers1<Interfaces.Control.IControlButtonVSK5, Interfaces.Game.IGameControlCardCtnChallengeInfoVSK5, Interfaces.Control.IControlLabelVSK5>,
+    Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMembers1<Interfaces.Control.IControlButtonTMF, Interfaces.Game.IGameControlCardCtnChallengeInfoTMF, Interfaces.Control.IControlLabelTMF>,
+    Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMembers1<Interfaces.Control.IControlButtonTMT, Interfaces.Game.IGameControlCardCtnChallengeInfoTMT, Interfaces.Control.IControlLabelTMT>
 {
+    private NodeRef<CControlLabel>? playListCommentLabelRef;
+    private NodeRef<CGameControlCardCtnChallengeInfo>? challengeCardTemplateRef;
+    private int maxChallengeInfosPerColumn;
+    private int maxChallengeInfosPerRow;
+    private int currentPage;
+    private int nbPage;
+    private NodeRef<CControlButton>? buttonNextPageRef;
+    private NodeRef<CControlButton>? buttonPreviousPageRef;
+    private NodeRef<CControlLabel>? playListNameLabelRef;
+
     public static new uint Id => 0x2409C000;
 
     internal override uint GetId() => Id;
@@ -169,19 +195,19 @@ public partial class CTrackManiaMatchSettingsControlGrid : CControlGrid, IClass
     Interfaces.Control.IControlLayoutTM10? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTM10.Layout { get => Layout; set => Layout = AsNode<CControlLayout>(value); }
     Interfaces.Control.IControlStyleTM10? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTM10.LegacyStyle { get => LegacyStyle; set => LegacyStyle = AsNode<CControlStyle>(value); }
     Interfaces.Motion.IMotionTM10? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTM10.Motion { get => Motion; set => Motion = AsNode<CMotion>(value); }
-    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTM10>? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTM10.ObjectLink { get => ObjectLink is not null ? new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ObjectLink = value is not null ? new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(value, false)) : null; }
+    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTM10>? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTM10.ObjectLink { get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(value, false)) : null; }
 
     Interfaces.MwFoundations.IMwCmdBlockMainTMPU? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMPU.CreateScript { get => CreateScript; set => CreateScript = AsNode<CMwCmdBlockMain>(value); }
     Interfaces.Control.IControlLayoutTMPU? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMPU.Layout { get => Layout; set => Layout = AsNode<CControlLayout>(value); }
     Interfaces.Control.IControlStyleTMPU? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMPU.LegacyStyle { get => LegacyStyle; set => LegacyStyle = AsNode<CControlStyle>(value); }
     Interfaces.Motion.IMotionTMPU? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMPU.Motion { get => Motion; set => Motion = AsNode<CMotion>(value); }
-    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMPU>? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMPU.ObjectLink { get => ObjectLink is not null ? new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ObjectLink = value is not null ? new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(value, false)) : null; }
+    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMPU>? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMPU.ObjectLink { get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(value, false)) : null; }
 
     Interfaces.MwFoundations.IMwCmdBlockMainTMSX? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMSX.CreateScript { get => CreateScript; set => CreateScript = AsNode<CMwCmdBlockMain>(value); }
     Interfaces.Control.IControlLayoutTMSX? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMSX.Layout { get => Layout; set => Layout = AsNode<CControlLayout>(value); }
     Interfaces.Control.IControlStyleTMSX? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMSX.LegacyStyle { get => LegacyStyle; set => LegacyStyle = AsNode<CControlStyle>(value); }
     Interfaces.Motion.IMotionTMSX? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMSX.Motion { get => Motion; set => Motion = AsNode<CMotion>(value); }
-    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMSX>? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMSX.ObjectLink { get => ObjectLink is not null ? new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ObjectLink = value is not null ? new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMSX>(value, false)) : null; }
+    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMSX>? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMSX.ObjectLink { get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMSX>(value, false)) : null; }
 
     Interfaces.Control.IControlButtonTMNESWC? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMembers1<Interfaces.Control.IControlButtonTMNESWC, Interfaces.Game.IGameControlCardCtnChallengeInfoTMNESWC, Interfaces.Control.IControlLabelTMNESWC>.ButtonNextPage { get => ButtonNextPage; set => ButtonNextPage = AsNode<CControlButton>(value); }
     Interfaces.Control.IControlButtonTMNESWC? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMembers1<Interfaces.Control.IControlButtonTMNESWC, Interfaces.Game.IGameControlCardCtnChallengeInfoTMNESWC, Interfaces.Control.IControlLabelTMNESWC>.ButtonPreviousPage { get => ButtonPreviousPage; set => ButtonPreviousPage = AsNode<CControlButton>(value); }
@@ -190,7 +216,7 @@ public partial class CTrackManiaMatchSettingsControlGrid : CControlGrid, IClass
     Interfaces.Control.IControlLayoutTMNESWC? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMNESWC.Layout { get => Layout; set => Layout = AsNode<CControlLayout>(value); }
     Interfaces.Control.IControlStyleTMNESWC? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMNESWC.LegacyStyle { get => LegacyStyle; set => LegacyStyle = AsNode<CControlStyle>(value); }
     Interfaces.Motion.IMotionTMNESWC? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMNESWC.Motion { get => Motion; set => Motion = AsNode<CMotion>(value); }
-    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMNESWC>? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMNESWC.ObjectLink { get => ObjectLink is not null ? new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ObjectLink = value is not null ? new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMNESWC>(value, false)) : null; }
+    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMNESWC>? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMNESWC.ObjectLink { get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMNESWC>(value, false)) : null; }
     Interfaces.Control.IControlLabelTMNESWC? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMembers1<Interfaces.Control.IControlButtonTMNESWC, Interfaces.Game.IGameControlCardCtnChallengeInfoTMNESWC, Interfaces.Control.IControlLabelTMNESWC>.PlayListCommentLabel { get => PlayListCommentLabel; set => PlayListCommentLabel = AsNode<CControlLabel>(value); }
     Interfaces.Control.IControlLabelTMNESWC? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMembers1<Interfaces.Control.IControlButtonTMNESWC, Interfaces.Game.IGameControlCardCtnChallengeInfoTMNESWC, Interfaces.Control.IControlLabelTMNESWC>.PlayListNameLabel { get => PlayListNameLabel; set => PlayListNameLabel = AsNode<CControlLabel>(value); }
 
@@ -201,7 +227,7 @@ public partial class CTrackManiaMatchSettingsControlGrid : CControlGrid, IClass
     Interfaces.Control.IControlLayoutTMU? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMU.Layout { get => Layout; set => Layout = AsNode<CControlLayout>(value); }
     Interfaces.Control.IControlStyleTMU? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMU.LegacyStyle { get => LegacyStyle; set => LegacyStyle = AsNode<CControlStyle>(value); }
     Interfaces.Motion.IMotionTMU? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMU.Motion { get => Motion; set => Motion = AsNode<CMotion>(value); }
-    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMU>? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMU.ObjectLink { get => ObjectLink is not null ? new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ObjectLink = value is not null ? new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMU>(value, false)) : null; }
+    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMU>? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMU.ObjectLink { get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMU>(value, false)) : null; }
     Interfaces.Control.IControlLabelTMU? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMembers1<Interfaces.Control.IControlButtonTMU, Interfaces.Game.IGameControlCardCtnChallengeInfoTMU, Interfaces.Control.IControlLabelTMU>.PlayListCommentLabel { get => PlayListCommentLabel; set => PlayListCommentLabel = AsNode<CControlLabel>(value); }
     Interfaces.Control.IControlLabelTMU? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMembers1<Interfaces.Control.IControlButtonTMU, Interfaces.Game.IGameControlCardCtnChallengeInfoTMU, Interfaces.Control.IControlLabelTMU>.PlayListNameLabel { get => PlayListNameLabel; set => PlayListNameLabel = AsNode<CControlLabel>(value); }
 
@@ -212,7 +238,7 @@ public partial class CTrackManiaMatchSettingsControlGrid : CControlGrid, IClass
     Interfaces.Control.IControlLayoutVSK5? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridVSK5.Layout { get => Layout; set => Layout = AsNode<CControlLayout>(value); }
     Interfaces.Control.IControlStyleVSK5? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridVSK5.LegacyStyle { get => LegacyStyle; set => LegacyStyle = AsNode<CControlStyle>(value); }
     Interfaces.Motion.IMotionVSK5? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridVSK5.Motion { get => Motion; set => Motion = AsNode<CMotion>(value); }
-    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkVSK5>? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridVSK5.ObjectLink { get => ObjectLink is not null ? new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ObjectLink = value is not null ? new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkVSK5>(value, false)) : null; }
+    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkVSK5>? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridVSK5.ObjectLink { get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkVSK5>(value, false)) : null; }
     Interfaces.Control.IControlLabelVSK5? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMembers1<Interfaces.Control.IControlButtonVSK5, Interfaces.Game.IGameControlCardCtnChallengeInfoVSK5, Interfaces.Control.IControlLabelVSK5>.PlayListCommentLabel { get => PlayListCommentLabel; set => PlayListCommentLabel = AsNode<CControlLabel>(value); }
     Interfaces.Control.IControlLabelVSK5? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMembers1<Interfaces.Control.IControlButtonVSK5, Interfaces.Game.IGameControlCardCtnChallengeInfoVSK5, Interfaces.Control.IControlLabelVSK5>.PlayListNameLabel { get => PlayListNameLabel; set => PlayListNameLabel = AsNode<CControlLabel>(value); }
 
@@ -223,13 +249,13 @@ public partial class CTrackManiaMatchSettingsControlGrid : CControlGrid, IClass
     Interfaces.Control.IControlLayoutTMF? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMF.Layout { get => Layout; set => Layout = AsNode<CControlLayout>(value); }
     Interfaces.Control.IControlStyleTMF? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMF.LegacyStyle { get => LegacyStyle; set => LegacyStyle = AsNode<CControlStyle>(value); }
     Interfaces.Motion.IMotionTMF? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMF.Motion { get => Motion; set => Motion = AsNode<CMotion>(value); }
-    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMF>? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMF.ObjectLink { get => ObjectLink is not null ? new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ObjectLink = value is not null ? new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(value, false)) : null; }
+    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMF>? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMF.ObjectLink { get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMF>(value, false)) : null; }
     Interfaces.Control.IControlLabelTMF? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMembers1<Interfaces.Control.IControlButtonTMF, Interfaces.Game.IGameControlCardCtnChallengeInfoTMF, Interfaces.Control.IControlLabelTMF>.PlayListCommentLabel { get => PlayListCommentLabel; set => PlayListCommentLabel = AsNode<CControlLabel>(value); }
     Interfaces.Control.IControlLabelTMF? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMembers1<Interfaces.Control.IControlButtonTMF, Interfaces.Game.IGameControlCardCtnChallengeInfoTMF, Interfaces.Control.IControlLabelTMF>.PlayListNameLabel { get => PlayListNameLabel; set => PlayListNameLabel = AsNode<CControlLabel>(value); }
 
     Interfaces.Control.IControlStyleMP3? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMP3.LegacyStyle { get => LegacyStyle; set => LegacyStyle = AsNode<CControlStyle>(value); }
     Interfaces.Motion.IMotionMP3? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMP3.Motion { get => Motion; set => Motion = AsNode<CMotion>(value); }
-    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkMP3>? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMP3.ObjectLink { get => ObjectLink is not null ? new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ObjectLink = value is not null ? new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP3>(value, false)) : null; }
+    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkMP3>? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMP3.ObjectLink { get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP3>(value, false)) : null; }
 
     Interfaces.Control.IControlButtonTMT? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMembers1<Interfaces.Control.IControlButtonTMT, Interfaces.Game.IGameControlCardCtnChallengeInfoTMT, Interfaces.Control.IControlLabelTMT>.ButtonNextPage { get => ButtonNextPage; set => ButtonNextPage = AsNode<CControlButton>(value); }
     Interfaces.Control.IControlButtonTMT? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMembers1<Interfaces.Control.IControlButtonTMT, Interfaces.Game.IGameControlCardCtnChallengeInfoTMT, Interfaces.Control.IControlLabelTMT>.ButtonPreviousPage { get => ButtonPreviousPage; set => ButtonPreviousPage = AsNode<CControlButton>(value); }
@@ -237,14 +263,14 @@ public partial class CTrackManiaMatchSettingsControlGrid : CControlGrid, IClass
     Interfaces.Control.IControlLayoutTMT? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMT.Layout { get => Layout; set => Layout = AsNode<CControlLayout>(value); }
     Interfaces.Control.IControlStyleTMT? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMT.LegacyStyle { get => LegacyStyle; set => LegacyStyle = AsNode<CControlStyle>(value); }
     Interfaces.Motion.IMotionTMT? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMT.Motion { get => Motion; set => Motion = AsNode<CMotion>(value); }
-    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMT>? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMT.ObjectLink { get => ObjectLink is not null ? new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ObjectLink = value is not null ? new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMT>(value, false)) : null; }
+    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMT>? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTMT.ObjectLink { get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMT>(value, false)) : null; }
     Interfaces.Control.IControlLabelTMT? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMembers1<Interfaces.Control.IControlButtonTMT, Interfaces.Game.IGameControlCardCtnChallengeInfoTMT, Interfaces.Control.IControlLabelTMT>.PlayListCommentLabel { get => PlayListCommentLabel; set => PlayListCommentLabel = AsNode<CControlLabel>(value); }
     Interfaces.Control.IControlLabelTMT? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMembers1<Interfaces.Control.IControlButtonTMT, Interfaces.Game.IGameControlCardCtnChallengeInfoTMT, Interfaces.Control.IControlLabelTMT>.PlayListNameLabel { get => PlayListNameLabel; set => PlayListNameLabel = AsNode<CControlLabel>(value); }
 
     Interfaces.Control.IControlLayoutMP4? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMP4.Layout { get => Layout; set => Layout = AsNode<CControlLayout>(value); }
     Interfaces.Control.IControlStyleMP4? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMP4.LegacyStyle { get => LegacyStyle; set => LegacyStyle = AsNode<CControlStyle>(value); }
     Interfaces.Motion.IMotionMP4? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMP4.Motion { get => Motion; set => Motion = AsNode<CMotion>(value); }
-    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkMP4>? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMP4.ObjectLink { get => ObjectLink is not null ? new Interfaces.ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ObjectLink = value is not null ? new(Interfaces.NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP4>(value, false)) : null; }
+    IReadOnlyList<Interfaces.Scene.ISceneObjectLinkMP4>? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridMP4.ObjectLink { get => ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, "ObjectLink") : null; set => ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkMP4>(value, false)) : null; }
 
     Interfaces.Control.IControlLayoutTM2020? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTM2020.Layout { get => Layout; set => Layout = AsNode<CControlLayout>(value); }
     Interfaces.Control.IControlStyleTM2020? Interfaces.TrackMania.ITrackManiaMatchSettingsControlGridTM2020.LegacyStyle { get => LegacyStyle; set => LegacyStyle = AsNode<CControlStyle>(value); }
@@ -282,6 +308,8 @@ public partial class CTrackManiaMatchSettingsControlGrid : CControlGrid, IClass
 
     public readonly partial struct NodeRefView
     {
+        private readonly CTrackManiaMatchSettingsControlGrid owner;
+
         internal NodeRefView(CTrackManiaMatchSettingsControlGrid owner) : this()
         {
             this.owner = owner;

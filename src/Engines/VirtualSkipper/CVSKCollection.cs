@@ -19,7 +19,7 @@ namespace GBX.NET.Engines.VirtualSkipper;
 /// <summary>
 /// CVskCollection class (0x21085000)
 /// </summary>
-public partial class CVskCollection : CGameCtnCollection, IClass
+public partial class CVskCollection : CGameCtnCollection, IClass, IVskCollectionTM10, IVskCollectionTMPU, IVskCollectionTMSX, IVskCollectionTMNESWC, IVskCollectionTMU, IVskCollectionVSK5, IVskCollectionTMF, IVskCollectionMP3, IVskCollectionTMT, IVskCollectionMP4, IVskCollectionTM2020
 {
 	#region Constants
 
@@ -59,6 +59,9 @@ public partial class CVskCollection : CGameCtnCollection, IClass
 
 	public partial class Chunk21085000 : Chunk<CVskCollection>
 	{
+		private NodeRef<CMwNod>? U01Ref;
+		private NodeRef<CMwNod>? U02Ref;
+
 		public override uint Id => 0x21085000;
 		public override GameVersion GameVersion => GameVersion.VSK5;
 		/// <summary>
@@ -134,6 +137,11 @@ public partial class CVskCollection : CGameCtnCollection, IClass
 
 	public partial class Chunk21085001 : Chunk<CVskCollection>
 	{
+		public float U01;
+		public float U02;
+		public float U03;
+		public float U04;
+
 		public override uint Id => 0x21085001;
 		public override GameVersion GameVersion => GameVersion.VSK5;
 		/// <summary>

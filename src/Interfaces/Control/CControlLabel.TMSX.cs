@@ -8,7 +8,7 @@ namespace GBX.NET.Interfaces.Control;
 /// <summary>
 /// CControlLabel (TMSX format)
 /// </summary>
-public partial interface IControlLabelTMSX : IControlLabelNoStyle, IControlUIInteractiveTMSX
+public partial interface IControlLabelTMSX : IControlLabelNoStyle, IControlUiInteractiveTMSX
 {
     /// <summary>
     /// This hides the Layout from the base interfaces with the TMSX view. Null clears the layout,

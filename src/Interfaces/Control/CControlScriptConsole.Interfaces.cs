@@ -1,5 +1,7 @@
 using GBX.NET.Interfaces.Motion;
 using GBX.NET.Interfaces.Scene;
+using GBX.NET.Engines.Control;
+using GBX.NET.Engines.Motion;
 
 namespace GBX.NET.Interfaces.Control;
 

@@ -23,7 +23,7 @@ public interface IControlTimeLineMP4 {
     IReadOnlyList<ISceneObjectLinkMP4>? ObjectLink {
         // Returns null when the underlying list is null. Otherwise a new read-only wrapper is
         // built on each get, so two reads give different list objects over the same references.
-        get => ((CControlTimeLine)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlTimeLine)this).GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink");
+        get => ((CControlTimeLine)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlTimeLine)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         // The assigned list is converted into a fresh NodeRefList. Later changes to the caller's
         // list are not reflected in the control.
         set => ((CControlTimeLine)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>());

@@ -26,7 +26,7 @@ public interface IControlTimeLine2TM10 {
         // A null underlying list stays null here and is never turned into an empty list. A
         // non-null list is wrapped read-only, so Add and Remove through this view are not allowed,
         // and the wrapper is rebuilt on every get.
-        get => ((CControlTimeLine2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CControlTimeLine2)this).GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink");
+        get => ((CControlTimeLine2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CControlTimeLine2)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         // Setting a list replaces the whole collection with a new NodeRefList built from the nodes
         // behind the given interfaces. Setting null clears it.
         set => ((CControlTimeLine2)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>());
@@ -44,7 +44,7 @@ public interface IControlTimeLine2TMPU {
     IReadOnlyList<ISceneObjectLinkTMPU>? ObjectLink {
         // Each get allocates a new read-only wrapper, so cache the result when reading it inside a
         // loop.
-        get => ((CControlTimeLine2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CControlTimeLine2)this).GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink");
+        get => ((CControlTimeLine2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CControlTimeLine2)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         set => ((CControlTimeLine2)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>());
     }
 }
@@ -57,7 +57,7 @@ public interface IControlTimeLine2TMSX {
     IControlStyleTMSX? LegacyStyle { get => (IControlStyleTMSX?)((CControlTimeLine2)this).LegacyStyle; set => ((CControlTimeLine2)this).LegacyStyle = value is null ? null : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IMotionTMSX? Motion { get => (IMotionTMSX?)((CControlTimeLine2)this).Motion; set => ((CControlTimeLine2)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IReadOnlyList<ISceneObjectLinkTMSX>? ObjectLink {
-        get => ((CControlTimeLine2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CControlTimeLine2)this).GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink");
+        get => ((CControlTimeLine2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CControlTimeLine2)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         // The incoming elements must convert to CSceneObjectLink nodes through ToNodes. The list
         // is copied at assignment time, not kept as a live reference.
         set => ((CControlTimeLine2)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>());
@@ -72,7 +72,7 @@ public interface IControlTimeLine2TMNESWC {
     IControlStyleTMNESWC? LegacyStyle { get => (IControlStyleTMNESWC?)((CControlTimeLine2)this).LegacyStyle; set => ((CControlTimeLine2)this).LegacyStyle = value is null ? null : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IMotionTMNESWC? Motion { get => (IMotionTMNESWC?)((CControlTimeLine2)this).Motion; set => ((CControlTimeLine2)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IReadOnlyList<ISceneObjectLinkTMNESWC>? ObjectLink {
-        get => ((CControlTimeLine2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CControlTimeLine2)this).GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink");
+        get => ((CControlTimeLine2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CControlTimeLine2)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         set => ((CControlTimeLine2)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>());
     }
 }
@@ -85,7 +85,7 @@ public interface IControlTimeLine2TMU {
     IControlStyleTMU? LegacyStyle { get => (IControlStyleTMU?)((CControlTimeLine2)this).LegacyStyle; set => ((CControlTimeLine2)this).LegacyStyle = value is null ? null : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IMotionTMU? Motion { get => (IMotionTMU?)((CControlTimeLine2)this).Motion; set => ((CControlTimeLine2)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IReadOnlyList<ISceneObjectLinkTMU>? ObjectLink {
-        get => ((CControlTimeLine2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CControlTimeLine2)this).GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink");
+        get => ((CControlTimeLine2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CControlTimeLine2)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         set => ((CControlTimeLine2)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>());
     }
 }
@@ -98,7 +98,7 @@ public interface IControlTimeLine2VSK5 {
     IControlStyleVSK5? LegacyStyle { get => (IControlStyleVSK5?)((CControlTimeLine2)this).LegacyStyle; set => ((CControlTimeLine2)this).LegacyStyle = value is null ? null : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IMotionVSK5? Motion { get => (IMotionVSK5?)((CControlTimeLine2)this).Motion; set => ((CControlTimeLine2)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IReadOnlyList<ISceneObjectLinkVSK5>? ObjectLink {
-        get => ((CControlTimeLine2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CControlTimeLine2)this).GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink");
+        get => ((CControlTimeLine2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CControlTimeLine2)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         set => ((CControlTimeLine2)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>());
     }
 }
@@ -112,7 +112,7 @@ public interface IControlTimeLine2TMF {
     IControlStyleTMF? LegacyStyle { get => (IControlStyleTMF?)((CControlTimeLine2)this).LegacyStyle; set => ((CControlTimeLine2)this).LegacyStyle = value is null ? null : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IMotionTMF? Motion { get => (IMotionTMF?)((CControlTimeLine2)this).Motion; set => ((CControlTimeLine2)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IReadOnlyList<ISceneObjectLinkTMF>? ObjectLink {
-        get => ((CControlTimeLine2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CControlTimeLine2)this).GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink");
+        get => ((CControlTimeLine2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CControlTimeLine2)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         set => ((CControlTimeLine2)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>());
     }
 }

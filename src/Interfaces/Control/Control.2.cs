@@ -42,7 +42,7 @@ public interface IControlColorChooser2TMSX
 		// Returns null when the node has no list at all, which is distinct from an empty list. A
 		// new ScopedNodeList wrapper is built on every read, so two reads give different wrapper
 		// objects over the same references.
-		get => ((CControlColorChooser2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CControlColorChooser2)this).GetObjectLinkInterfaceReferences, isList: true, "ObjectLink");
+		get => ((CControlColorChooser2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CControlColorChooser2)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 		// Assigning replaces the whole list with a fresh NodeRefList rather than editing the
 		// existing one, so wrappers obtained from an earlier read are not the list now stored.
 		// Null clears the list; an empty input gives an empty list, not null.
@@ -63,7 +63,7 @@ public interface IControlColorChooser2TMNESWC
 	public IReadOnlyList<ISceneObjectLinkTMNESWC>? ObjectLink
 	{
 		// Null here means the node holds no list, not an empty one.
-		get => ((CControlColorChooser2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CControlColorChooser2)this).GetObjectLinkInterfaceReferences, isList: true, "ObjectLink");
+		get => ((CControlColorChooser2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CControlColorChooser2)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 		set => ((CControlColorChooser2)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(value, false));
 	}
 }
@@ -76,7 +76,7 @@ public interface IControlColorChooser2TMU
 	public IMotionTMU? Motion { get => (IMotionTMU?)((CControlColorChooser2)this).Motion; set => ((CControlColorChooser2)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 	public IReadOnlyList<ISceneObjectLinkTMU>? ObjectLink
 	{
-		get => ((CControlColorChooser2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CControlColorChooser2)this).GetObjectLinkInterfaceReferences, isList: true, "ObjectLink");
+		get => ((CControlColorChooser2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CControlColorChooser2)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 		set => ((CControlColorChooser2)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(value, false));
 	}
 }
@@ -89,7 +89,7 @@ public interface IControlColorChooser2VSK5
 	public IMotionVSK5? Motion { get => (IMotionVSK5?)((CControlColorChooser2)this).Motion; set => ((CControlColorChooser2)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 	public IReadOnlyList<ISceneObjectLinkVSK5>? ObjectLink
 	{
-		get => ((CControlColorChooser2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CControlColorChooser2)this).GetObjectLinkInterfaceReferences, isList: true, "ObjectLink");
+		get => ((CControlColorChooser2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CControlColorChooser2)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 		set => ((CControlColorChooser2)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(value, false));
 	}
 }
@@ -102,7 +102,7 @@ public interface IControlColorChooser2TMF
 	public IMotionTMF? Motion { get => (IMotionTMF?)((CControlColorChooser2)this).Motion; set => ((CControlColorChooser2)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 	public IReadOnlyList<ISceneObjectLinkTMF>? ObjectLink
 	{
-		get => ((CControlColorChooser2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CControlColorChooser2)this).GetObjectLinkInterfaceReferences, isList: true, "ObjectLink");
+		get => ((CControlColorChooser2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CControlColorChooser2)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 		set => ((CControlColorChooser2)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(value, false));
 	}
 }
@@ -118,7 +118,7 @@ public interface IControlColorChooser2MP3
 	public IReadOnlyList<ISceneObjectLinkMP3>? ObjectLink
 	{
 		// Each read wraps the same underlying references in a new list object.
-		get => ((CControlColorChooser2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CControlColorChooser2)this).GetObjectLinkInterfaceReferences, isList: true, "ObjectLink");
+		get => ((CControlColorChooser2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CControlColorChooser2)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 		set => ((CControlColorChooser2)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value, false));
 	}
 }
@@ -134,7 +134,7 @@ public interface IControlColorChooser2TMT
 	public IMotionTMT? Motion { get => (IMotionTMT?)((CControlColorChooser2)this).Motion; set => ((CControlColorChooser2)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 	public IReadOnlyList<ISceneObjectLinkTMT>? ObjectLink
 	{
-		get => ((CControlColorChooser2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CControlColorChooser2)this).GetObjectLinkInterfaceReferences, isList: true, "ObjectLink");
+		get => ((CControlColorChooser2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CControlColorChooser2)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 		// Replaces the stored list as a whole; null clears it.
 		set => ((CControlColorChooser2)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(value, false));
 	}
@@ -151,7 +151,7 @@ public interface IControlColorChooser2MP4
 	public IMotionMP4? Motion { get => (IMotionMP4?)((CControlColorChooser2)this).Motion; set => ((CControlColorChooser2)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 	public IReadOnlyList<ISceneObjectLinkMP4>? ObjectLink
 	{
-		get => ((CControlColorChooser2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlColorChooser2)this).GetObjectLinkInterfaceReferences, isList: true, "ObjectLink");
+		get => ((CControlColorChooser2)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlColorChooser2)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
 		// The result is always a new NodeRefList, so references held elsewhere to the previous
 		// list no longer reflect the node.
 		set => ((CControlColorChooser2)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value, false));

@@ -74,10 +74,10 @@ public interface IControlBaseTM10
     {
         // Each read returns a new view over the shared backing list, so two reads are not the same
         // list instance.
-        get => ((CControlBase)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTM10>(((CControlBase)this).GetObjectLinkInterfaceReferences, isRootChunk: true, "ObjectLink") : null;
+        get => ((CControlBase)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTM10>(((CControlBase)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
         // Null entries are rejected. The stored list is a new copy, so it does not share storage
         // with the argument.
-        set => ((CControlBase)this).ObjectLink = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTM10>(value, isNullAllowed: false)];
+        set => ((CControlBase)this).ObjectLink = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTM10>(value, original: false)];
     }
 }
 
@@ -89,9 +89,9 @@ public interface IControlBaseTMPU
         set => ((CControlBase)this).Motion = value is null ? null : value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IReadOnlyList<Scene.ISceneObjectLinkTMPU>? ObjectLink
     {
-        get => ((CControlBase)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMPU>(((CControlBase)this).GetObjectLinkInterfaceReferences, isRootChunk: true, "ObjectLink") : null;
+        get => ((CControlBase)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMPU>(((CControlBase)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
         // Replacing ObjectLink through any of these interfaces replaces it for all of them.
-        set => ((CControlBase)this).ObjectLink = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMPU>(value, isNullAllowed: false)];
+        set => ((CControlBase)this).ObjectLink = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMPU>(value, original: false)];
     }
 }
 
@@ -103,9 +103,9 @@ public interface IControlBaseTMSX
         set => ((CControlBase)this).Motion = value is null ? null : value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IReadOnlyList<Scene.ISceneObjectLinkTMSX>? ObjectLink
     {
-        get => ((CControlBase)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMSX>(((CControlBase)this).GetObjectLinkInterfaceReferences, isRootChunk: true, "ObjectLink") : null;
+        get => ((CControlBase)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMSX>(((CControlBase)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
         // Setting null clears ObjectLink, and every getter then returns null.
-        set => ((CControlBase)this).ObjectLink = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMSX>(value, isNullAllowed: false)];
+        set => ((CControlBase)this).ObjectLink = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMSX>(value, original: false)];
     }
 }
 
@@ -117,8 +117,8 @@ public interface IControlBaseTMNESWC
         set => ((CControlBase)this).Motion = value is null ? null : value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IReadOnlyList<Scene.ISceneObjectLinkTMNESWC>? ObjectLink
     {
-        get => ((CControlBase)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMNESWC>(((CControlBase)this).GetObjectLinkInterfaceReferences, isRootChunk: true, "ObjectLink") : null;
-        set => ((CControlBase)this).ObjectLink = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMNESWC>(value, isNullAllowed: false)];
+        get => ((CControlBase)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMNESWC>(((CControlBase)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
+        set => ((CControlBase)this).ObjectLink = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMNESWC>(value, original: false)];
     }
 }
 
@@ -130,8 +130,8 @@ public interface IControlBaseTMU
         set => ((CControlBase)this).Motion = value is null ? null : value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IReadOnlyList<Scene.ISceneObjectLinkTMU>? ObjectLink
     {
-        get => ((CControlBase)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMU>(((CControlBase)this).GetObjectLinkInterfaceReferences, isRootChunk: true, "ObjectLink") : null;
-        set => ((CControlBase)this).ObjectLink = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMU>(value, isNullAllowed: false)];
+        get => ((CControlBase)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMU>(((CControlBase)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
+        set => ((CControlBase)this).ObjectLink = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMU>(value, original: false)];
     }
 }
 
@@ -143,8 +143,8 @@ public interface IControlBaseVSK5
         set => ((CControlBase)this).Motion = value is null ? null : value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IReadOnlyList<Scene.ISceneObjectLinkVSK5>? ObjectLink
     {
-        get => ((CControlBase)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkVSK5>(((CControlBase)this).GetObjectLinkInterfaceReferences, isRootChunk: true, "ObjectLink") : null;
-        set => ((CControlBase)this).ObjectLink = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkVSK5>(value, isNullAllowed: false)];
+        get => ((CControlBase)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkVSK5>(((CControlBase)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
+        set => ((CControlBase)this).ObjectLink = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkVSK5>(value, original: false)];
     }
 }
 
@@ -156,8 +156,8 @@ public interface IControlBaseTMF
         set => ((CControlBase)this).Motion = value is null ? null : value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IReadOnlyList<Scene.ISceneObjectLinkTMF>? ObjectLink
     {
-        get => ((CControlBase)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMF>(((CControlBase)this).GetObjectLinkInterfaceReferences, isRootChunk: true, "ObjectLink") : null;
-        set => ((CControlBase)this).ObjectLink = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMF>(value, isNullAllowed: false)];
+        get => ((CControlBase)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMF>(((CControlBase)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
+        set => ((CControlBase)this).ObjectLink = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMF>(value, original: false)];
     }
 }
 
@@ -169,8 +169,8 @@ public interface IControlBaseMP3
         set => ((CControlBase)this).Motion = value is null ? null : value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IReadOnlyList<Scene.ISceneObjectLinkMP3>? ObjectLink
     {
-        get => ((CControlBase)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkMP3>(((CControlBase)this).GetObjectLinkInterfaceReferences, isRootChunk: true, "ObjectLink") : null;
-        set => ((CControlBase)this).ObjectLink = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkMP3>(value, isNullAllowed: false)];
+        get => ((CControlBase)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkMP3>(((CControlBase)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
+        set => ((CControlBase)this).ObjectLink = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkMP3>(value, original: false)];
     }
 }
 
@@ -182,7 +182,7 @@ public interface IControlBaseTMT
         set => ((CControlBase)this).Motion = value is null ? null : value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IReadOnlyList<Scene.ISceneObjectLinkTMT>? ObjectLink
     {
-        get => ((CControlBase)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMT>(((CControlBase)this).GetObjectLinkInterfaceReferences, isRootChunk: true, "ObjectLink") : null;
-        set => ((CControlBase)this).ObjectLink = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMT>(value, isNullAllowed: false)];
+        get => ((CControlBase)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMT>(((CControlBase)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
+        set => ((CControlBase)this).ObjectLink = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMT>(value, original: false)];
     }
 }

@@ -1,8 +1,11 @@
+using GBX.NET.Engines.Control;
 namespace GBX.NET.Interfaces.Control;
 
 /// <inheritdoc cref="Engines.Control.CControlButton"/>
 public partial interface IControlButtonTM2020
 {
+    private CControlButton Node => (CControlButton)(object)this;
+
     /// <inheritdoc cref="Engines.Control.CControlButton.Layout"/>
     IControlLayoutTM2020? Layout
     {

@@ -1,8 +1,11 @@
+using GBX.NET.Engines.Control;
 namespace GBX.NET.Interfaces.Control;
 
 /// <inheritdoc cref="Engines.Control.CControlButton"/>
 public partial interface IControlButtonTMT
 {
+    private CControlButton Node => (CControlButton)(object)this;
+
     /// <inheritdoc cref="Engines.Control.CControlButton.Layout"/>
     IControlLayoutTMT? Layout
     {
@@ -33,7 +36,7 @@ public partial interface IControlButtonTMT
     {
         // Each read builds a new list view over the node's links, and returns null, not an empty
         // list, when the node has none.
-        get => Node.ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMT>(Node.GetObjectLinkInterfaceReferences, ownsList: true, paramName: nameof(ObjectLink)) : null;
+        get => Node.ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMT>(Node.GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink)) : null;
         // Assigning null clears the links. Otherwise the whole list is replaced by a new one built
         // from the given items, not edited in place.
         set => Node.ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(value.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMT>(false));

@@ -6,6 +6,8 @@ namespace GBX.NET.Interfaces.Control;
 
 public partial interface IControlColorChooser2TM2020
 {
+    private CControlColorChooser2 Node => (CControlColorChooser2)(object)this;
+
 	/// <summary>
 	/// Null clears the layout; any other value must be a real CControlLayout node, or an
 	/// ArgumentException is thrown and the node is left unchanged. The getter casts, so a stored

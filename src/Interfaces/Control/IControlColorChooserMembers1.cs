@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using GBX.NET.Engines.Control;
 
 namespace GBX.NET.Interfaces.Control;
 
@@ -6,6 +7,8 @@ namespace GBX.NET.Interfaces.Control;
 [EditorBrowsable(EditorBrowsableState.Never)]
 public partial interface IControlColorChooserMembers1<T0> where T0 : class
 {
+    private CControlColorChooser Node => (CControlColorChooser)(object)this;
+
     /// <inheritdoc cref="Engines.Control.CControlColorChooser.ColorChooserShader"/>
     T0? ColorChooserShader
     {

@@ -11,6 +11,8 @@ namespace GBX.NET.Interfaces.Control;
 
 public partial interface IControlContainer
 {
+    private CControlContainer Node => (CControlContainer)(object)this;
+
 	/// <summary>
 	/// Null clears the script; any other value must be a CMwCmdBlockMain node or ArgumentException
 	/// is thrown, so other implementations of the interface are rejected.

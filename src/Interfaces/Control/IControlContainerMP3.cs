@@ -11,6 +11,8 @@ namespace GBX.NET.Interfaces.Control;
 
 public partial interface IControlContainerMP3
 {
+    private CControlContainer Node => (CControlContainer)(object)this;
+
 	/// <summary>
 	/// Null clears the style; any other value must be a CControlStyle node or ArgumentException is
 	/// thrown. The getter casts, so a stored style must implement the MP3 view.
@@ -25,5 +27,5 @@ public partial interface IControlContainerMP3
 	/// node's references is built on each read, and null items are allowed. The setter converts the
 	/// items and replaces the whole list.
 	/// </summary>
-	public new IReadOnlyList<ISceneObjectLinkMP3> ObjectLink { get => Node.ObjectLink is null ? (IReadOnlyList<ISceneObjectLinkMP3>)null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(Node.GetObjectLinkInterfaceReferences, allowNullItems: true, "ObjectLink"); set => Node.ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value)); }
+	public new IReadOnlyList<ISceneObjectLinkMP3> ObjectLink { get => Node.ObjectLink is null ? (IReadOnlyList<ISceneObjectLinkMP3>)null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(Node.GetObjectLinkInterfaceReferences, original: true, "ObjectLink"); set => Node.ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value)); }
 }

@@ -10,6 +10,8 @@ namespace GBX.NET.Interfaces.Control;
 [EditorBrowsable(EditorBrowsableState.Never)]
 public partial interface IControlContainerMembers2<T0> where T0 : class
 {
+    private CControlContainer Node => (CControlContainer)(object)this;
+
 	/// <summary>
 	/// The getter casts through object because T0 is only constrained to class. A stored script
 	/// that isn't a T0 throws InvalidCastException on read. A setter value must be a

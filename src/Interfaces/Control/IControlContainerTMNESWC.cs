@@ -11,6 +11,8 @@ namespace GBX.NET.Interfaces.Control;
 
 public partial interface IControlContainerTMNESWC
 {
+    private CControlContainer Node => (CControlContainer)(object)this;
+
 	/// <summary>
 	/// Null clears the layout; a value that is not a CControlLayout node throws before anything is
 	/// assigned.
@@ -29,5 +31,5 @@ public partial interface IControlContainerTMNESWC
 	/// node's references is built on each read, and null items are allowed. The setter converts the
 	/// items and replaces the whole list.
 	/// </summary>
-	public new IReadOnlyList<ISceneObjectLinkTMNESWC> ObjectLink { get => Node.ObjectLink is null ? (IReadOnlyList<ISceneObjectLinkTMNESWC>)null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(Node.GetObjectLinkInterfaceReferences, allowNullItems: true, "ObjectLink"); set => Node.ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(value)); }
+	public new IReadOnlyList<ISceneObjectLinkTMNESWC> ObjectLink { get => Node.ObjectLink is null ? (IReadOnlyList<ISceneObjectLinkTMNESWC>)null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(Node.GetObjectLinkInterfaceReferences, original: true, "ObjectLink"); set => Node.ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(value)); }
 }

@@ -11,6 +11,8 @@ namespace GBX.NET.Interfaces.Control;
 
 public partial interface IControlContainerVSK5
 {
+    private CControlContainer Node => (CControlContainer)(object)this;
+
 	/// <summary>
 	/// Null clears the layout; a value that is not a CControlLayout node throws before anything is
 	/// assigned.
@@ -29,5 +31,5 @@ public partial interface IControlContainerVSK5
 	/// node's references is built on each read, and null items are allowed. The setter converts the
 	/// items and replaces the whole list.
 	/// </summary>
-	public new IReadOnlyList<ISceneObjectLinkVSK5> ObjectLink { get => Node.ObjectLink is null ? (IReadOnlyList<ISceneObjectLinkVSK5>)null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(Node.GetObjectLinkInterfaceReferences, allowNullItems: true, "ObjectLink"); set => Node.ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(value)); }
+	public new IReadOnlyList<ISceneObjectLinkVSK5> ObjectLink { get => Node.ObjectLink is null ? (IReadOnlyList<ISceneObjectLinkVSK5>)null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(Node.GetObjectLinkInterfaceReferences, original: true, "ObjectLink"); set => Node.ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(value)); }
 }

@@ -32,10 +32,10 @@ public interface IControlEntryMP3
 		// every read.
 		get => ((CControlEntry)this).ObjectLink is not null
 			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(
-				((CControlEntry)this).GetObjectLinkInterfaceReferences, asGetter: true, nameof(ObjectLink))
+				((CControlEntry)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
 			: null;
 		// The given links are converted to CSceneObjectLink nodes into a new list; null clears the
 		// links.
-		set => ((CControlEntry)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value, asSetter: false));
+		set => ((CControlEntry)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value, original: false));
 	}
 }

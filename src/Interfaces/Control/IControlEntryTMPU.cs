@@ -40,10 +40,10 @@ public interface IControlEntryTMPU
 		// every read.
 		get => ((CControlEntry)this).ObjectLink is not null
 			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(
-				((CControlEntry)this).GetObjectLinkInterfaceReferences, asGetter: true, nameof(ObjectLink))
+				((CControlEntry)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
 			: null;
 		// The given links are converted to CSceneObjectLink nodes into a new list; null clears the
 		// links.
-		set => ((CControlEntry)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value, asSetter: false));
+		set => ((CControlEntry)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value, original: false));
 	}
 }

@@ -47,7 +47,7 @@ public interface IControlFrameAnimatedTMU
         // Null stays null rather than becoming an empty list; a non-null result reads the frame's
         // current links through GetObjectLinkInterfaceReferences.
         get => ((CControlFrameAnimated)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>
-            (getList: ((CControlFrameAnimated)this).GetObjectLinkInterfaceReferences, writableAsScoped: true, propertyName: nameof(ObjectLink)) : null;
+            (getList: ((CControlFrameAnimated)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink)) : null;
         // The incoming list is converted to nodes and stored as a new list, so later changes to
         // value do not reach the frame.
         set => ((CControlFrameAnimated)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences

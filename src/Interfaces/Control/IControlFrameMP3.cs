@@ -35,7 +35,7 @@ public interface IControlFrameMP3
 		// over the live links, so edits through it reach the frame.
 		get => ((GBX.NET.Engines.Control.CControlFrame)this).ObjectLink is null
 			? null
-			: new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkMP3>(((GBX.NET.Engines.Control.CControlFrame)this).GetObjectLinkInterfaceReferences, isWritable: true, itemName: nameof(ObjectLink));
+			: new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkMP3>(((GBX.NET.Engines.Control.CControlFrame)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink));
 		// Replaces the frame's list with a new NodeRefList converted from the given items.
 		set => ((GBX.NET.Engines.Control.CControlFrame)this).ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkMP3>(value));
 	}

@@ -39,7 +39,7 @@ public interface IControlFrameMP4
         // Null stays null instead of an empty list, so callers can tell an absent link list from
         // an empty one.
         get => ((CControlFrame)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>
-            (getList: ((CControlFrame)this).GetObjectLinkInterfaceReferences, writableAsScoped: true, propertyName: nameof(ObjectLink)) : null;
+            (getList: ((CControlFrame)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink)) : null;
         // The incoming list is converted to nodes and stored as a new list, so later changes to
         // value do not reach the frame.
         set => ((CControlFrame)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences

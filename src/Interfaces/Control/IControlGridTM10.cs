@@ -22,9 +22,9 @@ public interface IControlGridTM10
     {
         // Null stays null rather than empty. Otherwise each read builds a new read-only list, so
         // writes through it are refused.
-        get => ((CControlGrid)this).ObjectLink is null ? null : new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTM10>(((CControlGrid)this).GetObjectLinkInterfaceReferences, isReadOnly: true, "ObjectLink");
+        get => ((CControlGrid)this).ObjectLink is null ? null : new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTM10>(((CControlGrid)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         // The setter replaces the whole list with a new NodeRefList converted from the given
         // items; later changes to the passed list do not reach the grid.
-        set => ((CControlGrid)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTM10>(value, save: false));
+        set => ((CControlGrid)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTM10>(value, original: false));
     }
 }

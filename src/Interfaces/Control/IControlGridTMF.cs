@@ -22,9 +22,9 @@ public interface IControlGridTMF
     {
         // Null stays null. Otherwise every read creates a new read-only list, so callers cannot
         // add or remove links through it.
-        get => ((CControlGrid)this).ObjectLink is null ? null : new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMF>(((CControlGrid)this).GetObjectLinkInterfaceReferences, isReadOnly: true, "ObjectLink");
+        get => ((CControlGrid)this).ObjectLink is null ? null : new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMF>(((CControlGrid)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         // Assigning stores a newly built NodeRefList made from the given items, so the caller's
         // own list is never kept by the grid.
-        set => ((CControlGrid)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMF>(value, save: false));
+        set => ((CControlGrid)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMF>(value, original: false));
     }
 }

@@ -22,9 +22,9 @@ public interface IControlGridTMPU
     {
         // A null list stays null. Otherwise every read wraps the references in a fresh read-only
         // list, and writes through that list are refused.
-        get => ((CControlGrid)this).ObjectLink is null ? null : new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMPU>(((CControlGrid)this).GetObjectLinkInterfaceReferences, isReadOnly: true, "ObjectLink");
+        get => ((CControlGrid)this).ObjectLink is null ? null : new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMPU>(((CControlGrid)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         // The assignment swaps in a new NodeRefList built from the given items, so edits to the
         // caller's list afterwards are not seen.
-        set => ((CControlGrid)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMPU>(value, save: false));
+        set => ((CControlGrid)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMPU>(value, original: false));
     }
 }

@@ -22,9 +22,9 @@ public interface IControlGridTMSX
     {
         // Null is kept as null, not returned as an empty list. Each read creates a new read-only
         // wrapper, so it cannot be used to edit the links.
-        get => ((CControlGrid)this).ObjectLink is null ? null : new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMSX>(((CControlGrid)this).GetObjectLinkInterfaceReferences, isReadOnly: true, "ObjectLink");
+        get => ((CControlGrid)this).ObjectLink is null ? null : new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMSX>(((CControlGrid)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         // The setter converts the given items into a new NodeRefList and stores that; the caller's
         // list itself is not kept.
-        set => ((CControlGrid)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMSX>(value, save: false));
+        set => ((CControlGrid)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMSX>(value, original: false));
     }
 }

@@ -22,9 +22,9 @@ public interface IControlGridTMU
     {
         // Null stays null. Otherwise each read builds a new read-only list, so writes through it
         // are refused; keep a reference instead of reading repeatedly.
-        get => ((CControlGrid)this).ObjectLink is null ? null : new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMU>(((CControlGrid)this).GetObjectLinkInterfaceReferences, isReadOnly: true, "ObjectLink");
+        get => ((CControlGrid)this).ObjectLink is null ? null : new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMU>(((CControlGrid)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         // The assignment replaces the stored list with a new NodeRefList made from the given
         // items, not the caller's list.
-        set => ((CControlGrid)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMU>(value, save: false));
+        set => ((CControlGrid)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMU>(value, original: false));
     }
 }

@@ -22,9 +22,9 @@ public interface IControlGridVSK5
     {
         // A null list reads as null, not empty. Each read produces a new read-only wrapper, so
         // edits through it are not allowed.
-        get => ((CControlGrid)this).ObjectLink is null ? null : new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkVSK5>(((CControlGrid)this).GetObjectLinkInterfaceReferences, isReadOnly: true, "ObjectLink");
+        get => ((CControlGrid)this).ObjectLink is null ? null : new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkVSK5>(((CControlGrid)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         // The setter converts the items into a fresh NodeRefList; later edits to the caller's list
         // are not seen by the grid.
-        set => ((CControlGrid)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkVSK5>(value, save: false));
+        set => ((CControlGrid)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkVSK5>(value, original: false));
     }
 }

@@ -31,7 +31,7 @@ public interface IControlLabelMP3
     IReadOnlyList<ISceneObjectLinkMP3>? ObjectLink
     {
         // Returns null when the node has no list, otherwise a fresh wrapper on each read.
-        get => ((CControlLabel)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CControlLabel)this).GetObjectLinkInterfaceReferences, canRemove: true, propertyName: nameof(ObjectLink));
+        get => ((CControlLabel)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CControlLabel)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink));
         // Replaces rather than mutates the stored list; null clears it.
         set => ((CControlLabel)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value));
     }

@@ -38,7 +38,7 @@ public interface IControlLabelMP4
     {
         // A new wrapper is built on each read, so keep one instance rather than comparing across
         // reads. Null here means the node holds no list.
-        get => ((CControlLabel)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlLabel)this).GetObjectLinkInterfaceReferences, canRemove: true, propertyName: nameof(ObjectLink));
+        get => ((CControlLabel)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlLabel)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink));
         // Assigning replaces the node's list with a new one built from the given items; null
         // clears it.
         set => ((CControlLabel)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value));

@@ -16,5 +16,5 @@ public partial interface IControlListCardMP4
     /// A null node list reads as null, not as an empty list. Assigning null clears the list, and
     /// any other value replaces it wholesale.
     /// </summary>
-    new IReadOnlyList<ISceneObjectLinkMP4>? ObjectLink { get => ((Engines.Control.CControlListCard)this).ObjectLink is { } ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, ISceneObjectLinkMP4>(((Engines.Control.CControlListCard)this).GetObjectLinkInterfaceReferences, isWriteable: true, "ObjectLink") : null; set => ((Engines.Control.CControlListCard)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, ISceneObjectLinkMP4>(value, false)); }
+    new IReadOnlyList<ISceneObjectLinkMP4>? ObjectLink { get => ((Engines.Control.CControlListCard)this).ObjectLink is { } ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, ISceneObjectLinkMP4>(((Engines.Control.CControlListCard)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null; set => ((Engines.Control.CControlListCard)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, ISceneObjectLinkMP4>(value, false)); }
 }

@@ -18,5 +18,5 @@ public partial interface IControlListCardTMF
     /// Reads give a writeable view over the node's references, created anew each time. Writes
     /// convert the items back to nodes and replace the stored list.
     /// </summary>
-    new IReadOnlyList<ISceneObjectLinkTMF>? ObjectLink { get => ((Engines.Control.CControlListCard)this).ObjectLink is { } ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, ISceneObjectLinkTMF>(((Engines.Control.CControlListCard)this).GetObjectLinkInterfaceReferences, isWriteable: true, "ObjectLink") : null; set => ((Engines.Control.CControlListCard)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, ISceneObjectLinkTMF>(value, false)); }
+    new IReadOnlyList<ISceneObjectLinkTMF>? ObjectLink { get => ((Engines.Control.CControlListCard)this).ObjectLink is { } ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, ISceneObjectLinkTMF>(((Engines.Control.CControlListCard)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null; set => ((Engines.Control.CControlListCard)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, ISceneObjectLinkTMF>(value, false)); }
 }

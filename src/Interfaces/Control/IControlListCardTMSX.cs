@@ -19,5 +19,5 @@ public partial interface IControlListCardTMSX
     /// The getter builds a new live list over the node's references on every read, and gives null
     /// only when the node holds no list. The setter replaces the whole list, and null clears it.
     /// </summary>
-    new IReadOnlyList<ISceneObjectLinkTMSX>? ObjectLink { get => ((Engines.Control.CControlListCard)this).ObjectLink is { } ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, ISceneObjectLinkTMSX>(((Engines.Control.CControlListCard)this).GetObjectLinkInterfaceReferences, isWriteable: true, "ObjectLink") : null; set => ((Engines.Control.CControlListCard)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, ISceneObjectLinkTMSX>(value, false)); }
+    new IReadOnlyList<ISceneObjectLinkTMSX>? ObjectLink { get => ((Engines.Control.CControlListCard)this).ObjectLink is { } ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, ISceneObjectLinkTMSX>(((Engines.Control.CControlListCard)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null; set => ((Engines.Control.CControlListCard)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, ISceneObjectLinkTMSX>(value, false)); }
 }

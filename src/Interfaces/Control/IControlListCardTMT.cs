@@ -16,5 +16,5 @@ public partial interface IControlListCardTMT
     /// Each read creates a new view over the stored references, and each write replaces the stored
     /// list with one rebuilt from the given items.
     /// </summary>
-    new IReadOnlyList<ISceneObjectLinkTMT>? ObjectLink { get => ((Engines.Control.CControlListCard)this).ObjectLink is { } ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, ISceneObjectLinkTMT>(((Engines.Control.CControlListCard)this).GetObjectLinkInterfaceReferences, isWriteable: true, "ObjectLink") : null; set => ((Engines.Control.CControlListCard)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, ISceneObjectLinkTMT>(value, false)); }
+    new IReadOnlyList<ISceneObjectLinkTMT>? ObjectLink { get => ((Engines.Control.CControlListCard)this).ObjectLink is { } ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, ISceneObjectLinkTMT>(((Engines.Control.CControlListCard)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null; set => ((Engines.Control.CControlListCard)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, ISceneObjectLinkTMT>(value, false)); }
 }

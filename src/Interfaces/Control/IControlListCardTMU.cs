@@ -18,5 +18,5 @@ public partial interface IControlListCardTMU
     /// The node's list stays the single store. Reads return a new view over it, null when it is
     /// absent, and writes swap in a rebuilt NodeRefList, or null.
     /// </summary>
-    new IReadOnlyList<ISceneObjectLinkTMU>? ObjectLink { get => ((Engines.Control.CControlListCard)this).ObjectLink is { } ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, ISceneObjectLinkTMU>(((Engines.Control.CControlListCard)this).GetObjectLinkInterfaceReferences, isWriteable: true, "ObjectLink") : null; set => ((Engines.Control.CControlListCard)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, ISceneObjectLinkTMU>(value, false)); }
+    new IReadOnlyList<ISceneObjectLinkTMU>? ObjectLink { get => ((Engines.Control.CControlListCard)this).ObjectLink is { } ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, ISceneObjectLinkTMU>(((Engines.Control.CControlListCard)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null; set => ((Engines.Control.CControlListCard)this).ObjectLink = value is null ? null : new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, ISceneObjectLinkTMU>(value, false)); }
 }

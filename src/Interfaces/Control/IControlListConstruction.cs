@@ -35,7 +35,7 @@ public interface IControlListConstructionMP3
 	IReadOnlyList<ISceneObjectLinkMP3>? ObjectLink
 	{
 		get => ((CControlListConstruction)this).ObjectLink is not null
-			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CControlListConstruction)this).GetObjectLinkInterfaceReferences, isReadOnly: true, nameof(ObjectLink))
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CControlListConstruction)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
 			: null;
 		// The setter stores a new list made from the converted nodes, so later changes to the
 		// caller's list are not reflected here; null removes the list.
@@ -69,7 +69,7 @@ public interface IControlListConstructionTMT
 	IReadOnlyList<ISceneObjectLinkTMT>? ObjectLink
 	{
 		get => ((CControlListConstruction)this).ObjectLink is not null
-			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CControlListConstruction)this).GetObjectLinkInterfaceReferences, isReadOnly: true, nameof(ObjectLink))
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CControlListConstruction)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
 			: null;
 		set => ((CControlListConstruction)this).ObjectLink = value is null
 			? null
@@ -101,7 +101,7 @@ public interface IControlListConstructionMP4
 	IReadOnlyList<ISceneObjectLinkMP4>? ObjectLink
 	{
 		get => ((CControlListConstruction)this).ObjectLink is not null
-			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlListConstruction)this).GetObjectLinkInterfaceReferences, isReadOnly: true, nameof(ObjectLink))
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlListConstruction)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
 			: null;
 		set => ((CControlListConstruction)this).ObjectLink = value is null
 			? null

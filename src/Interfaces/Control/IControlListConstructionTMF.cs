@@ -34,8 +34,8 @@ public interface IControlListConstructionTMF : IClass
 		// the errors it reports.
 		get => ((CControlListConstruction)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(
 			getList: ((CControlListConstruction)this).GetObjectLinkInterfaceReferences,
-			validate: true,
-			paramName: nameof(ObjectLink)) : null;
+			original: true,
+			propertyName: nameof(ObjectLink)) : null;
 		// Assigning null clears the node's link list. Any other value is turned back into nodes
 		// and stored in a new list, which replaces the old one. The caller's list object is not
 		// kept, so later changes to it do not reach the node.

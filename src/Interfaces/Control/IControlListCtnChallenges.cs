@@ -51,7 +51,7 @@ public interface IControlListCtnChallengesTM10
 	IReadOnlyList<ISceneObjectLinkTM10>? ObjectLink
 	{
 		get => ((CControlListCtnChallenges)this).ObjectLink is not null
-			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CControlListCtnChallenges)this).GetObjectLinkInterfaceReferences, isReadOnly: true, nameof(ObjectLink))
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CControlListCtnChallenges)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
 			: null;
 		// The node receives a new list built from the converted elements; assigning null removes
 		// the list rather than emptying it.
@@ -92,7 +92,7 @@ public interface IControlListCtnChallengesTMPU
 		// The wrapper is read-only: adding or removing items goes through assigning a whole new
 		// list to the setter.
 		get => ((CControlListCtnChallenges)this).ObjectLink is not null
-			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CControlListCtnChallenges)this).GetObjectLinkInterfaceReferences, isReadOnly: true, nameof(ObjectLink))
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CControlListCtnChallenges)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
 			: null;
 		set => ((CControlListCtnChallenges)this).ObjectLink = value is null
 			? null
@@ -129,7 +129,7 @@ public interface IControlListCtnChallengesTMSX
 	IReadOnlyList<ISceneObjectLinkTMSX>? ObjectLink
 	{
 		get => ((CControlListCtnChallenges)this).ObjectLink is not null
-			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CControlListCtnChallenges)this).GetObjectLinkInterfaceReferences, isReadOnly: true, nameof(ObjectLink))
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CControlListCtnChallenges)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
 			: null;
 		// Null clears the links. Every element must convert to CSceneObjectLink, or the conversion
 		// fails before anything is stored.
@@ -170,7 +170,7 @@ public interface IControlListCtnChallengesTMNESWC
 		// A new read-only wrapper is returned on each access, and it reads as null when the node
 		// has no link list.
 		get => ((CControlListCtnChallenges)this).ObjectLink is not null
-			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CControlListCtnChallenges)this).GetObjectLinkInterfaceReferences, isReadOnly: true, nameof(ObjectLink))
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CControlListCtnChallenges)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
 			: null;
 		set => ((CControlListCtnChallenges)this).ObjectLink = value is null
 			? null

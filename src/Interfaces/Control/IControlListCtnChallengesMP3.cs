@@ -1,3 +1,9 @@
+using GBX.NET.Engines.Control;
+using GBX.NET.Engines.Motion;
+using GBX.NET.Engines.Scene;
+using GBX.NET.Interfaces.Motion;
+using GBX.NET.Interfaces.Scene;
+
 namespace GBX.NET.Interfaces.Control;
 
 /// <summary>
@@ -14,5 +20,5 @@ public interface IControlListCtnChallengesMP3
     /// <summary>
     /// Null means no links are stored; assigning replaces the list with a copy.
     /// </summary>
-    IReadOnlyList<ISceneObjectLinkMP3>? ObjectLink { get => ((CControlListCtnChallenges)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CControlListCtnChallenges)this).GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink") : null; set => ((CControlListCtnChallenges)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(false)); }
+    IReadOnlyList<ISceneObjectLinkMP3>? ObjectLink { get => ((CControlListCtnChallenges)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CControlListCtnChallenges)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null; set => ((CControlListCtnChallenges)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(false)); }
 }

@@ -1,3 +1,9 @@
+using GBX.NET.Engines.Control;
+using GBX.NET.Engines.Motion;
+using GBX.NET.Engines.Scene;
+using GBX.NET.Interfaces.Motion;
+using GBX.NET.Interfaces.Scene;
+
 namespace GBX.NET.Interfaces.Control;
 
 /// <summary>
@@ -15,5 +21,5 @@ public interface IControlListCtnChallengesMP4
     /// The getter returns a new read-only wrapper, or null; the setter copies the items, and null
     /// clears the links.
     /// </summary>
-    IReadOnlyList<ISceneObjectLinkMP4>? ObjectLink { get => ((CControlListCtnChallenges)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlListCtnChallenges)this).GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink") : null; set => ((CControlListCtnChallenges)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(false)); }
+    IReadOnlyList<ISceneObjectLinkMP4>? ObjectLink { get => ((CControlListCtnChallenges)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlListCtnChallenges)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null; set => ((CControlListCtnChallenges)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(false)); }
 }

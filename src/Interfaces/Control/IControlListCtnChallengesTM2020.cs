@@ -1,3 +1,7 @@
+using GBX.NET.Engines.Control;
+using GBX.NET.Engines.Motion;
+using GBX.NET.Interfaces.Motion;
+
 namespace GBX.NET.Interfaces.Control;
 
 /// <summary>

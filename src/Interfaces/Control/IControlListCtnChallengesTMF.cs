@@ -1,3 +1,10 @@
+using GBX.NET.Engines.Control;
+using GBX.NET.Engines.Motion;
+using GBX.NET.Engines.Scene;
+using GBX.NET.Interfaces.Motion;
+using GBX.NET.Interfaces.MwFoundations;
+using GBX.NET.Interfaces.Scene;
+
 namespace GBX.NET.Interfaces.Control;
 
 /// <summary>
@@ -17,5 +24,5 @@ public interface IControlListCtnChallengesTMF
     /// The getter yields null when no links are stored, otherwise a new read-only wrapper. The
     /// setter copies the items into a new list, and null clears the links.
     /// </summary>
-    IReadOnlyList<ISceneObjectLinkTMF>? ObjectLink { get => ((CControlListCtnChallenges)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CControlListCtnChallenges)this).GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink") : null; set => ((CControlListCtnChallenges)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(false)); }
+    IReadOnlyList<ISceneObjectLinkTMF>? ObjectLink { get => ((CControlListCtnChallenges)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CControlListCtnChallenges)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null; set => ((CControlListCtnChallenges)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(false)); }
 }

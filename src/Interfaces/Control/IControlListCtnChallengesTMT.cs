@@ -1,3 +1,9 @@
+using GBX.NET.Engines.Control;
+using GBX.NET.Engines.Motion;
+using GBX.NET.Engines.Scene;
+using GBX.NET.Interfaces.Motion;
+using GBX.NET.Interfaces.Scene;
+
 namespace GBX.NET.Interfaces.Control;
 
 /// <summary>
@@ -15,5 +21,5 @@ public interface IControlListCtnChallengesTMT
     /// The getter returns a new read-only wrapper on each call, or null; the setter stores a copy,
     /// or clears the links on null.
     /// </summary>
-    IReadOnlyList<ISceneObjectLinkTMT>? ObjectLink { get => ((CControlListCtnChallenges)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CControlListCtnChallenges)this).GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink") : null; set => ((CControlListCtnChallenges)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(false)); }
+    IReadOnlyList<ISceneObjectLinkTMT>? ObjectLink { get => ((CControlListCtnChallenges)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CControlListCtnChallenges)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null; set => ((CControlListCtnChallenges)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(false)); }
 }

@@ -1,3 +1,10 @@
+using GBX.NET.Engines.Control;
+using GBX.NET.Engines.Motion;
+using GBX.NET.Engines.Scene;
+using GBX.NET.Interfaces.Motion;
+using GBX.NET.Interfaces.MwFoundations;
+using GBX.NET.Interfaces.Scene;
+
 namespace GBX.NET.Interfaces.Control;
 
 /// <summary>
@@ -17,5 +24,5 @@ public interface IControlListCtnChallengesVSK5
     /// The getter yields null when the node has no links, otherwise a new read-only wrapper. The
     /// setter copies the items into a new list, and setting null clears the links.
     /// </summary>
-    IReadOnlyList<ISceneObjectLinkVSK5>? ObjectLink { get => ((CControlListCtnChallenges)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CControlListCtnChallenges)this).GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink") : null; set => ((CControlListCtnChallenges)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(false)); }
+    IReadOnlyList<ISceneObjectLinkVSK5>? ObjectLink { get => ((CControlListCtnChallenges)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CControlListCtnChallenges)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null; set => ((CControlListCtnChallenges)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(false)); }
 }

@@ -44,7 +44,7 @@ public interface IControlListTMNESWC
     {
         // Null when the node holds no list. Otherwise a new wrapper is made on each read, so two
         // reads are never the same instance.
-        get => ((CControlList)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CControlList)this).GetObjectLinkInterfaceReferences, canRemove: true, propertyName: nameof(ObjectLink));
+        get => ((CControlList)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CControlList)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink));
         // Assigning builds and stores a new list from the given items instead of editing the old
         // one; null clears it.
         set => ((CControlList)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(value));

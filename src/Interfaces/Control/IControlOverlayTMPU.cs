@@ -1,3 +1,9 @@
+using GBX.NET.Engines.Control;
+using GBX.NET.Engines.Motion;
+using GBX.NET.Engines.Scene;
+using GBX.NET.Interfaces.Motion;
+using GBX.NET.Interfaces.Scene;
+
 namespace GBX.NET.Interfaces.Control;
 
 /// <summary>
@@ -15,5 +21,5 @@ public interface IControlOverlayTMPU
     /// The getter returns a read-only wrapper, or null; the setter copies the items, and null
     /// clears the links.
     /// </summary>
-    IReadOnlyList<ISceneObjectLinkTMPU>? ObjectLink { get => ((CControlOverlay)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CControlOverlay)this).GetObjectLinkInterfaceReferences, readOnly: true, "ObjectLink") : null; set => ((CControlOverlay)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(false)); }
+    IReadOnlyList<ISceneObjectLinkTMPU>? ObjectLink { get => ((CControlOverlay)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CControlOverlay)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null; set => ((CControlOverlay)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(false)); }
 }

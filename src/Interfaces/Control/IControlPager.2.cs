@@ -48,7 +48,7 @@ public interface IControlPagerTMT
         // A new scoped wrapper is built on every read, so compare contents, not wrapper identity,
         // across reads.
         get => ((CControlPager)this).ObjectLink is not null
-                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CControlPager)this).GetObjectLinkInterfaceReferences, preserveSelf: true, "ObjectLink")
+                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CControlPager)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
                 : null;
         // Replaces the whole list with a new NodeRefList of the underlying nodes, and null removes
         // it. Items must be library nodes.
@@ -94,7 +94,7 @@ public interface IControlPagerMP4
     public IReadOnlyList<ISceneObjectLinkMP4>? ObjectLink
     {
         get => ((CControlPager)this).ObjectLink is not null
-                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlPager)this).GetObjectLinkInterfaceReferences, preserveSelf: true, "ObjectLink")
+                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlPager)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
                 : null;
         // Assigning builds a fresh NodeRefList, so later changes to the passed list are not
         // tracked.

@@ -55,7 +55,7 @@ public interface IControlQuadTM10
         // Each read makes a new scoped wrapper over the node's link references, so two reads are
         // not the same object.
         get => ((CControlQuad)this).ObjectLink is not null
-                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CControlQuad)this).GetObjectLinkInterfaceReferences, preserveSelf: true, "ObjectLink")
+                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CControlQuad)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
                 : null;
         // Replaces the whole list with a new NodeRefList of underlying nodes. Null removes the
         // list, and every item must be a library node.
@@ -102,7 +102,7 @@ public interface IControlQuadTMPU
     public IReadOnlyList<ISceneObjectLinkTMPU>? ObjectLink
     {
         get => ((CControlQuad)this).ObjectLink is not null
-                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CControlQuad)this).GetObjectLinkInterfaceReferences, preserveSelf: true, "ObjectLink")
+                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CControlQuad)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
                 : null;
         // The passed list is converted once into a new NodeRefList, so later edits to it do not
         // reach the node.
@@ -149,7 +149,7 @@ public interface IControlQuadTMSX
     public IReadOnlyList<ISceneObjectLinkTMSX>? ObjectLink
     {
         get => ((CControlQuad)this).ObjectLink is not null
-                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CControlQuad)this).GetObjectLinkInterfaceReferences, preserveSelf: true, "ObjectLink")
+                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CControlQuad)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
                 : null;
         set => ((CControlQuad)this).ObjectLink = value is null
                 ? null
@@ -191,7 +191,7 @@ public interface IControlQuadTMNESWC
     public IReadOnlyList<ISceneObjectLinkTMNESWC>? ObjectLink
     {
         get => ((CControlQuad)this).ObjectLink is not null
-                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CControlQuad)this).GetObjectLinkInterfaceReferences, preserveSelf: true, "ObjectLink")
+                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CControlQuad)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
                 : null;
         // Setting null removes the list. Otherwise items are unwrapped to library nodes and stored
         // as a new list.
@@ -238,7 +238,7 @@ public interface IControlQuadTMU
     public IReadOnlyList<ISceneObjectLinkTMU>? ObjectLink
     {
         get => ((CControlQuad)this).ObjectLink is not null
-                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CControlQuad)this).GetObjectLinkInterfaceReferences, preserveSelf: true, "ObjectLink")
+                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CControlQuad)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
                 : null;
         set => ((CControlQuad)this).ObjectLink = value is null
                 ? null
@@ -280,7 +280,7 @@ public interface IControlQuadVSK5
     public IReadOnlyList<ISceneObjectLinkVSK5>? ObjectLink
     {
         get => ((CControlQuad)this).ObjectLink is not null
-                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CControlQuad)this).GetObjectLinkInterfaceReferences, preserveSelf: true, "ObjectLink")
+                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CControlQuad)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
                 : null;
         // Replaces the whole list rather than merging, and null removes it.
         set => ((CControlQuad)this).ObjectLink = value is null
@@ -324,7 +324,7 @@ public interface IControlQuadTMF
     {
         // Each read returns a new wrapper, so cache it if you need it repeatedly.
         get => ((CControlQuad)this).ObjectLink is not null
-                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CControlQuad)this).GetObjectLinkInterfaceReferences, preserveSelf: true, "ObjectLink")
+                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CControlQuad)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
                 : null;
         set => ((CControlQuad)this).ObjectLink = value is null
                 ? null

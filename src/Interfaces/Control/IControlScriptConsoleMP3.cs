@@ -40,7 +40,7 @@ public partial interface IControlScriptConsoleMP3
 		// Returns null, not an empty list, when no links are stored; otherwise a fresh wrapper is
 		// built on every read.
 		get => ((CControlScriptConsole)this).ObjectLink is not null
-			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CControlScriptConsole)this).GetObjectLinkInterfaceReferences, disposeNodeRefList: true, nameof(ObjectLink))
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CControlScriptConsole)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
 			: null;
 		// The setter assigns a newly built NodeRefList, so later changes to the caller's list are
 		// not seen; null clears it.

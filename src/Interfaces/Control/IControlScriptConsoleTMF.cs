@@ -51,7 +51,7 @@ public partial interface IControlScriptConsoleTMF
 		// Each read builds a new wrapper over the current references, so callers should not cache
 		// it across changes; a null list stays null rather than empty.
 		get => ((CControlScriptConsole)this).ObjectLink is not null
-			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CControlScriptConsole)this).GetObjectLinkInterfaceReferences, disposeNodeRefList: true, nameof(ObjectLink))
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CControlScriptConsole)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
 			: null;
 		// The setter replaces the whole list with a new NodeRefList instead of editing the old
 		// one; null clears it.

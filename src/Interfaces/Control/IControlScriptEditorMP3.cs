@@ -27,7 +27,7 @@ public interface IControlScriptEditorMP3
 	{
 		// Each read builds a new read-only wrapper, or returns null when the underlying list is
 		// null.
-		get => ((GBX.NET.Engines.Control.CControlScriptEditor)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, ISceneObjectLinkMP3>(((GBX.NET.Engines.Control.CControlScriptEditor)this).GetObjectLinkInterfaceReferences, isReadOnly: true, nameof(ObjectLink)) : null;
+		get => ((GBX.NET.Engines.Control.CControlScriptEditor)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, ISceneObjectLinkMP3>(((GBX.NET.Engines.Control.CControlScriptEditor)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
 		// The whole list is replaced, never merged. Passing null clears it.
 		set => ((GBX.NET.Engines.Control.CControlScriptEditor)this).ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, ISceneObjectLinkMP3>(value, false));
 	}

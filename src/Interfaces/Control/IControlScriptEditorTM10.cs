@@ -51,7 +51,7 @@ public partial interface IControlScriptEditorTM10
 		// Each read builds a new wrapper over the current references, so callers should not cache
 		// it across changes; a null list stays null rather than empty.
 		get => ((CControlScriptEditor)this).ObjectLink is not null
-			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CControlScriptEditor)this).GetObjectLinkInterfaceReferences, disposeNodeRefList: true, nameof(ObjectLink))
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CControlScriptEditor)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
 			: null;
 		// The setter replaces the whole list with a new NodeRefList instead of editing the old
 		// one; null clears it.

@@ -33,7 +33,7 @@ public interface IControlScriptEditorTMT
 	{
 		// Each read builds a new read-only wrapper, or returns null when the underlying list is
 		// null, so writes through it are rejected.
-		get => ((GBX.NET.Engines.Control.CControlScriptEditor)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, ISceneObjectLinkTMT>(((GBX.NET.Engines.Control.CControlScriptEditor)this).GetObjectLinkInterfaceReferences, isReadOnly: true, nameof(ObjectLink)) : null;
+		get => ((GBX.NET.Engines.Control.CControlScriptEditor)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, ISceneObjectLinkTMT>(((GBX.NET.Engines.Control.CControlScriptEditor)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
 		// The whole list is replaced, never merged. Passing null clears it.
 		set => ((GBX.NET.Engines.Control.CControlScriptEditor)this).ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, ISceneObjectLinkTMT>(value, false));
 	}

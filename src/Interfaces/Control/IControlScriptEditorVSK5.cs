@@ -33,7 +33,7 @@ public interface IControlScriptEditorVSK5
 	{
 		// Each read builds a new read-only wrapper, or returns null when the underlying list is
 		// null, so item changes must go through the setter.
-		get => ((GBX.NET.Engines.Control.CControlScriptEditor)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, ISceneObjectLinkVSK5>(((GBX.NET.Engines.Control.CControlScriptEditor)this).GetObjectLinkInterfaceReferences, isReadOnly: true, nameof(ObjectLink)) : null;
+		get => ((GBX.NET.Engines.Control.CControlScriptEditor)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, ISceneObjectLinkVSK5>(((GBX.NET.Engines.Control.CControlScriptEditor)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
 		// The whole list is replaced, never merged. Passing null clears it.
 		set => ((GBX.NET.Engines.Control.CControlScriptEditor)this).ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, ISceneObjectLinkVSK5>(value, false));
 	}

@@ -38,7 +38,7 @@ public interface IControlTextTMPU
         // The view is rebuilt on every read, so callers holding an old view see it through
         // GetObjectLinkInterfaceReferences rather than a snapshot; null is returned only when the
         // underlying list is null, never an empty view in its place.
-        get => ((CControlText)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CControlText)this).GetObjectLinkInterfaceReferences, copyOnAdd: true) : null;
+        get => ((CControlText)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CControlText)this).GetObjectLinkInterfaceReferences, original: true) : null;
         // Assigning replaces the whole list with a new NodeRefList built from the given items, so
         // later edits to the passed-in list do not reach this node; null clears the links.
         set => ((CControlText)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value));
@@ -70,7 +70,7 @@ public interface IControlTextTMSX
     IReadOnlyList<ISceneObjectLinkTMSX>? ObjectLink {
         // A fresh view over the same references on each read; null only when the node has no link
         // list.
-        get => ((CControlText)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CControlText)this).GetObjectLinkInterfaceReferences, copyOnAdd: true) : null;
+        get => ((CControlText)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CControlText)this).GetObjectLinkInterfaceReferences, original: true) : null;
         set => ((CControlText)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(value));
     }
 
@@ -98,7 +98,7 @@ public interface IControlTextTMNESWC
     }
     IReadOnlyList<ISceneObjectLinkTMNESWC>? ObjectLink {
         // A fresh view per read; changes made through it go to the node's own link list.
-        get => ((CControlText)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CControlText)this).GetObjectLinkInterfaceReferences, copyOnAdd: true) : null;
+        get => ((CControlText)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CControlText)this).GetObjectLinkInterfaceReferences, original: true) : null;
         set => ((CControlText)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(value));
     }
 
@@ -125,7 +125,7 @@ public interface IControlTextTMU
         set => ((CControlText)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
     IReadOnlyList<ISceneObjectLinkTMU>? ObjectLink {
-        get => ((CControlText)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CControlText)this).GetObjectLinkInterfaceReferences, copyOnAdd: true) : null;
+        get => ((CControlText)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CControlText)this).GetObjectLinkInterfaceReferences, original: true) : null;
         set => ((CControlText)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(value));
     }
 
@@ -152,7 +152,7 @@ public interface IControlTextVSK5
         set => ((CControlText)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
     IReadOnlyList<ISceneObjectLinkVSK5>? ObjectLink {
-        get => ((CControlText)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CControlText)this).GetObjectLinkInterfaceReferences, copyOnAdd: true) : null;
+        get => ((CControlText)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CControlText)this).GetObjectLinkInterfaceReferences, original: true) : null;
         set => ((CControlText)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(value));
     }
 
@@ -179,7 +179,7 @@ public interface IControlTextTMF
         set => ((CControlText)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
     IReadOnlyList<ISceneObjectLinkTMF>? ObjectLink {
-        get => ((CControlText)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CControlText)this).GetObjectLinkInterfaceReferences, copyOnAdd: true) : null;
+        get => ((CControlText)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CControlText)this).GetObjectLinkInterfaceReferences, original: true) : null;
         set => ((CControlText)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(value));
     }
 
@@ -203,7 +203,7 @@ public interface IControlTextMP3
         set => ((CControlText)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
     IReadOnlyList<ISceneObjectLinkMP3>? ObjectLink {
-        get => ((CControlText)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CControlText)this).GetObjectLinkInterfaceReferences, copyOnAdd: true) : null;
+        get => ((CControlText)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CControlText)this).GetObjectLinkInterfaceReferences, original: true) : null;
         // Replaces the whole link list; null clears it, as in the other versions.
         set => ((CControlText)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value));
     }
@@ -231,7 +231,7 @@ public interface IControlTextTMT
         set => ((CControlText)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
     IReadOnlyList<ISceneObjectLinkTMT>? ObjectLink {
-        get => ((CControlText)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CControlText)this).GetObjectLinkInterfaceReferences, copyOnAdd: true) : null;
+        get => ((CControlText)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CControlText)this).GetObjectLinkInterfaceReferences, original: true) : null;
         set => ((CControlText)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(value));
     }
 
@@ -258,7 +258,7 @@ public interface IControlTextMP4
         set => ((CControlText)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
     IReadOnlyList<ISceneObjectLinkMP4>? ObjectLink {
-        get => ((CControlText)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlText)this).GetObjectLinkInterfaceReferences, copyOnAdd: true) : null;
+        get => ((CControlText)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlText)this).GetObjectLinkInterfaceReferences, original: true) : null;
         set => ((CControlText)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value));
     }
 

@@ -87,7 +87,7 @@ public interface IControlTrackManiaBigScoresTMU
         }
         // Null clears the node's list. Any other sequence replaces the list with a fresh one built
         // from its items, so later changes to the caller's sequence do not reach the node.
-        set => ((CControlTrackManiaBigScores)this).ObjectLink = value is null ? null : new(value.ToNodes(false));
+        set => ((CControlTrackManiaBigScores)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(false));
     }
 }
 
@@ -152,7 +152,7 @@ public interface IControlTrackManiaBigScoresVSK5
                 : null;
         }
         // Null clears the list; otherwise the items are copied into a new list.
-        set => ((CControlTrackManiaBigScores)this).ObjectLink = value is null ? null : new(value.ToNodes(false));
+        set => ((CControlTrackManiaBigScores)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(false));
     }
 }
 
@@ -216,7 +216,7 @@ public interface IControlTrackManiaBigScoresTMF
                 : null;
         }
         // Null clears the list; otherwise the items are copied into a new list.
-        set => ((CControlTrackManiaBigScores)this).ObjectLink = value is null ? null : new(value.ToNodes(false));
+        set => ((CControlTrackManiaBigScores)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(false));
     }
 }
 
@@ -259,7 +259,7 @@ public interface IControlTrackManiaBigScoresMP3
                 : null;
         }
         // Null clears the list; otherwise the items are copied into a new list.
-        set => ((CControlTrackManiaBigScores)this).ObjectLink = value is null ? null : new(value.ToNodes(false));
+        set => ((CControlTrackManiaBigScores)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(false));
     }
 }
 
@@ -312,7 +312,7 @@ public interface IControlTrackManiaBigScoresTMT
                 : null;
         }
         // Null clears the list; otherwise the items are copied into a new list.
-        set => ((CControlTrackManiaBigScores)this).ObjectLink = value is null ? null : new(value.ToNodes(false));
+        set => ((CControlTrackManiaBigScores)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(false));
     }
 }
 
@@ -365,7 +365,7 @@ public interface IControlTrackManiaBigScoresMP4
                 : null;
         }
         // Null clears the list; otherwise the items are copied into a new list.
-        set => ((CControlTrackManiaBigScores)this).ObjectLink = value is null ? null : new(value.ToNodes(false));
+        set => ((CControlTrackManiaBigScores)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(false));
     }
 }
 

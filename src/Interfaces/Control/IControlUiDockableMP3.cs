@@ -49,9 +49,9 @@ public interface IControlUiDockableMP3
     {
         // Returns null when the node has no list; otherwise a new strict view is created on every
         // read.
-        get => ((CControlUiDockable)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CControlUiDockable)this).GetObjectLinkInterfaceReferences, strict: true, "ObjectLink") : null;
+        get => ((CControlUiDockable)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CControlUiDockable)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
         // Conversion on write is non-strict, and the stored list is a fresh copy of the given
         // items.
-        set => ((CControlUiDockable)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value, strict: false));
+        set => ((CControlUiDockable)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value, original: false));
     }
 }

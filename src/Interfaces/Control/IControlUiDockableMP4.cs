@@ -63,9 +63,9 @@ public interface IControlUiDockableMP4
     {
         // Null stays null; otherwise each read returns a new strict view over the current
         // references.
-        get => ((CControlUiDockable)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlUiDockable)this).GetObjectLinkInterfaceReferences, strict: true, "ObjectLink") : null;
+        get => ((CControlUiDockable)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlUiDockable)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
         // Write uses non-strict conversion and stores a new list, so the caller's list is not
         // kept.
-        set => ((CControlUiDockable)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value, strict: false));
+        set => ((CControlUiDockable)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value, original: false));
     }
 }

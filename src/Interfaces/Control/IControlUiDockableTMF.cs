@@ -81,9 +81,9 @@ public interface IControlUiDockableTMF
     {
         // Null stays null; otherwise each read builds a new strict view over the current
         // references, so the list is not cached between reads.
-        get => ((CControlUiDockable)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CControlUiDockable)this).GetObjectLinkInterfaceReferences, strict: true, "ObjectLink") : null;
+        get => ((CControlUiDockable)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CControlUiDockable)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
         // Unlike the strict view on read, conversion here is non-strict; the node list is rebuilt,
         // so later edits to the passed list do not reach the node.
-        set => ((CControlUiDockable)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(value, strict: false));
+        set => ((CControlUiDockable)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(value, original: false));
     }
 }

@@ -75,7 +75,7 @@ public interface IControlUiElementTMNESWC
         get => ((GBXNET)this).ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(
-                ((GBXNET)this).GetObjectLinkInterfaceReferences, duplicate: true, nameof(ObjectLink));
+                ((GBXNET)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         // Writing converts the interface items to concrete CSceneObjectLink nodes and stores them
         // in a new list. Later changes to the caller's collection do not reach the element.
         // Assigning null removes the list rather than emptying it.
@@ -128,7 +128,7 @@ public interface IControlUiElementTMU
         get => ((GBXNET)this).ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(
-                ((GBXNET)this).GetObjectLinkInterfaceReferences, duplicate: true, nameof(ObjectLink));
+                ((GBXNET)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         set => ((GBXNET)this).ObjectLink = value is null
             ? null
             : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(value));
@@ -178,7 +178,7 @@ public interface IControlUiElementVSK5
         get => ((GBXNET)this).ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(
-                ((GBXNET)this).GetObjectLinkInterfaceReferences, duplicate: true, nameof(ObjectLink));
+                ((GBXNET)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         set => ((GBXNET)this).ObjectLink = value is null
             ? null
             : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(value));
@@ -228,7 +228,7 @@ public interface IControlUiElementTMF
         get => ((GBXNET)this).ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(
-                ((GBXNET)this).GetObjectLinkInterfaceReferences, duplicate: true, nameof(ObjectLink));
+                ((GBXNET)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         set => ((GBXNET)this).ObjectLink = value is null
             ? null
             : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(value));
@@ -262,7 +262,7 @@ public interface IControlUiElementMP3
         get => ((GBXNET)this).ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(
-                ((GBXNET)this).GetObjectLinkInterfaceReferences, duplicate: true, nameof(ObjectLink));
+                ((GBXNET)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         set => ((GBXNET)this).ObjectLink = value is null
             ? null
             : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value));
@@ -305,7 +305,7 @@ public interface IControlUiElementTMT
         get => ((GBXNET)this).ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(
-                ((GBXNET)this).GetObjectLinkInterfaceReferences, duplicate: true, nameof(ObjectLink));
+                ((GBXNET)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         set => ((GBXNET)this).ObjectLink = value is null
             ? null
             : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(value));
@@ -347,7 +347,7 @@ public interface IControlUiElementMP4
         get => ((GBXNET)this).ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(
-                ((GBXNET)this).GetObjectLinkInterfaceReferences, duplicate: true, nameof(ObjectLink));
+                ((GBXNET)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         set => ((GBXNET)this).ObjectLink = value is null
             ? null
             : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value));

@@ -80,9 +80,9 @@ public interface IControlUiElementTM10
     {
         // Null stays null; otherwise each read builds a new strict view, so nothing is cached
         // between reads.
-        get => ((CControlUiElement)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CControlUiElement)this).GetObjectLinkInterfaceReferences, strict: true, "ObjectLink") : null;
+        get => ((CControlUiElement)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CControlUiElement)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
         // Write uses non-strict conversion, unlike the strict read view, and stores a copy rather
         // than the caller's list.
-        set => ((CControlUiElement)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value, strict: false));
+        set => ((CControlUiElement)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value, original: false));
     }
 }

@@ -80,9 +80,9 @@ public interface IControlUiElementTMPU
     {
         // Null stays null; otherwise each read builds a new strict view, so nothing is cached
         // between reads.
-        get => ((CControlUiElement)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CControlUiElement)this).GetObjectLinkInterfaceReferences, strict: true, "ObjectLink") : null;
+        get => ((CControlUiElement)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CControlUiElement)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
         // Write uses non-strict conversion, unlike the strict read view, and stores a copy rather
         // than the caller's list.
-        set => ((CControlUiElement)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value, strict: false));
+        set => ((CControlUiElement)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value, original: false));
     }
 }

@@ -56,7 +56,7 @@ public interface IControlUiRangeTMPU
         // Later changes to the node's list therefore show through, and editing happens by
         // assigning a whole list to the setter.
         get => ((CControlUiRange)this).ObjectLink is not null
-            ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CControlUiRange)this).GetObjectLinkInterfaceReferences, isReadOnly: true, nameof(ObjectLink))
+            ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CControlUiRange)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
             : null;
         // Assigning replaces the entire list with a new NodeRefList, and the previous list object
         // is dropped. An empty input gives an empty list, not null. Elements are converted back to
@@ -96,7 +96,7 @@ public interface IControlUiRangeTMSX
     IReadOnlyList<ISceneObjectLinkTMSX>? ObjectLink
     {
         get => ((CControlUiRange)this).ObjectLink is not null
-            ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CControlUiRange)this).GetObjectLinkInterfaceReferences, isReadOnly: true, nameof(ObjectLink))
+            ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CControlUiRange)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
             : null;
         set => ((CControlUiRange)this).ObjectLink = value is null
             ? null
@@ -133,7 +133,7 @@ public interface IControlUiRangeTMNESWC
     IReadOnlyList<ISceneObjectLinkTMNESWC>? ObjectLink
     {
         get => ((CControlUiRange)this).ObjectLink is not null
-            ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CControlUiRange)this).GetObjectLinkInterfaceReferences, isReadOnly: true, nameof(ObjectLink))
+            ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CControlUiRange)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
             : null;
         set => ((CControlUiRange)this).ObjectLink = value is null
             ? null
@@ -170,7 +170,7 @@ public interface IControlUiRangeTMU
     IReadOnlyList<ISceneObjectLinkTMU>? ObjectLink
     {
         get => ((CControlUiRange)this).ObjectLink is not null
-            ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CControlUiRange)this).GetObjectLinkInterfaceReferences, isReadOnly: true, nameof(ObjectLink))
+            ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CControlUiRange)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
             : null;
         set => ((CControlUiRange)this).ObjectLink = value is null
             ? null
@@ -207,7 +207,7 @@ public interface IControlUiRangeVSK5
     IReadOnlyList<ISceneObjectLinkVSK5>? ObjectLink
     {
         get => ((CControlUiRange)this).ObjectLink is not null
-            ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CControlUiRange)this).GetObjectLinkInterfaceReferences, isReadOnly: true, nameof(ObjectLink))
+            ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CControlUiRange)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
             : null;
         set => ((CControlUiRange)this).ObjectLink = value is null
             ? null
@@ -244,7 +244,7 @@ public interface IControlUiRangeTMF
     IReadOnlyList<ISceneObjectLinkTMF>? ObjectLink
     {
         get => ((CControlUiRange)this).ObjectLink is not null
-            ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CControlUiRange)this).GetObjectLinkInterfaceReferences, isReadOnly: true, nameof(ObjectLink))
+            ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CControlUiRange)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
             : null;
         set => ((CControlUiRange)this).ObjectLink = value is null
             ? null
@@ -282,7 +282,7 @@ public interface IControlUiRangeMP3
     IReadOnlyList<ISceneObjectLinkMP3>? ObjectLink
     {
         get => ((CControlUiRange)this).ObjectLink is not null
-            ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CControlUiRange)this).GetObjectLinkInterfaceReferences, isReadOnly: true, nameof(ObjectLink))
+            ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CControlUiRange)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
             : null;
         // The whole list is replaced, and an empty input stores an empty list.
         set => ((CControlUiRange)this).ObjectLink = value is null
@@ -320,7 +320,7 @@ public interface IControlUiRangeTMT
     IReadOnlyList<ISceneObjectLinkTMT>? ObjectLink
     {
         get => ((CControlUiRange)this).ObjectLink is not null
-            ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CControlUiRange)this).GetObjectLinkInterfaceReferences, isReadOnly: true, nameof(ObjectLink))
+            ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CControlUiRange)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
             : null;
         set => ((CControlUiRange)this).ObjectLink = value is null
             ? null
@@ -357,7 +357,7 @@ public interface IControlUiRangeMP4
     IReadOnlyList<ISceneObjectLinkMP4>? ObjectLink
     {
         get => ((CControlUiRange)this).ObjectLink is not null
-            ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlUiRange)this).GetObjectLinkInterfaceReferences, isReadOnly: true, nameof(ObjectLink))
+            ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlUiRange)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
             : null;
         set => ((CControlUiRange)this).ObjectLink = value is null
             ? null

@@ -47,7 +47,7 @@ public interface IControlUiRangeTM10
         get => ((GBXNET)this).ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(
-                ((GBXNET)this).GetObjectLinkInterfaceReferences, duplicate: true, nameof(ObjectLink));
+                ((GBXNET)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         set => ((GBXNET)this).ObjectLink = value is null
             ? null
             : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value));

@@ -23,5 +23,5 @@ public interface IControlUrlLinksMP4
 	/// The getter builds a new list wrapper on every read, and edits through it mark the parent
 	/// node as changed; null when the node holds no list.
 	/// </summary>
-	public IReadOnlyList<ISceneObjectLinkMP4>? ObjectLink { get => ((CControlUrlLinks)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlUrlLinks)this).GetObjectLinkInterfaceReferences, invalidateParentWhenChanged: true, propertyName: nameof(ObjectLink)) : null; set => ((CControlUrlLinks)this).ObjectLink = ((value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value!, invalidateParent: false)))); }
+	public IReadOnlyList<ISceneObjectLinkMP4>? ObjectLink { get => ((CControlUrlLinks)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlUrlLinks)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink)) : null; set => ((CControlUrlLinks)this).ObjectLink = ((value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value!, original: false)))); }
 }

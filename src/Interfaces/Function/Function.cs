@@ -46,11 +46,11 @@ public interface IFuncShaderTweakKeysTranssMembers1<T0> where T0 : class
 {
     IReadOnlyList<T0>? BoneKeys
     {
-        // The view is flagged isRootChunk false, unlike the other lists here.
-        get => ((CFuncShaderTweakKeysTranss)this).BoneKeys is not null ? new ScopedNodeList<CFuncKeysTrans, T0>(((CFuncShaderTweakKeysTranss)this).GetBoneKeysInterfaceReferences, isRootChunk: false, "BoneKeys") : null;
-        // Unlike the other list setters, this one allows null entries, so the stored list may hold
+        // The view is flagged original false, unlike the other lists here.
+        get => ((CFuncShaderTweakKeysTranss)this).BoneKeys is not null ? new ScopedNodeList<CFuncKeysTrans, T0>(((CFuncShaderTweakKeysTranss)this).GetBoneKeysInterfaceReferences, original: false, "BoneKeys") : null;
+        // Null entries are kept as they are, so the stored list may hold
         // null keys.
-        set => ((CFuncShaderTweakKeysTranss)this).BoneKeys = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<CFuncKeysTrans, T0>(value, isNullAllowed: true)];
+        set => ((CFuncShaderTweakKeysTranss)this).BoneKeys = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<CFuncKeysTrans, T0>(value, original: true)];
     }
 }
 
@@ -60,8 +60,8 @@ public interface IFuncShadersMembers1<T0> where T0 : class
     IReadOnlyList<T0>? FuncShaders
     {
         // Returns null when no list is stored, so null and an empty list stay distinct.
-        get => ((CFuncShaders)this).FuncShaders is not null ? new ScopedNodeList<CFuncShader, T0>(((CFuncShaders)this).GetFuncShadersInterfaceReferences, isRootChunk: true, "FuncShaders") : null;
-        set => ((CFuncShaders)this).FuncShaders = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<CFuncShader, T0>(value, isNullAllowed: false)];
+        get => ((CFuncShaders)this).FuncShaders is not null ? new ScopedNodeList<CFuncShader, T0>(((CFuncShaders)this).GetFuncShadersInterfaceReferences, original: true, "FuncShaders") : null;
+        set => ((CFuncShaders)this).FuncShaders = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<CFuncShader, T0>(value, original: false)];
     }
 }
 
@@ -73,8 +73,8 @@ public interface IFuncShaders
 {
     IReadOnlyList<IFuncShader>? FuncShaders
     {
-        get => ((CFuncShaders)this).FuncShaders is not null ? new ScopedNodeList<CFuncShader, IFuncShader>(((CFuncShaders)this).GetFuncShadersInterfaceReferences, isRootChunk: true, "FuncShaders") : null;
-        set => ((CFuncShaders)this).FuncShaders = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<CFuncShader, IFuncShader>(value, isNullAllowed: false)];
+        get => ((CFuncShaders)this).FuncShaders is not null ? new ScopedNodeList<CFuncShader, IFuncShader>(((CFuncShaders)this).GetFuncShadersInterfaceReferences, original: true, "FuncShaders") : null;
+        set => ((CFuncShaders)this).FuncShaders = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<CFuncShader, IFuncShader>(value, original: false)];
     }
 }
 

@@ -54,7 +54,7 @@ public partial interface IGameControlCardLadderRankingTMF
     {
         // A fresh list wrapper is built on every read, so two reads are different objects; a null
         // backing list gives null instead of an empty list.
-        get => ((GBX.NET.Engines.Game.CGameControlCardLadderRanking)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(((GBX.NET.Engines.Game.CGameControlCardLadderRanking)this).GetObjectLinkInterfaceReferences, scoped: true, "ObjectLink") : null;
+        get => ((GBX.NET.Engines.Game.CGameControlCardLadderRanking)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(((GBX.NET.Engines.Game.CGameControlCardLadderRanking)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
         // Assignment replaces the whole list with a new NodeRefList built from the given items; a
         // later change to the caller's list is not seen here, and null clears the list.
         set => ((GBX.NET.Engines.Game.CGameControlCardLadderRanking)this).ObjectLink = value is not null ? new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(value, false)) : null;
@@ -89,7 +89,7 @@ public partial interface IGameControlCardLadderRankingMP3
     {
         // The wrapper reads through GetObjectLinkInterfaceReferences, so it follows the current
         // backing list rather than a snapshot taken here.
-        get => ((GBX.NET.Engines.Game.CGameControlCardLadderRanking)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(((GBX.NET.Engines.Game.CGameControlCardLadderRanking)this).GetObjectLinkInterfaceReferences, scoped: true, "ObjectLink") : null;
+        get => ((GBX.NET.Engines.Game.CGameControlCardLadderRanking)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(((GBX.NET.Engines.Game.CGameControlCardLadderRanking)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
         // The items are converted to library nodes before the field is written, so a conversion
         // failure leaves the previous list in place.
         set => ((GBX.NET.Engines.Game.CGameControlCardLadderRanking)this).ObjectLink = value is not null ? new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(value, false)) : null;
@@ -128,7 +128,7 @@ public partial interface IGameControlCardLadderRankingTMT
     {
         // The property name passed as the last argument is the literal "ObjectLink" and must be
         // kept in step if the property is renamed.
-        get => ((GBX.NET.Engines.Game.CGameControlCardLadderRanking)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>(((GBX.NET.Engines.Game.CGameControlCardLadderRanking)this).GetObjectLinkInterfaceReferences, scoped: true, "ObjectLink") : null;
+        get => ((GBX.NET.Engines.Game.CGameControlCardLadderRanking)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>(((GBX.NET.Engines.Game.CGameControlCardLadderRanking)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
         set => ((GBX.NET.Engines.Game.CGameControlCardLadderRanking)this).ObjectLink = value is not null ? new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>(value, false)) : null;
     }
 }
@@ -164,7 +164,7 @@ public partial interface IGameControlCardLadderRankingMP4
     [AllowNull]
     System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4> ObjectLink
     {
-        get => ((GBX.NET.Engines.Game.CGameControlCardLadderRanking)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>(((GBX.NET.Engines.Game.CGameControlCardLadderRanking)this).GetObjectLinkInterfaceReferences, scoped: true, "ObjectLink") : null;
+        get => ((GBX.NET.Engines.Game.CGameControlCardLadderRanking)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>(((GBX.NET.Engines.Game.CGameControlCardLadderRanking)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
         set => ((GBX.NET.Engines.Game.CGameControlCardLadderRanking)this).ObjectLink = value is not null ? new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>(value, false)) : null;
     }
 }

@@ -45,7 +45,7 @@ public partial interface IGameControlCardLeagueTM10
     {
         // Each read allocates a new wrapper over the live references; when the backing list is
         // null the result is null, not empty.
-        get => ((GBX.NET.Engines.Game.CGameControlCardLeague)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(((GBX.NET.Engines.Game.CGameControlCardLeague)this).GetObjectLinkInterfaceReferences, scoped: true, "ObjectLink") : null;
+        get => ((GBX.NET.Engines.Game.CGameControlCardLeague)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(((GBX.NET.Engines.Game.CGameControlCardLeague)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
         // The setter copies the given items into a new NodeRefList, so later edits to the caller's
         // list do not reach the node; null clears it.
         set => ((GBX.NET.Engines.Game.CGameControlCardLeague)this).ObjectLink = value is not null ? new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(value, false)) : null;
@@ -90,7 +90,7 @@ public partial interface IGameControlCardLeagueTMPU
     [AllowNull]
     System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU> ObjectLink
     {
-        get => ((GBX.NET.Engines.Game.CGameControlCardLeague)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(((GBX.NET.Engines.Game.CGameControlCardLeague)this).GetObjectLinkInterfaceReferences, scoped: true, "ObjectLink") : null;
+        get => ((GBX.NET.Engines.Game.CGameControlCardLeague)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(((GBX.NET.Engines.Game.CGameControlCardLeague)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
         // Item conversion happens before assignment, so an unsuitable item leaves the existing
         // list untouched.
         set => ((GBX.NET.Engines.Game.CGameControlCardLeague)this).ObjectLink = value is not null ? new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(value, false)) : null;
@@ -136,7 +136,7 @@ public partial interface IGameControlCardLeagueTMSX
     {
         // The wrapper is scoped and reads through the reference getter, so it follows the node's
         // current list rather than a copy.
-        get => ((GBX.NET.Engines.Game.CGameControlCardLeague)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(((GBX.NET.Engines.Game.CGameControlCardLeague)this).GetObjectLinkInterfaceReferences, scoped: true, "ObjectLink") : null;
+        get => ((GBX.NET.Engines.Game.CGameControlCardLeague)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(((GBX.NET.Engines.Game.CGameControlCardLeague)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink") : null;
         set => ((GBX.NET.Engines.Game.CGameControlCardLeague)this).ObjectLink = value is not null ? new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(value, false)) : null;
     }
 }

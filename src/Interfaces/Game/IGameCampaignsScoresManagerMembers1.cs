@@ -14,12 +14,12 @@ public interface IGameCampaignsScoresManagerMembers1<T0, T1, T2, T3> where T0 : 
 	/// The getter rebuilds the wrapper on each read, and changes through it invalidate the parent;
 	/// null when no list is stored.
 	/// </summary>
-	public IReadOnlyList<T0>? CampaignScores { get => ((CGameCampaignsScoresManager)this).CampaignScores is not null ? new ScopedNodeList<CGameCampaignScores, T0>(((CGameCampaignsScoresManager)this).GetCampaignScoresInterfaceReferences, invalidateParentWhenChanged: true, propertyName: nameof(CampaignScores)) : null; set => ((CGameCampaignsScoresManager)this).CampaignScores = ((value is null ? null : new NodeRefList<CGameCampaignScores>(NodeInterfaceReferences.ToNodes<CGameCampaignScores, T0>(value!, invalidateParent: false)))); }
+	public IReadOnlyList<T0>? CampaignScores { get => ((CGameCampaignsScoresManager)this).CampaignScores is not null ? new ScopedNodeList<CGameCampaignScores, T0>(((CGameCampaignsScoresManager)this).GetCampaignScoresInterfaceReferences, original: true, propertyName: nameof(CampaignScores)) : null; set => ((CGameCampaignsScoresManager)this).CampaignScores = ((value is null ? null : new NodeRefList<CGameCampaignScores>(NodeInterfaceReferences.ToNodes<CGameCampaignScores, T0>(value!, original: false)))); }
 	/// <summary>
 	/// The setter converts items without invalidating them as parents, then stores a new reference
 	/// list.
 	/// </summary>
-	public IReadOnlyList<T1>? ChallengeScores { get => ((CGameCampaignsScoresManager)this).ChallengeScores is not null ? new ScopedNodeList<CGameChallengeScores, T1>(((CGameCampaignsScoresManager)this).GetChallengeScoresInterfaceReferences, invalidateParentWhenChanged: true, propertyName: nameof(ChallengeScores)) : null; set => ((CGameCampaignsScoresManager)this).ChallengeScores = ((value is null ? null : new NodeRefList<CGameChallengeScores>(NodeInterfaceReferences.ToNodes<CGameChallengeScores, T1>(value!, invalidateParent: false)))); }
+	public IReadOnlyList<T1>? ChallengeScores { get => ((CGameCampaignsScoresManager)this).ChallengeScores is not null ? new ScopedNodeList<CGameChallengeScores, T1>(((CGameCampaignsScoresManager)this).GetChallengeScoresInterfaceReferences, original: true, propertyName: nameof(ChallengeScores)) : null; set => ((CGameCampaignsScoresManager)this).ChallengeScores = ((value is null ? null : new NodeRefList<CGameChallengeScores>(NodeInterfaceReferences.ToNodes<CGameChallengeScores, T1>(value!, original: false)))); }
 	/// <summary>
 	/// Casting through object lets an unconstrained T2 be cast; the cast throws if the stored node
 	/// does not implement T2.

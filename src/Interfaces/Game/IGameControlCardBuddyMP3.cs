@@ -31,7 +31,7 @@ public interface IGameControlCardBuddyMP3
 		return ((CGameControlCardBuddy)this).ObjectLink switch
 		{
 			null => null,
-			_ => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CGameControlCardBuddy)this).GetObjectLinkInterfaceReferences, canModifyCollection: true, nameof(ObjectLink))
+			_ => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CGameControlCardBuddy)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
 		};
 	}
 	// Setting replaces the whole list with the underlying nodes of the given items; null clears

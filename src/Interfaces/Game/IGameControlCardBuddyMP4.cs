@@ -36,7 +36,7 @@ public interface IGameControlCardBuddyMP4
 		return ((CGameControlCardBuddy)this).ObjectLink switch
 		{
 			null => null,
-			_ => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CGameControlCardBuddy)this).GetObjectLinkInterfaceReferences, canModifyCollection: true, nameof(ObjectLink))
+			_ => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CGameControlCardBuddy)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
 		};
 	}
 	// Setting swaps in a new list built from the underlying nodes of the given items; null clears

@@ -36,7 +36,7 @@ public interface IGameControlCardBuddyTMT
 		return ((CGameControlCardBuddy)this).ObjectLink switch
 		{
 			null => null,
-			_ => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CGameControlCardBuddy)this).GetObjectLinkInterfaceReferences, canModifyCollection: true, nameof(ObjectLink))
+			_ => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CGameControlCardBuddy)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
 		};
 	}
 	// Setting swaps in a new list built from the underlying nodes of the given items; null clears

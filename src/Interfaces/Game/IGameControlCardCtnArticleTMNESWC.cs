@@ -38,7 +38,7 @@ public interface IGameControlCardCtnArticleTMNESWC
 		return ((CGameControlCardCtnArticle)this).ObjectLink switch
 		{
 			null => null,
-			_ => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CGameControlCardCtnArticle)this).GetObjectLinkInterfaceReferences, canModifyCollection: true, nameof(ObjectLink))
+			_ => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CGameControlCardCtnArticle)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
 		};
 	}
 	// Setting replaces the whole list with the underlying nodes of the given items; null clears

@@ -38,7 +38,7 @@ public interface IGameControlCardCtnArticleTMSX
 		return ((CGameControlCardCtnArticle)this).ObjectLink switch
 		{
 			null => null,
-			_ => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CGameControlCardCtnArticle)this).GetObjectLinkInterfaceReferences, canModifyCollection: true, nameof(ObjectLink))
+			_ => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CGameControlCardCtnArticle)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink))
 		};
 	}
 	// Setting replaces the whole list with the underlying nodes of the given items; null clears

@@ -51,8 +51,8 @@ public interface IGameControlCardCtnCampaignTMPU
     {
         // Returns null when the card has no list. Otherwise every get builds a new ScopedNodeList
         // over GetObjectLinkInterfaceReferences, so two reads never return the same instance. With
-        // deferEvaluation set, the references are not resolved here but when the list is read.
-        get => ((CGameControlCardCtnCampaign)this).ObjectLink is null ? null : new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(((CGameControlCardCtnCampaign)this).GetObjectLinkInterfaceReferences, deferEvaluation: true, nameof(ObjectLink));
+        // original set, the references are not resolved here but when the list is read.
+        get => ((CGameControlCardCtnCampaign)this).ObjectLink is null ? null : new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(((CGameControlCardCtnCampaign)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         // Null clears the list. Otherwise the interface items go through
         // NodeInterfaceReferences.ToNodes, and a new list of CSceneObjectLink is built from them.
         // The card then holds that list, not the caller's, so later changes to the passed list do
@@ -98,7 +98,7 @@ public interface IGameControlCardCtnCampaignTMSX
     IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>? ObjectLink
     {
         // A new wrapper is built on each read, and it is null when the card has no list.
-        get => ((CGameControlCardCtnCampaign)this).ObjectLink is null ? null : new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(((CGameControlCardCtnCampaign)this).GetObjectLinkInterfaceReferences, deferEvaluation: true, nameof(ObjectLink));
+        get => ((CGameControlCardCtnCampaign)this).ObjectLink is null ? null : new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(((CGameControlCardCtnCampaign)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         // The card gets a new list converted from the given items, and null clears it.
         set => ((CGameControlCardCtnCampaign)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(value));
     }
@@ -139,7 +139,7 @@ public interface IGameControlCardCtnCampaignTMNESWC
     IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>? ObjectLink
     {
         // Returns a new deferred wrapper per read, or null when the card holds no list.
-        get => ((CGameControlCardCtnCampaign)this).ObjectLink is null ? null : new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>(((CGameControlCardCtnCampaign)this).GetObjectLinkInterfaceReferences, deferEvaluation: true, nameof(ObjectLink));
+        get => ((CGameControlCardCtnCampaign)this).ObjectLink is null ? null : new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>(((CGameControlCardCtnCampaign)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         // The card stores a new converted list, never the caller's own.
         set => ((CGameControlCardCtnCampaign)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>(value));
     }
@@ -179,7 +179,7 @@ public interface IGameControlCardCtnCampaignTMU
     IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>? ObjectLink
     {
         // Each read gives a new deferred wrapper, and null means the card has no list.
-        get => ((CGameControlCardCtnCampaign)this).ObjectLink is null ? null : new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>(((CGameControlCardCtnCampaign)this).GetObjectLinkInterfaceReferences, deferEvaluation: true, nameof(ObjectLink));
+        get => ((CGameControlCardCtnCampaign)this).ObjectLink is null ? null : new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>(((CGameControlCardCtnCampaign)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         // The assigned items are converted into a new list owned by the card.
         set => ((CGameControlCardCtnCampaign)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>(value));
     }
@@ -220,7 +220,7 @@ public interface IGameControlCardCtnCampaignVSK5
     IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>? ObjectLink
     {
         // A new wrapper is built per read, or null when there is no list.
-        get => ((CGameControlCardCtnCampaign)this).ObjectLink is null ? null : new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>(((CGameControlCardCtnCampaign)this).GetObjectLinkInterfaceReferences, deferEvaluation: true, nameof(ObjectLink));
+        get => ((CGameControlCardCtnCampaign)this).ObjectLink is null ? null : new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>(((CGameControlCardCtnCampaign)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         // The card stores a new list built from the converted items.
         set => ((CGameControlCardCtnCampaign)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>(value));
     }
@@ -261,7 +261,7 @@ public interface IGameControlCardCtnCampaignTMF
     IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>? ObjectLink
     {
         // Each read gives a new deferred wrapper, and null means the card has no list.
-        get => ((CGameControlCardCtnCampaign)this).ObjectLink is null ? null : new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(((CGameControlCardCtnCampaign)this).GetObjectLinkInterfaceReferences, deferEvaluation: true, nameof(ObjectLink));
+        get => ((CGameControlCardCtnCampaign)this).ObjectLink is null ? null : new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(((CGameControlCardCtnCampaign)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         // A new converted list replaces the card's list, and null clears it.
         set => ((CGameControlCardCtnCampaign)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(value));
     }
@@ -293,7 +293,7 @@ public interface IGameControlCardCtnCampaignMP3
     IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>? ObjectLink
     {
         // Each read gives a new deferred wrapper, or null when the card holds no list.
-        get => ((CGameControlCardCtnCampaign)this).ObjectLink is null ? null : new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(((CGameControlCardCtnCampaign)this).GetObjectLinkInterfaceReferences, deferEvaluation: true, nameof(ObjectLink));
+        get => ((CGameControlCardCtnCampaign)this).ObjectLink is null ? null : new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(((CGameControlCardCtnCampaign)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         // The card receives a new list converted from the given items, not the caller's list.
         set => ((CGameControlCardCtnCampaign)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(value));
     }

@@ -10,6 +10,8 @@ namespace GBX.NET.Interfaces.Game;
 /// <inheritdoc cref="CGameControlCardCtnCampaign"/>
 public partial interface IGameControlCardCtnCampaignMP4
 {
+    private CGameControlCardCtnCampaign Node => (CGameControlCardCtnCampaign)(object)this;
+
     IControlLayoutMP4? Layout
     {
         get => Node.Layout;

@@ -42,7 +42,7 @@ public interface IGameControlCardCtnCampaignTM10
     IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>? ObjectLink
     {
         // Null if the campaign node has no list; otherwise a new wrapper on each read.
-        get => ((GBX.NET.Engines.Game.CGameControlCardCtnCampaign)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(((GBX.NET.Engines.Game.CGameControlCardCtnCampaign)this).GetObjectLinkInterfaceReferences, listOwns: true, nameof(ObjectLink)) : null;
+        get => ((GBX.NET.Engines.Game.CGameControlCardCtnCampaign)this).ObjectLink is not null ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(((GBX.NET.Engines.Game.CGameControlCardCtnCampaign)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
         // Replaces the campaign's list with nodes converted from the views; null clears it.
         set => ((GBX.NET.Engines.Game.CGameControlCardCtnCampaign)this).ObjectLink = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(GBX.NET.NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(value));
     }

@@ -9,6 +9,8 @@ namespace GBX.NET.Interfaces.Game;
 /// <inheritdoc cref="CGameControlCardCtnCampaign"/>
 public partial interface IGameControlCardCtnCampaignTM2020
 {
+    private CGameControlCardCtnCampaign Node => (CGameControlCardCtnCampaign)(object)this;
+
     IControlLayoutTM2020? Layout
     {
         get => Node.Layout;

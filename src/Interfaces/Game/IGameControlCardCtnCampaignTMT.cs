@@ -10,6 +10,8 @@ namespace GBX.NET.Interfaces.Game;
 /// <inheritdoc cref="CGameControlCardCtnCampaign"/>
 public partial interface IGameControlCardCtnCampaignTMT
 {
+    private CGameControlCardCtnCampaign Node => (CGameControlCardCtnCampaign)(object)this;
+
     IControlLayoutTMT? Layout
     {
         get => Node.Layout;

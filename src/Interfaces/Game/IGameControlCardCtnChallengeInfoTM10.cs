@@ -12,6 +12,8 @@ namespace GBX.NET.Interfaces.Game;
 /// <inheritdoc cref="CGameControlCardCtnChallengeInfo"/>
 public partial interface IGameControlCardCtnChallengeInfoTM10
 {
+    private CGameControlCardCtnChallengeInfo Node => (CGameControlCardCtnChallengeInfo)(object)this;
+
     IMwCmdBlockMainTM10? CreateScript
     {
         get => Node.CreateScript;

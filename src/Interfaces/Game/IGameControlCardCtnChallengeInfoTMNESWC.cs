@@ -12,6 +12,8 @@ namespace GBX.NET.Interfaces.Game;
 /// <inheritdoc cref="CGameControlCardCtnChallengeInfo"/>
 public partial interface IGameControlCardCtnChallengeInfoTMNESWC
 {
+    private CGameControlCardCtnChallengeInfo Node => (CGameControlCardCtnChallengeInfo)(object)this;
+
     IMwCmdBlockMainTMNESWC? CreateScript
     {
         get => Node.CreateScript;

@@ -12,6 +12,8 @@ namespace GBX.NET.Interfaces.Game;
 /// <inheritdoc cref="CGameControlCardCtnChallengeInfo"/>
 public partial interface IGameControlCardCtnChallengeInfoTMPU
 {
+    private CGameControlCardCtnChallengeInfo Node => (CGameControlCardCtnChallengeInfo)(object)this;
+
     IMwCmdBlockMainTMPU? CreateScript
     {
         get => Node.CreateScript;

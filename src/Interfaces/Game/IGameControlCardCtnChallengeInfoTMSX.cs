@@ -12,6 +12,8 @@ namespace GBX.NET.Interfaces.Game;
 /// <inheritdoc cref="CGameControlCardCtnChallengeInfo"/>
 public partial interface IGameControlCardCtnChallengeInfoTMSX
 {
+    private CGameControlCardCtnChallengeInfo Node => (CGameControlCardCtnChallengeInfo)(object)this;
+
     IMwCmdBlockMainTMSX? CreateScript
     {
         get => Node.CreateScript;

@@ -57,7 +57,7 @@ public interface IGameControlCardCtnGhostInfoMP4
             // Null stays null; otherwise each get builds a new read-only wrapper over the link
             // list.
             return ((CGameControlCardCtnGhostInfo)this).ObjectLink is not null
-                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CGameControlCardCtnGhostInfo)this).GetObjectLinkInterfaceReferences, isReadOnly: true, memberName: nameof(ObjectLink))
+                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CGameControlCardCtnGhostInfo)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink))
                 : null;
         }
         // Assigning replaces the whole list with a new one built from the items.

@@ -71,7 +71,7 @@ public interface IGameControlCardCtnGhostInfoTMF
             // Null stays null; otherwise each get builds a new read-only wrapper, so callers
             // cannot add or remove links through it.
             return ((CGameControlCardCtnGhostInfo)this).ObjectLink is not null
-                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CGameControlCardCtnGhostInfo)this).GetObjectLinkInterfaceReferences, isReadOnly: true, memberName: nameof(ObjectLink))
+                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CGameControlCardCtnGhostInfo)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink))
                 : null;
         }
         // Replaces the whole list with a fresh one built from the given items; no change is made

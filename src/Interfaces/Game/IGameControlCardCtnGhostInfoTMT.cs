@@ -57,7 +57,7 @@ public interface IGameControlCardCtnGhostInfoTMT
             // Null stays null; otherwise each get builds a new read-only wrapper over the link
             // list.
             return ((CGameControlCardCtnGhostInfo)this).ObjectLink is not null
-                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CGameControlCardCtnGhostInfo)this).GetObjectLinkInterfaceReferences, isReadOnly: true, memberName: nameof(ObjectLink))
+                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CGameControlCardCtnGhostInfo)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink))
                 : null;
         }
         // Assigning replaces the whole list with a new one built from the items.

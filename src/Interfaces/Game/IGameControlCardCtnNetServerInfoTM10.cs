@@ -72,7 +72,7 @@ public interface IGameControlCardCtnNetServerInfoTM10
             // Null stays null; otherwise each get builds a new read-only wrapper, so callers
             // cannot add or remove links through it.
             return ((CGameControlCardCtnNetServerInfo)this).ObjectLink is not null
-                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CGameControlCardCtnNetServerInfo)this).GetObjectLinkInterfaceReferences, isReadOnly: true, memberName: nameof(ObjectLink))
+                ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CGameControlCardCtnNetServerInfo)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink))
                 : null;
         }
         // Replaces the whole list with a fresh one built from the given items; no change is made

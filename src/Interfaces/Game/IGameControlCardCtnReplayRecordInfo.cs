@@ -33,7 +33,7 @@ public interface IGameControlCardCtnReplayRecordInfoTMU
     /// an empty view. Each read builds a new view over the card's references, so keep the result
     /// rather than re-reading it in a loop.
     /// </summary>
-    IReadOnlyList<Scene.ISceneObjectLinkTMU>? ObjectLink { get => ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Scene.ISceneObjectLinkTMU>(((CGameControlCardCtnReplayRecordInfo)this).GetObjectLinkInterfaceReferences, ownChildNodes: true) : null; set { ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>([..NodeInterfaceReferences.ToNodes<CSceneObjectLink, Scene.ISceneObjectLinkTMU>(value)]); }}
+    IReadOnlyList<Scene.ISceneObjectLinkTMU>? ObjectLink { get => ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Scene.ISceneObjectLinkTMU>(((CGameControlCardCtnReplayRecordInfo)this).GetObjectLinkInterfaceReferences, original: true) : null; set { ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>([..NodeInterfaceReferences.ToNodes<CSceneObjectLink, Scene.ISceneObjectLinkTMU>(value)]); }}
 }
 
 /// <summary>
@@ -51,7 +51,7 @@ public interface IGameControlCardCtnReplayRecordInfoVSK5
     /// caller's collection do not reach the card; null clears the list, and an empty input stores
     /// an empty list rather than null.
     /// </summary>
-    IReadOnlyList<Scene.ISceneObjectLinkVSK5>? ObjectLink { get => ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Scene.ISceneObjectLinkVSK5>(((CGameControlCardCtnReplayRecordInfo)this).GetObjectLinkInterfaceReferences, ownChildNodes: true) : null; set { ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>([..NodeInterfaceReferences.ToNodes<CSceneObjectLink, Scene.ISceneObjectLinkVSK5>(value)]); }}
+    IReadOnlyList<Scene.ISceneObjectLinkVSK5>? ObjectLink { get => ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Scene.ISceneObjectLinkVSK5>(((CGameControlCardCtnReplayRecordInfo)this).GetObjectLinkInterfaceReferences, original: true) : null; set { ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>([..NodeInterfaceReferences.ToNodes<CSceneObjectLink, Scene.ISceneObjectLinkVSK5>(value)]); }}
 }
 
 /// <summary>
@@ -67,7 +67,7 @@ public interface IGameControlCardCtnReplayRecordInfoTMF
     /// Same null-versus-empty rule as the other editions: null means no list, empty means a list
     /// with no links.
     /// </summary>
-    IReadOnlyList<Scene.ISceneObjectLinkTMF>? ObjectLink { get => ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Scene.ISceneObjectLinkTMF>(((CGameControlCardCtnReplayRecordInfo)this).GetObjectLinkInterfaceReferences, ownChildNodes: true) : null; set { ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>([..NodeInterfaceReferences.ToNodes<CSceneObjectLink, Scene.ISceneObjectLinkTMF>(value)]); }}
+    IReadOnlyList<Scene.ISceneObjectLinkTMF>? ObjectLink { get => ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Scene.ISceneObjectLinkTMF>(((CGameControlCardCtnReplayRecordInfo)this).GetObjectLinkInterfaceReferences, original: true) : null; set { ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>([..NodeInterfaceReferences.ToNodes<CSceneObjectLink, Scene.ISceneObjectLinkTMF>(value)]); }}
 }
 
 /// <summary>
@@ -82,7 +82,7 @@ public interface IGameControlCardCtnReplayRecordInfoMP3
     /// Setter converts each item back to its CSceneObjectLink node, then replaces the whole list at
     /// once instead of editing the existing one.
     /// </summary>
-    IReadOnlyList<Scene.ISceneObjectLinkMP3>? ObjectLink { get => ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Scene.ISceneObjectLinkMP3>(((CGameControlCardCtnReplayRecordInfo)this).GetObjectLinkInterfaceReferences, ownChildNodes: true) : null; set { ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>([..NodeInterfaceReferences.ToNodes<CSceneObjectLink, Scene.ISceneObjectLinkMP3>(value)]); }}
+    IReadOnlyList<Scene.ISceneObjectLinkMP3>? ObjectLink { get => ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Scene.ISceneObjectLinkMP3>(((CGameControlCardCtnReplayRecordInfo)this).GetObjectLinkInterfaceReferences, original: true) : null; set { ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>([..NodeInterfaceReferences.ToNodes<CSceneObjectLink, Scene.ISceneObjectLinkMP3>(value)]); }}
 }
 
 /// <summary>
@@ -94,10 +94,10 @@ public interface IGameControlCardCtnReplayRecordInfoTMT
     Control.IControlStyleTMT? LegacyStyle { get => (Control.IControlStyleTMT?)((CGameControlCardCtnReplayRecordInfo)this).LegacyStyle; set => ((CGameControlCardCtnReplayRecordInfo)this).LegacyStyle = value is null ? null : value as Engines.Control.CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     Motion.IMotionTMT? Motion { get => (Motion.IMotionTMT?)((CGameControlCardCtnReplayRecordInfo)this).Motion; set => ((CGameControlCardCtnReplayRecordInfo)this).Motion = value is null ? null : value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     /// <summary>
-    /// Getter passes ownChildNodes: true, the same ownership setting every edition's object-link
+    /// Getter passes original: true, the same setting every edition's object-link
     /// view uses.
     /// </summary>
-    IReadOnlyList<Scene.ISceneObjectLinkTMT>? ObjectLink { get => ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Scene.ISceneObjectLinkTMT>(((CGameControlCardCtnReplayRecordInfo)this).GetObjectLinkInterfaceReferences, ownChildNodes: true) : null; set { ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>([..NodeInterfaceReferences.ToNodes<CSceneObjectLink, Scene.ISceneObjectLinkTMT>(value)]); }}
+    IReadOnlyList<Scene.ISceneObjectLinkTMT>? ObjectLink { get => ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Scene.ISceneObjectLinkTMT>(((CGameControlCardCtnReplayRecordInfo)this).GetObjectLinkInterfaceReferences, original: true) : null; set { ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>([..NodeInterfaceReferences.ToNodes<CSceneObjectLink, Scene.ISceneObjectLinkTMT>(value)]); }}
 }
 
 /// <summary>
@@ -112,7 +112,7 @@ public interface IGameControlCardCtnReplayRecordInfoMP4
     /// Getter wraps GetObjectLinkInterfaceReferences, so the view reflects the card's current links
     /// rather than a copy taken at read time.
     /// </summary>
-    IReadOnlyList<Scene.ISceneObjectLinkMP4>? ObjectLink { get => ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Scene.ISceneObjectLinkMP4>(((CGameControlCardCtnReplayRecordInfo)this).GetObjectLinkInterfaceReferences, ownChildNodes: true) : null; set { ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>([..NodeInterfaceReferences.ToNodes<CSceneObjectLink, Scene.ISceneObjectLinkMP4>(value)]); }}
+    IReadOnlyList<Scene.ISceneObjectLinkMP4>? ObjectLink { get => ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, Scene.ISceneObjectLinkMP4>(((CGameControlCardCtnReplayRecordInfo)this).GetObjectLinkInterfaceReferences, original: true) : null; set { ((CGameControlCardCtnReplayRecordInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>([..NodeInterfaceReferences.ToNodes<CSceneObjectLink, Scene.ISceneObjectLinkMP4>(value)]); }}
 }
 
 /// <summary>

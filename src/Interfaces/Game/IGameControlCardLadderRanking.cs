@@ -61,10 +61,10 @@ public interface IGameControlCardLadderRankingTM10
         // Each read builds a new ScopedNodeList over the same links rather than a copy, so two
         // reads give two list objects. A null ObjectLink on the node stays null here instead of
         // becoming an empty list.
-        get => ((CGameControlCardLadderRanking)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CGameControlCardLadderRanking)this).GetObjectLinkInterfaceReferences, setOwner: true) : null;
+        get => ((CGameControlCardLadderRanking)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CGameControlCardLadderRanking)this).GetObjectLinkInterfaceReferences, original: true) : null;
         // Assigning null clears the links. Any other value is turned into nodes and a fresh
         // collection is built, so later changes to the caller's list are not seen by the node.
-        set => ((CGameControlCardLadderRanking)this).ObjectLink = value is null ? null : new(value.ToNodes());
+        set => ((CGameControlCardLadderRanking)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>());
     }
 }
 
@@ -102,8 +102,8 @@ public interface IGameControlCardLadderRankingTMPU
     {
         // Builds a new scoped list on each read, like the TM10 view; it is null when the node has
         // no links.
-        get => ((CGameControlCardLadderRanking)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CGameControlCardLadderRanking)this).GetObjectLinkInterfaceReferences, setOwner: true) : null;
-        set => ((CGameControlCardLadderRanking)this).ObjectLink = value is null ? null : new(value.ToNodes());
+        get => ((CGameControlCardLadderRanking)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CGameControlCardLadderRanking)this).GetObjectLinkInterfaceReferences, original: true) : null;
+        set => ((CGameControlCardLadderRanking)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>());
     }
 }
 
@@ -139,8 +139,8 @@ public interface IGameControlCardLadderRankingTMSX
     public IReadOnlyList<ISceneObjectLinkTMSX>? ObjectLink
     {
         // Builds a new scoped list on each read; it is null when the node has no links.
-        get => ((CGameControlCardLadderRanking)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CGameControlCardLadderRanking)this).GetObjectLinkInterfaceReferences, setOwner: true) : null;
-        set => ((CGameControlCardLadderRanking)this).ObjectLink = value is null ? null : new(value.ToNodes());
+        get => ((CGameControlCardLadderRanking)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CGameControlCardLadderRanking)this).GetObjectLinkInterfaceReferences, original: true) : null;
+        set => ((CGameControlCardLadderRanking)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>());
     }
 }
 
@@ -176,8 +176,8 @@ public interface IGameControlCardLadderRankingTMNESWC
     public IReadOnlyList<ISceneObjectLinkTMNESWC>? ObjectLink
     {
         // Builds a new scoped list on each read; it is null when the node has no links.
-        get => ((CGameControlCardLadderRanking)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CGameControlCardLadderRanking)this).GetObjectLinkInterfaceReferences, setOwner: true) : null;
-        set => ((CGameControlCardLadderRanking)this).ObjectLink = value is null ? null : new(value.ToNodes());
+        get => ((CGameControlCardLadderRanking)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CGameControlCardLadderRanking)this).GetObjectLinkInterfaceReferences, original: true) : null;
+        set => ((CGameControlCardLadderRanking)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>());
     }
 }
 
@@ -213,8 +213,8 @@ public interface IGameControlCardLadderRankingTMU
     public IReadOnlyList<ISceneObjectLinkTMU>? ObjectLink
     {
         // Builds a new scoped list on each read; it is null when the node has no links.
-        get => ((CGameControlCardLadderRanking)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CGameControlCardLadderRanking)this).GetObjectLinkInterfaceReferences, setOwner: true) : null;
-        set => ((CGameControlCardLadderRanking)this).ObjectLink = value is null ? null : new(value.ToNodes());
+        get => ((CGameControlCardLadderRanking)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CGameControlCardLadderRanking)this).GetObjectLinkInterfaceReferences, original: true) : null;
+        set => ((CGameControlCardLadderRanking)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>());
     }
 }
 
@@ -250,7 +250,7 @@ public interface IGameControlCardLadderRankingVSK5
     public IReadOnlyList<ISceneObjectLinkVSK5>? ObjectLink
     {
         // Builds a new scoped list on each read; it is null when the node has no links.
-        get => ((CGameControlCardLadderRanking)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CGameControlCardLadderRanking)this).GetObjectLinkInterfaceReferences, setOwner: true) : null;
-        set => ((CGameControlCardLadderRanking)this).ObjectLink = value is null ? null : new(value.ToNodes());
+        get => ((CGameControlCardLadderRanking)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CGameControlCardLadderRanking)this).GetObjectLinkInterfaceReferences, original: true) : null;
+        set => ((CGameControlCardLadderRanking)this).ObjectLink = value is null ? null : new(value.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>());
     }
 }

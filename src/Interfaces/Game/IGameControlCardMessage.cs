@@ -34,7 +34,7 @@ public interface IGameControlCardMessageTMF
     /// wrapper on each call. The setter builds a new NodeRefList from the given views, so later
     /// changes to that source list do not reach the node.
     /// </summary>
-    new IReadOnlyList<ISceneObjectLinkTMF>? ObjectLink { get => ((CGameControlCardMessage)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CGameControlCardMessage)this).GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ((CGameControlCardMessage)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(value)); }
+    new IReadOnlyList<ISceneObjectLinkTMF>? ObjectLink { get => ((CGameControlCardMessage)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CGameControlCardMessage)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ((CGameControlCardMessage)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(value)); }
 }
 
 /// <summary>
@@ -54,7 +54,7 @@ public interface IGameControlCardMessageMP3
     /// Each get wraps the node's list again, so two reads return different wrapper objects over the
     /// same links.
     /// </summary>
-    new IReadOnlyList<ISceneObjectLinkMP3>? ObjectLink { get => ((CGameControlCardMessage)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CGameControlCardMessage)this).GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ((CGameControlCardMessage)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value)); }
+    new IReadOnlyList<ISceneObjectLinkMP3>? ObjectLink { get => ((CGameControlCardMessage)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CGameControlCardMessage)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ((CGameControlCardMessage)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value)); }
 }
 
 /// <summary>
@@ -71,7 +71,7 @@ public interface IGameControlCardMessageTMT
     /// Assigning an empty list stores an empty NodeRefList, which is not the same as null. Null
     /// clears ObjectLink, and the getter then also returns null.
     /// </summary>
-    new IReadOnlyList<ISceneObjectLinkTMT>? ObjectLink { get => ((CGameControlCardMessage)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CGameControlCardMessage)this).GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ((CGameControlCardMessage)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(value)); }
+    new IReadOnlyList<ISceneObjectLinkTMT>? ObjectLink { get => ((CGameControlCardMessage)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CGameControlCardMessage)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ((CGameControlCardMessage)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(value)); }
 }
 
 [NodeInterface(typeof(CGameControlCardMessage))]
@@ -80,7 +80,7 @@ public interface IGameControlCardMessageMP4
     new IControlLayoutMP4? Layout { get => (IControlLayoutMP4?)((CGameControlCardMessage)this).Layout; set => ((CGameControlCardMessage)this).Layout = value is null ? null : value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     new IControlStyleMP4? LegacyStyle { get => (IControlStyleMP4?)((CGameControlCardMessage)this).LegacyStyle; set => ((CGameControlCardMessage)this).LegacyStyle = value is null ? null : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     new IMotionMP4? Motion { get => (IMotionMP4?)((CGameControlCardMessage)this).Motion; set => ((CGameControlCardMessage)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
-    new IReadOnlyList<ISceneObjectLinkMP4>? ObjectLink { get => ((CGameControlCardMessage)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CGameControlCardMessage)this).GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ((CGameControlCardMessage)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value)); }
+    new IReadOnlyList<ISceneObjectLinkMP4>? ObjectLink { get => ((CGameControlCardMessage)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CGameControlCardMessage)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ((CGameControlCardMessage)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value)); }
 }
 
 /// <summary>

@@ -30,7 +30,7 @@ public interface IGameControlCardNetOnlineEventTM10
     /// getter returns read-only wrappers, so changes go through the setter by assigning a whole
     /// list.
     /// </summary>
-    new IReadOnlyList<ISceneObjectLinkTM10>? ObjectLink { get => ((CGameControlCardNetOnlineEvent)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CGameControlCardNetOnlineEvent)this).GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ((CGameControlCardNetOnlineEvent)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value)); }
+    new IReadOnlyList<ISceneObjectLinkTM10>? ObjectLink { get => ((CGameControlCardNetOnlineEvent)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CGameControlCardNetOnlineEvent)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ((CGameControlCardNetOnlineEvent)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value)); }
 }
 
 /// <summary>
@@ -47,7 +47,7 @@ public interface IGameControlCardNetOnlineEventTMPU
     /// The list returned is read-only, so adding or removing items needs a new list to be assigned.
     /// Assigning also replaces the node's list instead of changing it in place.
     /// </summary>
-    new IReadOnlyList<ISceneObjectLinkTMPU>? ObjectLink { get => ((CGameControlCardNetOnlineEvent)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CGameControlCardNetOnlineEvent)this).GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ((CGameControlCardNetOnlineEvent)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value)); }
+    new IReadOnlyList<ISceneObjectLinkTMPU>? ObjectLink { get => ((CGameControlCardNetOnlineEvent)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CGameControlCardNetOnlineEvent)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ((CGameControlCardNetOnlineEvent)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value)); }
 }
 
 /// <summary>
@@ -65,5 +65,5 @@ public interface IGameControlCardNetOnlineEventTMSX
     /// </summary>
     new IControlStyleTMSX? LegacyStyle { get => (IControlStyleTMSX?)((CGameControlCardNetOnlineEvent)this).LegacyStyle; set => ((CGameControlCardNetOnlineEvent)this).LegacyStyle = value is null ? null : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     new IMotionTMSX? Motion { get => (IMotionTMSX?)((CGameControlCardNetOnlineEvent)this).Motion; set => ((CGameControlCardNetOnlineEvent)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
-    new IReadOnlyList<ISceneObjectLinkTMSX>? ObjectLink { get => ((CGameControlCardNetOnlineEvent)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CGameControlCardNetOnlineEvent)this).GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)); set => ((CGameControlCardNetOnlineEvent)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(value)); }
+    new IReadOnlyList<ISceneObjectLinkTMSX>? ObjectLink { get => ((CGameControlCardNetOnlineEvent)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CGameControlCardNetOnlineEvent)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ((CGameControlCardNetOnlineEvent)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(value)); }
 }

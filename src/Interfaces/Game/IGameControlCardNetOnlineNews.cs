@@ -44,7 +44,7 @@ public interface IGameControlCardNetOnlineNewsTMF
     /// Getting this builds a new ScopedNodeList on every read, so two reads give distinct objects.
     /// Null on the node stays null here rather than becoming an empty list.
     /// </summary>
-    public IReadOnlyList<ISceneObjectLinkTMF>? ObjectLink { get => ((CGameControlCardNetOnlineNews)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CGameControlCardNetOnlineNews)this).GetObjectLinkInterfaceReferences, owner: true, nameof(ObjectLink)); set => ((CGameControlCardNetOnlineNews)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(value)); }
+    public IReadOnlyList<ISceneObjectLinkTMF>? ObjectLink { get => ((CGameControlCardNetOnlineNews)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CGameControlCardNetOnlineNews)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ((CGameControlCardNetOnlineNews)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(value)); }
 
     public IControlStyleTMF? Style { get => ((CGameControlCardNetOnlineNews)this).Style; set => ((CGameControlCardNetOnlineNews)this).Style = value is null ? null : value as CControlStyle ?? throw new ArgumentException($"A GBX.NET node is required.", nameof(value)); }
 }

@@ -38,7 +38,7 @@ public interface IGameControlCardNetTeamInfoTM10
     /// GetObjectLinkInterfaceReferences in a fresh ScopedNodeList with owner set to true, and the
     /// property name labels that list.
     /// </summary>
-    public IReadOnlyList<ISceneObjectLinkTM10>? ObjectLink { get => ((CGameControlCardNetTeamInfo)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CGameControlCardNetTeamInfo)this).GetObjectLinkInterfaceReferences, owner: true, nameof(ObjectLink)); set => ((CGameControlCardNetTeamInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value)); }
+    public IReadOnlyList<ISceneObjectLinkTM10>? ObjectLink { get => ((CGameControlCardNetTeamInfo)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CGameControlCardNetTeamInfo)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ((CGameControlCardNetTeamInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value)); }
 }
 
 /// <summary>
@@ -57,7 +57,7 @@ public interface IGameControlCardNetTeamInfoTMPU
     /// <summary>
     /// Same read and write rules as the TM10 ObjectLink. Only the element interface type differs.
     /// </summary>
-    public IReadOnlyList<ISceneObjectLinkTMPU>? ObjectLink { get => ((CGameControlCardNetTeamInfo)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CGameControlCardNetTeamInfo)this).GetObjectLinkInterfaceReferences, owner: true, nameof(ObjectLink)); set => ((CGameControlCardNetTeamInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value)); }
+    public IReadOnlyList<ISceneObjectLinkTMPU>? ObjectLink { get => ((CGameControlCardNetTeamInfo)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CGameControlCardNetTeamInfo)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ((CGameControlCardNetTeamInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value)); }
 }
 
 /// <summary>
@@ -73,7 +73,7 @@ public interface IGameControlCardNetTeamInfoTMSX
 
     public IMotionTMSX? Motion { get => ((CGameControlCardNetTeamInfo)this).Motion; set => ((CGameControlCardNetTeamInfo)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException($"A GBX.NET node is required.", nameof(value)); }
 
-    public IReadOnlyList<ISceneObjectLinkTMSX>? ObjectLink { get => ((CGameControlCardNetTeamInfo)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CGameControlCardNetTeamInfo)this).GetObjectLinkInterfaceReferences, owner: true, nameof(ObjectLink)); set => ((CGameControlCardNetTeamInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(value)); }
+    public IReadOnlyList<ISceneObjectLinkTMSX>? ObjectLink { get => ((CGameControlCardNetTeamInfo)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CGameControlCardNetTeamInfo)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ((CGameControlCardNetTeamInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(value)); }
 }
 
 /// <summary>
@@ -89,7 +89,7 @@ public interface IGameControlCardNetTeamInfoTMNESWC
 
     public IMotionTMNESWC? Motion { get => ((CGameControlCardNetTeamInfo)this).Motion; set => ((CGameControlCardNetTeamInfo)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException($"A GBX.NET node is required.", nameof(value)); }
 
-    public IReadOnlyList<ISceneObjectLinkTMNESWC>? ObjectLink { get => ((CGameControlCardNetTeamInfo)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CGameControlCardNetTeamInfo)this).GetObjectLinkInterfaceReferences, owner: true, nameof(ObjectLink)); set => ((CGameControlCardNetTeamInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(value)); }
+    public IReadOnlyList<ISceneObjectLinkTMNESWC>? ObjectLink { get => ((CGameControlCardNetTeamInfo)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CGameControlCardNetTeamInfo)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ((CGameControlCardNetTeamInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(value)); }
 }
 
 /// <summary>
@@ -105,5 +105,5 @@ public interface IGameControlCardNetTeamInfoTMU
 
     public IMotionTMU? Motion { get => ((CGameControlCardNetTeamInfo)this).Motion; set => ((CGameControlCardNetTeamInfo)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException($"A GBX.NET node is required.", nameof(value)); }
 
-    public IReadOnlyList<ISceneObjectLinkTMU>? ObjectLink { get => ((CGameControlCardNetTeamInfo)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CGameControlCardNetTeamInfo)this).GetObjectLinkInterfaceReferences, owner: true, nameof(ObjectLink)); set => ((CGameControlCardNetTeamInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(value)); }
+    public IReadOnlyList<ISceneObjectLinkTMU>? ObjectLink { get => ((CGameControlCardNetTeamInfo)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CGameControlCardNetTeamInfo)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ((CGameControlCardNetTeamInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(value)); }
 }

@@ -49,7 +49,7 @@ public interface IGameControlCardProfileTM10
 	public IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>? ObjectLink {
 		// A null field yields null rather than an empty list. Each get wraps the profile's
 		// references in a new read-only view.
-		get => ((GBX.NET.Engines.Game.CGameControlCardProfile)this).ObjectLink is null ? null : new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(((GBX.NET.Engines.Game.CGameControlCardProfile)this).GetObjectLinkInterfaceReferences, isReadOnly: true, propName: nameof(ObjectLink));
+		get => ((GBX.NET.Engines.Game.CGameControlCardProfile)this).ObjectLink is null ? null : new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(((GBX.NET.Engines.Game.CGameControlCardProfile)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink));
 		// The list is converted element by element to CSceneObjectLink nodes and replaces the old
 		// list. Null clears it.
 		set => ((GBX.NET.Engines.Game.CGameControlCardProfile)this).ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(value, false));

@@ -49,7 +49,7 @@ public interface IGameControlCardProfileTMPU
 	public IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>? ObjectLink {
 		// Null is kept distinct from an empty list. The view is read-only and is rebuilt on each
 		// get.
-		get => ((GBX.NET.Engines.Game.CGameControlCardProfile)this).ObjectLink is null ? null : new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(((GBX.NET.Engines.Game.CGameControlCardProfile)this).GetObjectLinkInterfaceReferences, isReadOnly: true, propName: nameof(ObjectLink));
+		get => ((GBX.NET.Engines.Game.CGameControlCardProfile)this).ObjectLink is null ? null : new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(((GBX.NET.Engines.Game.CGameControlCardProfile)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink));
 		// The elements are converted back to CSceneObjectLink nodes and replace the old list. Null
 		// clears it.
 		set => ((GBX.NET.Engines.Game.CGameControlCardProfile)this).ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(value, false));

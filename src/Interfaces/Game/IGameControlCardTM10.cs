@@ -29,5 +29,5 @@ public interface IGameControlCardTM10
 	/// Reads build a new wrapper that invalidates the parent on change; writes copy the items into
 	/// a new NodeRefList.
 	/// </summary>
-	public IReadOnlyList<ISceneObjectLinkTM10>? ObjectLink { get => ((CGameControlCard)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CGameControlCard)this).GetObjectLinkInterfaceReferences, invalidateParentWhenChanged: true, propertyName: nameof(ObjectLink)) : null; set => ((CGameControlCard)this).ObjectLink = ((value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value!, invalidateParent: false)))); }
+	public IReadOnlyList<ISceneObjectLinkTM10>? ObjectLink { get => ((CGameControlCard)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CGameControlCard)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink)) : null; set => ((CGameControlCard)this).ObjectLink = ((value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value!, original: false)))); }
 }

@@ -29,5 +29,5 @@ public interface IGameControlCardTMPU
 	/// Reads build a new wrapper that invalidates the parent on change; writes copy the items into
 	/// a new NodeRefList.
 	/// </summary>
-	public IReadOnlyList<ISceneObjectLinkTMPU>? ObjectLink { get => ((CGameControlCard)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CGameControlCard)this).GetObjectLinkInterfaceReferences, invalidateParentWhenChanged: true, propertyName: nameof(ObjectLink)) : null; set => ((CGameControlCard)this).ObjectLink = ((value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value!, invalidateParent: false)))); }
+	public IReadOnlyList<ISceneObjectLinkTMPU>? ObjectLink { get => ((CGameControlCard)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CGameControlCard)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink)) : null; set => ((CGameControlCard)this).ObjectLink = ((value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value!, original: false)))); }
 }

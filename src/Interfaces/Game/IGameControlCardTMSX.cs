@@ -29,5 +29,5 @@ public interface IGameControlCardTMSX
 	/// Reads build a new wrapper that invalidates the parent on change; writes copy the items into
 	/// a new NodeRefList.
 	/// </summary>
-	public IReadOnlyList<ISceneObjectLinkTMSX>? ObjectLink { get => ((CGameControlCard)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CGameControlCard)this).GetObjectLinkInterfaceReferences, invalidateParentWhenChanged: true, propertyName: nameof(ObjectLink)) : null; set => ((CGameControlCard)this).ObjectLink = ((value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(value!, invalidateParent: false)))); }
+	public IReadOnlyList<ISceneObjectLinkTMSX>? ObjectLink { get => ((CGameControlCard)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CGameControlCard)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink)) : null; set => ((CGameControlCard)this).ObjectLink = ((value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(value!, original: false)))); }
 }

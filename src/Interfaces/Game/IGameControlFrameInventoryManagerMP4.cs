@@ -53,8 +53,8 @@ public interface IGameControlFrameInventoryManagerMP4
 		get => ((CGameControlFrameInventoryManager)this).ObjectLink is not null
 			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(
 				((CGameControlFrameInventoryManager)this).GetObjectLinkInterfaceReferences,
-				inheritsScope: true,
-				scopeName: nameof(ObjectLink))
+				original: true,
+				propertyName: nameof(ObjectLink))
 			: null;
 		// The assigned items are converted back to CSceneObjectLink nodes and put in a new
 		// NodeRefList, so later changes to the caller's list do not reach the node.

@@ -35,6 +35,6 @@ public interface IGameControlFrameInventoryManagerTM10
         // Null only when the manager stores no list; the result wraps the live references.
         get => ((Engines.Game.CGameControlFrameInventoryManager)this).ObjectLink != null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(((Engines.Game.CGameControlFrameInventoryManager)this).GetObjectLinkInterfaceReferences, false, "ObjectLink") : null;
         // Replaces the stored list; null removes it, while an empty input stores an empty list.
-        set => ((Engines.Game.CGameControlFrameInventoryManager)this).ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(value, readOnly: false)) : null;
+        set => ((Engines.Game.CGameControlFrameInventoryManager)this).ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTM10>(value, original: false)) : null;
     }
 }

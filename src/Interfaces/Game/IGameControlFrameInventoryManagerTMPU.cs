@@ -35,6 +35,6 @@ public interface IGameControlFrameInventoryManagerTMPU
         get => ((Engines.Game.CGameControlFrameInventoryManager)this).ObjectLink != null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(((Engines.Game.CGameControlFrameInventoryManager)this).GetObjectLinkInterfaceReferences, false, "ObjectLink") : null;
         // Each element must be a library CSceneObjectLink; the stored list is replaced as a whole,
         // not merged.
-        set => ((Engines.Game.CGameControlFrameInventoryManager)this).ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(value, readOnly: false)) : null;
+        set => ((Engines.Game.CGameControlFrameInventoryManager)this).ObjectLink = value is not null ? new NodeRefList<Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Interfaces.Scene.ISceneObjectLinkTMPU>(value, original: false)) : null;
     }
 }

@@ -54,8 +54,8 @@ public interface IGameControlGridTM10
 		get => ((CGameControlGrid)this).ObjectLink is not null
 			? new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(
 				((CGameControlGrid)this).GetObjectLinkInterfaceReferences,
-				inheritsScope: true,
-				scopeName: nameof(ObjectLink))
+				original: true,
+				propertyName: nameof(ObjectLink))
 			: null;
 		// Items are turned back into CSceneObjectLink nodes and copied into a new NodeRefList;
 		// assigning null clears the field.

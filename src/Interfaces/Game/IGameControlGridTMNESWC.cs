@@ -54,8 +54,8 @@ public interface IGameControlGridTMNESWC
 		get => ((CGameControlGrid)this).ObjectLink is not null
 			? new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>(
 				((CGameControlGrid)this).GetObjectLinkInterfaceReferences,
-				inheritsScope: true,
-				scopeName: nameof(ObjectLink))
+				original: true,
+				propertyName: nameof(ObjectLink))
 			: null;
 		// The given list is copied into a new NodeRefList of nodes; later changes to the caller's
 		// list are not seen.

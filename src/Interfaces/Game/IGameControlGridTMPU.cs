@@ -53,8 +53,8 @@ public interface IGameControlGridTMPU
 		get => ((CGameControlGrid)this).ObjectLink is not null
 			? new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMPU>(
 				((CGameControlGrid)this).GetObjectLinkInterfaceReferences,
-				inheritsScope: true,
-				scopeName: nameof(ObjectLink))
+				original: true,
+				propertyName: nameof(ObjectLink))
 			: null;
 		// The assigned list is copied into a new NodeRefList of nodes, so the caller's list is not
 		// kept.

@@ -53,8 +53,8 @@ public interface IGameControlGridTMSX
 		get => ((CGameControlGrid)this).ObjectLink is not null
 			? new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(
 				((CGameControlGrid)this).GetObjectLinkInterfaceReferences,
-				inheritsScope: true,
-				scopeName: nameof(ObjectLink))
+				original: true,
+				propertyName: nameof(ObjectLink))
 			: null;
 		// Assigning copies the items into a new NodeRefList of CSceneObjectLink; null clears the
 		// field.

@@ -140,8 +140,8 @@ public interface IGameControlGridTMU
 		get => ((CGameControlGrid)this).ObjectLink is not null
 			? new ScopedNodeList<CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>(
 				((CGameControlGrid)this).GetObjectLinkInterfaceReferences,
-				inheritsScope: true,
-				scopeName: nameof(ObjectLink))
+				original: true,
+				propertyName: nameof(ObjectLink))
 			: null;
 		// Items are turned back into CSceneObjectLink nodes and copied into a new NodeRefList;
 		// null clears the field.

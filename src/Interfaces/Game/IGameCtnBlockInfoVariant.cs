@@ -1,4 +1,7 @@
 using System.ComponentModel;
+using GBX.NET.Engines.Game;
+using GBX.NET.Engines.GameData;
+using GBX.NET.Engines.Plug;
 
 namespace GBX.NET.Interfaces.Game;
 
@@ -14,13 +17,13 @@ public interface IGameCtnBlockInfoVariant
     /// </summary>
     IReadOnlyList<IGameCtnBlockUnitInfo>? BlockUnitModels
     {
-        // The wrapper is built with canResize set, so callers may add or remove units through it,
-        // and nameof(BlockUnitModels) labels any errors it reports.
+        // The wrapper is built with original set, so it reads the node's own list of units,
+        // and nameof(BlockUnitModels) names the property it reads.
         get => ((CGameCtnBlockInfoVariant)this).BlockUnitModels is null
             ? null
             : new ScopedNodeList<CGameCtnBlockUnitInfo, IGameCtnBlockUnitInfo>(
                 ((CGameCtnBlockInfoVariant)this).GetBlockUnitModelsInterfaceReferences,
-                canResize: true,
+                original: true,
                 nameof(BlockUnitModels));
 
         // Writing replaces the whole list: every element must convert to a CGameCtnBlockUnitInfo

@@ -1,3 +1,6 @@
+using GBX.NET.Engines.Game;
+using GBX.NET.Engines.GameData;
+using GBX.NET.Engines.Plug;
 namespace GBX.NET.Interfaces.Game;
 
 /// <summary>
@@ -16,7 +19,7 @@ public interface IGameCtnBlockInfoVariantAirMP3
             ? null
             : new ScopedNodeList<CGameCtnBlockUnitInfo, IGameCtnBlockUnitInfoMP3>(
                 ((CGameCtnBlockInfoVariantAir)this).GetBlockUnitModelsInterfaceReferences,
-                canResize: true,
+                original: true,
                 nameof(BlockUnitModels));
 
         // Assignment builds a new node list from value, each element converted back to

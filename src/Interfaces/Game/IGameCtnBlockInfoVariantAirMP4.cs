@@ -23,7 +23,7 @@ public interface IGameCtnBlockInfoVariantAirMP4
 			? null
 			: new ScopedNodeList<CGameCtnBlockUnitInfo, IGameCtnBlockUnitInfoMP4>(
 				((CGameCtnBlockInfoVariantAir)this).GetBlockUnitModelsInterfaceReferences,
-				scoped: true,
+				original: true,
 				nameof(BlockUnitModels));
 
 		// Null clears the list; otherwise the items are converted back to nodes and the node

@@ -22,7 +22,7 @@ public interface IGameCtnBlockInfoVariantAirTM2020
 			? null
 			: new ScopedNodeList<CGameCtnBlockUnitInfo, IGameCtnBlockUnitInfoTM2020>(
 				((CGameCtnBlockInfoVariantAir)this).GetBlockUnitModelsInterfaceReferences,
-				scoped: true,
+				original: true,
 				nameof(BlockUnitModels));
 
 		// Null clears; otherwise items are converted to nodes into a new NodeRefList, copying the

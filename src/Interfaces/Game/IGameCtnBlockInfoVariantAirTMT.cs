@@ -1,3 +1,6 @@
+using GBX.NET.Engines.Game;
+using GBX.NET.Engines.GameData;
+using GBX.NET.Engines.Plug;
 namespace GBX.NET.Interfaces.Game;
 
 /// <summary>
@@ -15,7 +18,7 @@ public interface IGameCtnBlockInfoVariantAirTMT
             ? null
             : new ScopedNodeList<CGameCtnBlockUnitInfo, IGameCtnBlockUnitInfoTMT>(
                 ((CGameCtnBlockInfoVariantAir)this).GetBlockUnitModelsInterfaceReferences,
-                canResize: true,
+                original: true,
                 nameof(BlockUnitModels));
 
         // Assignment replaces the list from value's elements converted to CGameCtnBlockUnitInfo;

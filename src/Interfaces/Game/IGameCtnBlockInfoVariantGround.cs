@@ -18,7 +18,7 @@ public interface IGameCtnBlockInfoVariantGround
 			? null
 			: new ScopedNodeList<CGameCtnAutoTerrain, IGameCtnAutoTerrain>(
 				((CGameCtnBlockInfoVariantGround)this).GetAutoTerrainsInterfaceReferences,
-				scoped: true,
+				original: true,
 				nameof(AutoTerrains));
 		// Null clears; otherwise a new NodeRefList is built from the converted nodes, so the
 		// caller's list is not kept.

@@ -22,7 +22,7 @@ public interface IGameCtnBlockInfoVariantGroundMP3
 			? null
 			: new ScopedNodeList<CGameCtnBlockUnitInfo, IGameCtnBlockUnitInfoMP3>(
 				((CGameCtnBlockInfoVariantGround)this).GetBlockUnitModelsInterfaceReferences,
-				scoped: true,
+				original: true,
 				nameof(BlockUnitModels));
 
 		// Null clears; items are converted to nodes and stored in a new NodeRefList rather than

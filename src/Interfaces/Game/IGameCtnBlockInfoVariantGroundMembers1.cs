@@ -21,7 +21,7 @@ public interface IGameCtnBlockInfoVariantGroundMembers1<T0> where T0 : class
 			? null
 			: new ScopedNodeList<CGameCtnAutoTerrain, T0>(
 				((CGameCtnBlockInfoVariantGround)this).GetAutoTerrainsInterfaceReferences,
-				scoped: true,
+				original: true,
 				nameof(AutoTerrains));
 
 		// Items of type T0 are mapped back to CGameCtnAutoTerrain nodes into a new list; null

@@ -22,7 +22,7 @@ public interface IGameCtnBlockInfoVariantGroundTMT
 			? null
 			: new ScopedNodeList<CGameCtnBlockUnitInfo, IGameCtnBlockUnitInfoTMT>(
 				((CGameCtnBlockInfoVariantGround)this).GetBlockUnitModelsInterfaceReferences,
-				scoped: true,
+				original: true,
 				nameof(BlockUnitModels));
 
 		// Null clears; otherwise the converted nodes go into a new NodeRefList, detached from the

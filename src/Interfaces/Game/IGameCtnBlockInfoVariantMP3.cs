@@ -1,3 +1,5 @@
+using GBX.NET.Engines.Game;
+using GBX.NET.Engines.Scene;
 namespace GBX.NET.Interfaces.Game;
 
 /// <summary>

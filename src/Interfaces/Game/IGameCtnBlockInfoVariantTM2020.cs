@@ -1,3 +1,5 @@
+using GBX.NET.Engines.Game;
+using GBX.NET.Engines.Plug;
 namespace GBX.NET.Interfaces.Game;
 
 /// <summary>

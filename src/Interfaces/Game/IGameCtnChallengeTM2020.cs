@@ -11,7 +11,7 @@ public interface IGameCtnChallengeTM2020
 	/// Assigning copies the given items into a new NodeRefList, so later changes to the caller's
 	/// list are not seen; reading yields a fresh wrapper each time.
 	/// </summary>
-	public IReadOnlyList<IGameCtnMediaClipGroupTM2020>? ClipGroups { get => ((CGameCtnChallenge)this).ClipGroups is not null ? new ScopedNodeList<CGameCtnMediaClipGroup, IGameCtnMediaClipGroupTM2020>(((CGameCtnChallenge)this).GetClipGroupsInterfaceReferences, invalidateParentWhenChanged: true, propertyName: nameof(ClipGroups)) : null; set => ((CGameCtnChallenge)this).ClipGroups = ((value is null ? null : new NodeRefList<CGameCtnMediaClipGroup>(NodeInterfaceReferences.ToNodes<CGameCtnMediaClipGroup, IGameCtnMediaClipGroupTM2020>(value!, invalidateParent: false)))); }
+	public IReadOnlyList<IGameCtnMediaClipGroupTM2020>? ClipGroups { get => ((CGameCtnChallenge)this).ClipGroups is not null ? new ScopedNodeList<CGameCtnMediaClipGroup, IGameCtnMediaClipGroupTM2020>(((CGameCtnChallenge)this).GetClipGroupsInterfaceReferences, original: true, propertyName: nameof(ClipGroups)) : null; set => ((CGameCtnChallenge)this).ClipGroups = ((value is null ? null : new NodeRefList<CGameCtnMediaClipGroup>(NodeInterfaceReferences.ToNodes<CGameCtnMediaClipGroup, IGameCtnMediaClipGroupTM2020>(value!, original: false)))); }
 	/// <summary>
 	/// Null clears the checkpoints; any other non-library implementation throws.
 	/// </summary>

@@ -14,7 +14,7 @@ public interface IGameCtnCollection
 	/// references. Assigning a list replaces the field with a new NodeRefList converted through
 	/// ToNodes.
 	/// </summary>
-	public System.Collections.Generic.IReadOnlyList<IGameCtnZone>? CompleteZoneList { get => ((CGameCtnCollection)(object)this).CompleteZoneList is not null ? new ScopedNodeList<GBX.NET.Engines.Game.CGameCtnZone, IGameCtnZone>(((CGameCtnCollection)(object)this).GetCompleteZoneListInterfaceReferences, modify: true, componentName: nameof(CompleteZoneList)) : null; set => ((CGameCtnCollection)(object)this).CompleteZoneList = value is null ? null : new NodeRefList<GBX.NET.Engines.Game.CGameCtnZone>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Game.CGameCtnZone, IGameCtnZone>(value, false)); }
+	public System.Collections.Generic.IReadOnlyList<IGameCtnZone>? CompleteZoneList { get => ((CGameCtnCollection)(object)this).CompleteZoneList is not null ? new ScopedNodeList<GBX.NET.Engines.Game.CGameCtnZone, IGameCtnZone>(((CGameCtnCollection)(object)this).GetCompleteZoneListInterfaceReferences, original: true, propertyName: nameof(CompleteZoneList)) : null; set => ((CGameCtnCollection)(object)this).CompleteZoneList = value is null ? null : new NodeRefList<GBX.NET.Engines.Game.CGameCtnZone>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Game.CGameCtnZone, IGameCtnZone>(value, false)); }
 	/// <summary>
 	/// An IGameCtnDecoration that is not a CGameCtnDecoration throws ArgumentException, so foreign
 	/// implementations cannot be stored.

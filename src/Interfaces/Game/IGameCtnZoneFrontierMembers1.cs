@@ -12,10 +12,10 @@ public interface IGameCtnZoneFrontierMembers1<T0>
     /// </summary>
     public global::System.Collections.Generic.IReadOnlyList<T0?>? CompatibleZones
     {
-        get => ((CGameCtnZoneFrontier)this).CompatibleZones is not null ? new ScopedNodeList<CGameCtnZoneFusionInfo, T0?>(((CGameCtnZoneFrontier)this).GetCompatibleZonesInterfaceReferences, allowNullNodes: true, nameof(CompatibleZones)) : null;
+        get => ((CGameCtnZoneFrontier)this).CompatibleZones is not null ? new ScopedNodeList<CGameCtnZoneFusionInfo, T0?>(((CGameCtnZoneFrontier)this).GetCompatibleZonesInterfaceReferences, original: true, nameof(CompatibleZones)) : null;
 
-        // Assigning builds a new NodeRefList, and allowNulls is false there, so null entries are
-        // not accepted on write although reads can yield them.
-        set => ((CGameCtnZoneFrontier)this).CompatibleZones = value is null ? null : new NodeRefList<CGameCtnZoneFusionInfo>(NodeInterfaceReferences.ToNodes<CGameCtnZoneFusionInfo, T0?>(value, allowNulls: false));
+        // Assigning builds a new NodeRefList; null entries are kept there, as on
+        // read, where they can appear too.
+        set => ((CGameCtnZoneFrontier)this).CompatibleZones = value is null ? null : new NodeRefList<CGameCtnZoneFusionInfo>(NodeInterfaceReferences.ToNodes<CGameCtnZoneFusionInfo, T0?>(value, original: false));
     }
 }

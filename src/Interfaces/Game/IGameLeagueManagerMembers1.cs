@@ -9,10 +9,10 @@ public interface IGameLeagueManagerMembers1<T0>
     public global::System.Collections.Generic.IReadOnlyList<T0?>? Leagues
     {
         // Same as IGameLeagueManager.Leagues but typed as T0; a null backing list reads as null.
-        get => ((CGameLeagueManager)this).Leagues is not null ? new ScopedNodeList<CGameLeague, T0?>(((CGameLeagueManager)this).GetLeaguesInterfaceReferences, allowNullNodes: true, nameof(Leagues)) : null;
+        get => ((CGameLeagueManager)this).Leagues is not null ? new ScopedNodeList<CGameLeague, T0?>(((CGameLeagueManager)this).GetLeaguesInterfaceReferences, original: true, nameof(Leagues)) : null;
 
-        // The setter builds a fresh NodeRefList, and allowNulls is false there, so null entries
-        // are not accepted on write.
-        set => ((CGameLeagueManager)this).Leagues = value is null ? null : new NodeRefList<CGameLeague>(NodeInterfaceReferences.ToNodes<CGameLeague, T0?>(value, allowNulls: false));
+        // The setter builds a fresh NodeRefList; null entries
+        // are kept on write.
+        set => ((CGameLeagueManager)this).Leagues = value is null ? null : new NodeRefList<CGameLeague>(NodeInterfaceReferences.ToNodes<CGameLeague, T0?>(value, original: false));
     }
 }

@@ -19,13 +19,13 @@ public interface IGameManiaTitleMembers1<
 	public new IReadOnlyList<T0>? Music
 	{
 		get => ((CGameManiaTitle)this).Music is not null
-			? new ScopedNodeList<CPlugSound, T0>(((CGameManiaTitle)this).GetMusicInterfaceReferences, read: true, "Music")
+			? new ScopedNodeList<CPlugSound, T0>(((CGameManiaTitle)this).GetMusicInterfaceReferences, original: true, "Music")
 			: null;
 		// Null clears the node list; otherwise elements are converted to CPlugSound nodes with
 		// write false, so the passed list itself is not kept.
 		set => ((CGameManiaTitle)this).Music = value is null
 			? null
-			: new(NodeInterfaceReferences.ToNodes<CPlugSound, T0>(value, write: false));
+			: new(NodeInterfaceReferences.ToNodes<CPlugSound, T0>(value, original: false));
 	}
 }
 
@@ -56,23 +56,23 @@ public interface IGameManiaTitleMembers2<
 	public new IReadOnlyList<T1>? Collections
 	{
 		get => ((CGameManiaTitle)this).Collections is not null
-			? new ScopedNodeList<CGameCtnCollection, T1>(((CGameManiaTitle)this).GetCollectionsInterfaceReferences, read: true, "Collections")
+			? new ScopedNodeList<CGameCtnCollection, T1>(((CGameManiaTitle)this).GetCollectionsInterfaceReferences, original: true, "Collections")
 			: null;
 		// A null value sets Collections to null rather than to an empty list, matching the
 		// getter's null check.
 		set => ((CGameManiaTitle)this).Collections = value is null
 			? null
-			: new(NodeInterfaceReferences.ToNodes<CGameCtnCollection, T1>(value, write: false));
+			: new(NodeInterfaceReferences.ToNodes<CGameCtnCollection, T1>(value, original: false));
 	}
 
 	public new IReadOnlyList<T0>? EditorSimpleChallenges
 	{
 		get => ((CGameManiaTitle)this).EditorSimpleChallenges is not null
-			? new ScopedNodeList<CGameCtnChallenge, T0>(((CGameManiaTitle)this).GetEditorSimpleChallengesInterfaceReferences, read: true, "EditorSimpleChallenges")
+			? new ScopedNodeList<CGameCtnChallenge, T0>(((CGameManiaTitle)this).GetEditorSimpleChallengesInterfaceReferences, original: true, "EditorSimpleChallenges")
 			: null;
 		set => ((CGameManiaTitle)this).EditorSimpleChallenges = value is null
 			? null
-			: new(NodeInterfaceReferences.ToNodes<CGameCtnChallenge, T0>(value, write: false));
+			: new(NodeInterfaceReferences.ToNodes<CGameCtnChallenge, T0>(value, original: false));
 	}
 
 	public new T2 TitleCore

@@ -20,7 +20,7 @@ public interface IGameManiaTitleMP4 : IGameManiaTitle
         // built over the node's references each time.
         get => ((CGameManiaTitle)this).Collections is null
             ? default
-            : new ScopedNodeList<CGameCtnCollection, IGameCtnCollectionMP4>(((CGameManiaTitle)this).GetCollectionsInterfaceReferences, overriden: true, "Collections");
+            : new ScopedNodeList<CGameCtnCollection, IGameCtnCollectionMP4>(((CGameManiaTitle)this).GetCollectionsInterfaceReferences, original: true, "Collections");
         // Setting null clears the list. Otherwise the items are converted to nodes, so each item
         // has to be a GBX.NET node, not some other implementation of the interface.
         set => ((CGameManiaTitle)this).Collections = value is null ? null : new(NodeInterfaceReferences.ToNodes<CGameCtnCollection, IGameCtnCollectionMP4>(value, false));
@@ -35,7 +35,7 @@ public interface IGameManiaTitleMP4 : IGameManiaTitle
         // list.
         get => ((CGameManiaTitle)this).Music is null
             ? default
-            : new ScopedNodeList<CPlugSound, IPlugSoundMP4>(((CGameManiaTitle)this).GetMusicInterfaceReferences, overriden: true, "Music");
+            : new ScopedNodeList<CPlugSound, IPlugSoundMP4>(((CGameManiaTitle)this).GetMusicInterfaceReferences, original: true, "Music");
         // Assigning replaces the whole list with a freshly built one; later changes to the passed
         // list are not tracked.
         set => ((CGameManiaTitle)this).Music = value is null ? null : new(NodeInterfaceReferences.ToNodes<CPlugSound, IPlugSoundMP4>(value, false));

@@ -46,7 +46,7 @@ public partial interface IGameMenuFrameTMNESWC
         // GetObjectLinkInterfaceReferences, so two reads do not return the same instance. The
         // getter returns null only when the frame's ObjectLink is null. An empty list still gives
         // an empty view.
-        get => ((CGameMenuFrame)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, strict: true, parentNodePropertyName: "ObjectLink") : null;
+        get => ((CGameMenuFrame)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, original: true, propertyName: "ObjectLink") : null;
         // The setter never keeps the caller's list. It copies the nodes into a new NodeRefList, so
         // later changes to the passed list do not reach the frame. Assigning null clears the
         // frame's list, and an empty list stores an empty one.
@@ -84,7 +84,7 @@ public partial interface IGameMenuFrameTMU
     {
         // The view is built with strict: true and the parent property name "ObjectLink", so it
         // applies the same read rules as the other versions' views of this list.
-        get => ((CGameMenuFrame)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, strict: true, parentNodePropertyName: "ObjectLink") : null;
+        get => ((CGameMenuFrame)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, original: true, propertyName: "ObjectLink") : null;
         set => ((CGameMenuFrame)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(value));
     }
 }
@@ -113,7 +113,7 @@ public partial interface IGameMenuFrameVSK5
     }
     public IReadOnlyList<ISceneObjectLinkVSK5>? ObjectLink
     {
-        get => ((CGameMenuFrame)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, strict: true, parentNodePropertyName: "ObjectLink") : null;
+        get => ((CGameMenuFrame)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, original: true, propertyName: "ObjectLink") : null;
         set => ((CGameMenuFrame)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(value));
     }
 }
@@ -142,7 +142,7 @@ public partial interface IGameMenuFrameTMF
     }
     public IReadOnlyList<ISceneObjectLinkTMF>? ObjectLink
     {
-        get => ((CGameMenuFrame)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, strict: true, parentNodePropertyName: "ObjectLink") : null;
+        get => ((CGameMenuFrame)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, original: true, propertyName: "ObjectLink") : null;
         set => ((CGameMenuFrame)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(value));
     }
 }
@@ -165,7 +165,7 @@ public partial interface IGameMenuFrameMP3
     }
     public IReadOnlyList<ISceneObjectLinkMP3>? ObjectLink
     {
-        get => ((CGameMenuFrame)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, strict: true, parentNodePropertyName: "ObjectLink") : null;
+        get => ((CGameMenuFrame)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, original: true, propertyName: "ObjectLink") : null;
         set => ((CGameMenuFrame)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value));
     }
 }
@@ -193,7 +193,7 @@ public partial interface IGameMenuFrameTMT
     }
     public IReadOnlyList<ISceneObjectLinkTMT>? ObjectLink
     {
-        get => ((CGameMenuFrame)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, strict: true, parentNodePropertyName: "ObjectLink") : null;
+        get => ((CGameMenuFrame)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, original: true, propertyName: "ObjectLink") : null;
         set => ((CGameMenuFrame)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(value));
     }
 }
@@ -217,7 +217,7 @@ public partial interface IGameMenuFrameMP4
     }
     public IReadOnlyList<ISceneObjectLinkMP4>? ObjectLink
     {
-        get => ((CGameMenuFrame)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, strict: true, parentNodePropertyName: "ObjectLink") : null;
+        get => ((CGameMenuFrame)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, original: true, propertyName: "ObjectLink") : null;
         set => ((CGameMenuFrame)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value));
     }
 }

@@ -117,13 +117,13 @@ public interface IGameMenuFrameTM10
 	public new IReadOnlyList<ISceneObjectLinkTM10>? ObjectLink
 	{
 		get => ((CGameMenuFrame)this).ObjectLink is not null
-			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, read: true, "ObjectLink")
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
 			: null;
 		// Elements are mapped to CSceneObjectLink nodes with write false; a null value clears the
 		// field.
 		set => ((CGameMenuFrame)this).ObjectLink = value is null
 			? null
-			: new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value, write: false));
+			: new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value, original: false));
 	}
 }
 
@@ -191,11 +191,11 @@ public interface IGameMenuFrameTMPU
 	public new IReadOnlyList<ISceneObjectLinkTMPU>? ObjectLink
 	{
 		get => ((CGameMenuFrame)this).ObjectLink is not null
-			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, read: true, "ObjectLink")
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
 			: null;
 		set => ((CGameMenuFrame)this).ObjectLink = value is null
 			? null
-			: new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value, write: false));
+			: new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value, original: false));
 	}
 }
 
@@ -262,10 +262,10 @@ public interface IGameMenuFrameTMSX
 		// The ScopedNodeList reads through GetObjectLinkInterfaceReferences, and the string names
 		// the field it came from.
 		get => ((CGameMenuFrame)this).ObjectLink is not null
-			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, read: true, "ObjectLink")
+			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
 			: null;
 		set => ((CGameMenuFrame)this).ObjectLink = value is null
 			? null
-			: new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(value, write: false));
+			: new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(value, original: false));
 	}
 }

@@ -39,7 +39,7 @@ public interface IGameMenuFrameTMNESWC : IGameMenu
         // Returns null when the field is unset, otherwise a fresh view over its references.
         get => ((CGameMenuFrame)this).ObjectLink is null
             ? default
-            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, overriden: true, "ObjectLink");
+            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         // Replaces the whole list with one built from the given items; null clears it.
         set => ((CGameMenuFrame)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(value, false));
     }

@@ -39,7 +39,7 @@ public interface IGameMenuFrameTMPU : IGameMenu
         // A null list reads back as null, never as an empty list.
         get => ((CGameMenuFrame)this).ObjectLink is null
             ? default
-            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, overriden: true, "ObjectLink");
+            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         // The new list is built from the given items at assignment time; the passed collection
         // itself is not kept.
         set => ((CGameMenuFrame)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value, false));

@@ -39,7 +39,7 @@ public interface IGameMenuFrameTMSX : IGameMenu
         // Each read wraps the node's current references; a null field gives null.
         get => ((CGameMenuFrame)this).ObjectLink is null
             ? default
-            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, overriden: true, "ObjectLink");
+            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         // Items must convert to CSceneObjectLink nodes; null clears the field.
         set => ((CGameMenuFrame)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(value, false));
     }

@@ -46,7 +46,7 @@ public interface IGameMenuFrameTMU : IGameMenuTMU
         // A null field reads back as null; otherwise the list is a view built anew on each read.
         get => ((CGameMenuFrame)this).ObjectLink is null
             ? default
-            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, overriden: true, "ObjectLink");
+            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         // Assigning copies the given items into a new node list; null clears it.
         set => ((CGameMenuFrame)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(value, false));
     }

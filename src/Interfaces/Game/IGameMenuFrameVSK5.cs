@@ -39,7 +39,7 @@ public interface IGameMenuFrameVSK5 : IGameMenu
         // A null list stays null; a non-null one is wrapped afresh on every read.
         get => ((CGameMenuFrame)this).ObjectLink is null
             ? default
-            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, overriden: true, "ObjectLink");
+            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink");
         // Assigning copies the items into a new list of nodes; null clears the field.
         set => ((CGameMenuFrame)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(value, false));
     }

@@ -77,7 +77,7 @@ public partial interface IGamePlayerProfileMembers5 : MwFoundations.IMwNod
     /// <summary>
     /// Loading card node. Null when it is not present.
     /// </summary>
-    CControlCard? LoadingCard { get => ((GBX.NET.Engines.Game.CGamePlayerProfile)this).LoadingCard; set => ((GBX.NET.Engines.Game.CGamePlayerProfile)this).LoadingCard = value; }
+    CGameControlCard? LoadingCard { get => ((GBX.NET.Engines.Game.CGamePlayerProfile)this).LoadingCard; set => ((GBX.NET.Engines.Game.CGamePlayerProfile)this).LoadingCard = value; }
     #endregion
     #region Game -> NotDocumented
     /// <summary>

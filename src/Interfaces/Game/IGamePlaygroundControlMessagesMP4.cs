@@ -22,5 +22,5 @@ public interface IGamePlaygroundControlMessagesMP4
     /// show through it. Setting copies the given views into a new node list, and null clears the
     /// links.
     /// </summary>
-    IReadOnlyList<ISceneObjectLinkMP4>? ObjectLink { get => ((CGamePlaygroundControlMessages)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CGamePlaygroundControlMessages)this).GetObjectLinkInterfaceReferences, isReadOnly: true, scopePropertyName: nameof(ObjectLink)) : null; set => ((CGamePlaygroundControlMessages)this).ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value, false)) : null; }
+    IReadOnlyList<ISceneObjectLinkMP4>? ObjectLink { get => ((CGamePlaygroundControlMessages)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CGamePlaygroundControlMessages)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink)) : null; set => ((CGamePlaygroundControlMessages)this).ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value, false)) : null; }
 }

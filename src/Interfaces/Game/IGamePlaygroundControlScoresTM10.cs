@@ -24,5 +24,5 @@ public interface IGamePlaygroundControlScoresTM10
     /// The getter wraps the node's links in a new read-only list each call instead of copying them.
     /// The setter replaces the whole list with new nodes, and null removes it.
     /// </summary>
-    IReadOnlyList<ISceneObjectLinkTM10>? ObjectLink { get => ((CGamePlaygroundControlScores)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CGamePlaygroundControlScores)this).GetObjectLinkInterfaceReferences, isReadOnly: true, scopePropertyName: nameof(ObjectLink)) : null; set => ((CGamePlaygroundControlScores)this).ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value, false)) : null; }
+    IReadOnlyList<ISceneObjectLinkTM10>? ObjectLink { get => ((CGamePlaygroundControlScores)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CGamePlaygroundControlScores)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink)) : null; set => ((CGamePlaygroundControlScores)this).ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value, false)) : null; }
 }

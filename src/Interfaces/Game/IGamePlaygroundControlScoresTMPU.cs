@@ -24,5 +24,5 @@ public interface IGamePlaygroundControlScoresTMPU
     /// Each get returns a new read-only wrapper over the current links. A set stores a newly built
     /// list in the node, and null leaves the node without links.
     /// </summary>
-    IReadOnlyList<ISceneObjectLinkTMPU>? ObjectLink { get => ((CGamePlaygroundControlScores)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CGamePlaygroundControlScores)this).GetObjectLinkInterfaceReferences, isReadOnly: true, scopePropertyName: nameof(ObjectLink)) : null; set => ((CGamePlaygroundControlScores)this).ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value, false)) : null; }
+    IReadOnlyList<ISceneObjectLinkTMPU>? ObjectLink { get => ((CGamePlaygroundControlScores)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CGamePlaygroundControlScores)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink)) : null; set => ((CGamePlaygroundControlScores)this).ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value, false)) : null; }
 }

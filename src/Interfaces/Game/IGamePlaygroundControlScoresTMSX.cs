@@ -24,5 +24,5 @@ public interface IGamePlaygroundControlScoresTMSX
     /// Reading wraps the live links without copying them and refuses changes. Writing turns the
     /// given views into nodes in a new list, and null clears the field.
     /// </summary>
-    IReadOnlyList<ISceneObjectLinkTMSX>? ObjectLink { get => ((CGamePlaygroundControlScores)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CGamePlaygroundControlScores)this).GetObjectLinkInterfaceReferences, isReadOnly: true, scopePropertyName: nameof(ObjectLink)) : null; set => ((CGamePlaygroundControlScores)this).ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(value, false)) : null; }
+    IReadOnlyList<ISceneObjectLinkTMSX>? ObjectLink { get => ((CGamePlaygroundControlScores)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CGamePlaygroundControlScores)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink)) : null; set => ((CGamePlaygroundControlScores)this).ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(value, false)) : null; }
 }

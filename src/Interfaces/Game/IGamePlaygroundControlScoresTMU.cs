@@ -24,5 +24,5 @@ public interface IGamePlaygroundControlScoresTMU
     /// Get returns a new read-only list over the current links rather than a copy. Set builds a new
     /// node list from the views, and null clears the property.
     /// </summary>
-    IReadOnlyList<ISceneObjectLinkTMU>? ObjectLink { get => ((CGamePlaygroundControlScores)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CGamePlaygroundControlScores)this).GetObjectLinkInterfaceReferences, isReadOnly: true, scopePropertyName: nameof(ObjectLink)) : null; set => ((CGamePlaygroundControlScores)this).ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(value, false)) : null; }
+    IReadOnlyList<ISceneObjectLinkTMU>? ObjectLink { get => ((CGamePlaygroundControlScores)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CGamePlaygroundControlScores)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink)) : null; set => ((CGamePlaygroundControlScores)this).ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(value, false)) : null; }
 }

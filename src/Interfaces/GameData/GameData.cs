@@ -28,9 +28,9 @@ public interface IGameVehicleModelTM2020
     {
         // Returns null while the backing list is null, otherwise a new view over the backing list
         // on every read.
-        get => ((CGameVehicleModel)this).SpawnableObjects is not null ? new ScopedNodeList<CGameObjectModel, IGameObjectModelTM2020>(((CGameVehicleModel)this).GetSpawnableObjectsInterfaceReferences, isRootChunk: true, "SpawnableObjects") : null;
+        get => ((CGameVehicleModel)this).SpawnableObjects is not null ? new ScopedNodeList<CGameObjectModel, IGameObjectModelTM2020>(((CGameVehicleModel)this).GetSpawnableObjectsInterfaceReferences, original: true, "SpawnableObjects") : null;
         // The list is copied into a new collection of nodes, so later changes to the passed list
         // are not seen. Null entries are rejected.
-        set => ((CGameVehicleModel)this).SpawnableObjects = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<CGameObjectModel, IGameObjectModelTM2020>(value, isNullAllowed: false)];
+        set => ((CGameVehicleModel)this).SpawnableObjects = value is null ? null: [..global::GBX.NET.NodeInterfaceReferences.ToNodes<CGameObjectModel, IGameObjectModelTM2020>(value, original: false)];
     }
 }

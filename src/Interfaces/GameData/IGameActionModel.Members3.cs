@@ -19,7 +19,7 @@ public interface IGameActionModelMembers3<T0, T1>
 	/// each call. Setter replaces the whole list; null clears it, and each entry must convert to
 	/// CPlugBulletModel.
 	/// </summary>
-	public IReadOnlyList<T0>? BulletModels_Nadeo { get => ((CGameActionModel)this).BulletModels_Nadeo is null ? null : new ScopedNodeList<CPlugBulletModel, T0>(((CGameActionModel)this).GetBulletModels_NadeoInterfaceReferences, true, nameof(BulletModels_Nadeo)); set => ((CGameActionModel)this).BulletModels_Nadeo = value == null ? null : new NodeRefList<CPlugBulletModel>(NodeInterfaceReferences.ToNodes<CPlugBulletModel, T0>(value, readOnly: false)); }
+	public IReadOnlyList<T0>? BulletModels_Nadeo { get => ((CGameActionModel)this).BulletModels_Nadeo is null ? null : new ScopedNodeList<CPlugBulletModel, T0>(((CGameActionModel)this).GetBulletModels_NadeoInterfaceReferences, true, nameof(BulletModels_Nadeo)); set => ((CGameActionModel)this).BulletModels_Nadeo = value == null ? null : new NodeRefList<CPlugBulletModel>(NodeInterfaceReferences.ToNodes<CPlugBulletModel, T0>(value, original: false)); }
 	/// <summary>
 	/// Null clears; only CPlugShieldModel nodes are accepted.
 	/// </summary>

@@ -18,7 +18,7 @@ public interface IGameCharacterModel
 	/// it never reach the model. Setter builds a new list from the entries, each required to be
 	/// CGameObjectModel; null clears.
 	/// </summary>
-	public IReadOnlyList<IGameObjectModel>? Objects { get => ((CGameCharacterModel)this).Objects is null ? null : new ScopedNodeList<CGameObjectModel, IGameObjectModel>(((CGameCharacterModel)this).GetObjectsInterfaceReferences, true, nameof(Objects)); set => ((CGameCharacterModel)this).Objects = value == null ? null : new NodeRefList<CGameObjectModel>(NodeInterfaceReferences.ToNodes<CGameObjectModel, IGameObjectModel>(value, readOnly: false)); }
+	public IReadOnlyList<IGameObjectModel>? Objects { get => ((CGameCharacterModel)this).Objects is null ? null : new ScopedNodeList<CGameObjectModel, IGameObjectModel>(((CGameCharacterModel)this).GetObjectsInterfaceReferences, true, nameof(Objects)); set => ((CGameCharacterModel)this).Objects = value == null ? null : new NodeRefList<CGameObjectModel>(NodeInterfaceReferences.ToNodes<CGameObjectModel, IGameObjectModel>(value, original: false)); }
 	/// <summary>
 	/// Null clears; only CPlugCharPhyModel nodes are accepted.
 	/// </summary>

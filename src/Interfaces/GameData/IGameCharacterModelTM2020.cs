@@ -16,7 +16,7 @@ public interface IGameCharacterModelTM2020
 	/// Read gives a fresh read-only view, or null when Objects is null. Write replaces the whole
 	/// list; null clears.
 	/// </summary>
-	public IReadOnlyList<IGameObjectModelTM2020>? Objects { get => ((CGameCharacterModel)this).Objects is null ? null : new ScopedNodeList<CGameObjectModel, IGameObjectModelTM2020>(((CGameCharacterModel)this).GetObjectsInterfaceReferences, true, nameof(Objects)); set => ((CGameCharacterModel)this).Objects = value == null ? null : new NodeRefList<CGameObjectModel>(NodeInterfaceReferences.ToNodes<CGameObjectModel, IGameObjectModelTM2020>(value, readOnly: false)); }
+	public IReadOnlyList<IGameObjectModelTM2020>? Objects { get => ((CGameCharacterModel)this).Objects is null ? null : new ScopedNodeList<CGameObjectModel, IGameObjectModelTM2020>(((CGameCharacterModel)this).GetObjectsInterfaceReferences, true, nameof(Objects)); set => ((CGameCharacterModel)this).Objects = value == null ? null : new NodeRefList<CGameObjectModel>(NodeInterfaceReferences.ToNodes<CGameObjectModel, IGameObjectModelTM2020>(value, original: false)); }
 	/// <summary>
 	/// Stored type is still CPlugCharPhyModel; other implementations throw ArgumentException.
 	/// </summary>

@@ -40,6 +40,6 @@ public interface IGameCommonItemEntityModelEditionMembers1<T0, T1, T2, T3, T4>
 	/// Null backing list reads as null. Each read returns a new read-only view; the setter replaces
 	/// the list, and null clears it.
 	/// </summary>
-	public IReadOnlyList<T3>? TriggeredActions { get => ((CGameCommonItemEntityModelEdition)this).TriggeredActions is null ? null : new ScopedNodeList<CGameActionModel, T3>(((CGameCommonItemEntityModelEdition)this).GetTriggeredActionsInterfaceReferences, true, nameof(TriggeredActions)); set => ((CGameCommonItemEntityModelEdition)this).TriggeredActions = value == null ? null : new NodeRefList<CGameActionModel>(NodeInterfaceReferences.ToNodes<CGameActionModel, T3>(value, readOnly: false)); }
+	public IReadOnlyList<T3>? TriggeredActions { get => ((CGameCommonItemEntityModelEdition)this).TriggeredActions is null ? null : new ScopedNodeList<CGameActionModel, T3>(((CGameCommonItemEntityModelEdition)this).GetTriggeredActionsInterfaceReferences, true, nameof(TriggeredActions)); set => ((CGameCommonItemEntityModelEdition)this).TriggeredActions = value == null ? null : new NodeRefList<CGameActionModel>(NodeInterfaceReferences.ToNodes<CGameActionModel, T3>(value, original: false)); }
 }
 #pragma warning restore

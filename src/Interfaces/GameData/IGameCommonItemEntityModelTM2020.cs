@@ -15,7 +15,7 @@ public interface IGameCommonItemEntityModelTM2020
 	/// Null backing list reads as null; otherwise each read makes a new read-only view. Assigning
 	/// replaces the list, each entry needing a CGameActionModel.
 	/// </summary>
-	public IReadOnlyList<IGameActionModelTM2020>? Actions { get => ((CGameCommonItemEntityModel)this).Actions is null ? null : new ScopedNodeList<CGameActionModel, IGameActionModelTM2020>(((CGameCommonItemEntityModel)this).GetActionsInterfaceReferences, true, nameof(Actions)); set => ((CGameCommonItemEntityModel)this).Actions = value == null ? null : new NodeRefList<CGameActionModel>(NodeInterfaceReferences.ToNodes<CGameActionModel, IGameActionModelTM2020>(value, readOnly: false)); }
+	public IReadOnlyList<IGameActionModelTM2020>? Actions { get => ((CGameCommonItemEntityModel)this).Actions is null ? null : new ScopedNodeList<CGameActionModel, IGameActionModelTM2020>(((CGameCommonItemEntityModel)this).GetActionsInterfaceReferences, true, nameof(Actions)); set => ((CGameCommonItemEntityModel)this).Actions = value == null ? null : new NodeRefList<CGameActionModel>(NodeInterfaceReferences.ToNodes<CGameActionModel, IGameActionModelTM2020>(value, original: false)); }
 	/// <summary>
 	/// Nullable. Null clears; non-null must be a CPlugParticleEmitterModel.
 	/// </summary>

@@ -1,3 +1,7 @@
+using GBX.NET.Engines.GameData;
+using GBX.NET.Engines.Scene;
+using GBX.NET.Interfaces.Scene;
+
 namespace GBX.NET.Interfaces.GameData;
 
 public interface IGameItemModel

@@ -1,3 +1,9 @@
+using GBX.NET.Engines.Game;
+using GBX.NET.Engines.GameData;
+using GBX.NET.Engines.Plug;
+using GBX.NET.Interfaces.Game;
+using GBX.NET.Interfaces.Plug;
+
 namespace GBX.NET.Interfaces.GameData;
 
 public interface IGameItemModelTM2020

@@ -1,3 +1,4 @@
+using GBX.NET.Engines.GameData;
 namespace GBX.NET.Interfaces.GameData;
 
 public interface IGameObjectModel

@@ -1,3 +1,7 @@
+using GBX.NET.Engines.GameData;
+using GBX.NET.Engines.Plug;
+using GBX.NET.Interfaces.Plug;
+
 namespace GBX.NET.Interfaces.GameData;
 
 public interface IGameObjectVisModel

@@ -27,9 +27,9 @@ public interface IPlugShaderApplyVSK5
         // same references. It is null only when the underlying Passes is null, not when it is
         // empty.
         get => ((Engines.Plug.CPlugShaderApply)this).Passes is null ? null : new ScopedNodeList<Engines.Plug.CPlugShaderPass, IPlugShaderPassVSK5>(((Engines.Plug.CPlugShaderApply)this).GetPassesInterfaceReferences, true, nameof(Passes));
-        // The whole list is replaced, not merged. Nodes are taken as they are (copyToNewNamespace:
+        // The whole list is replaced, not merged. Nodes are taken as they are (original:
         // false), and null clears the underlying Passes.
-        set => ((Engines.Plug.CPlugShaderApply)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassVSK5>(value, copyToNewNamespace: false));
+        set => ((Engines.Plug.CPlugShaderApply)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassVSK5>(value, original: false));
     }
     /// <summary>
     /// Same rule as FuncShader: null clears, and only a CPlugBitmapApply node is accepted.
@@ -53,7 +53,7 @@ public interface IPlugShaderApplyTMF
         // Passes is null.
         get => ((Engines.Plug.CPlugShaderApply)this).Passes is null ? null : new ScopedNodeList<Engines.Plug.CPlugShaderPass, IPlugShaderPassTMF>(((Engines.Plug.CPlugShaderApply)this).GetPassesInterfaceReferences, true, nameof(Passes));
         // Assigning builds a new NodeRefList, dropping the previous passes without copying nodes.
-        set => ((Engines.Plug.CPlugShaderApply)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassTMF>(value, copyToNewNamespace: false));
+        set => ((Engines.Plug.CPlugShaderApply)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassTMF>(value, original: false));
     }
     IPlugBitmapApplyTMF? SolidWiredApply { get => (IPlugBitmapApplyTMF?)((Engines.Plug.CPlugShaderApply)this).SolidWiredApply; set => ((Engines.Plug.CPlugShaderApply)this).SolidWiredApply = value is null ? null : value as Engines.Plug.CPlugBitmapApply ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 }
@@ -75,7 +75,7 @@ public interface IPlugShaderApplyMP3
         get => ((Engines.Plug.CPlugShaderApply)this).Passes is null ? null : new ScopedNodeList<Engines.Plug.CPlugShaderPass, IPlugShaderPassMP3>(((Engines.Plug.CPlugShaderApply)this).GetPassesInterfaceReferences, true, nameof(Passes));
         // Null clears the passes. Items are converted back to CPlugShaderPass nodes without
         // copying.
-        set => ((Engines.Plug.CPlugShaderApply)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassMP3>(value, copyToNewNamespace: false));
+        set => ((Engines.Plug.CPlugShaderApply)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassMP3>(value, original: false));
     }
     IPlugBitmapApplyMP3? SolidWiredApply { get => (IPlugBitmapApplyMP3?)((Engines.Plug.CPlugShaderApply)this).SolidWiredApply; set => ((Engines.Plug.CPlugShaderApply)this).SolidWiredApply = value is null ? null : value as Engines.Plug.CPlugBitmapApply ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 }
@@ -94,7 +94,7 @@ public interface IPlugShaderApplyTMT
     {
         // Null means no pass list, which is distinct from an empty list.
         get => ((Engines.Plug.CPlugShaderApply)this).Passes is null ? null : new ScopedNodeList<Engines.Plug.CPlugShaderPass, IPlugShaderPassTMT>(((Engines.Plug.CPlugShaderApply)this).GetPassesInterfaceReferences, true, nameof(Passes));
-        set => ((Engines.Plug.CPlugShaderApply)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassTMT>(value, copyToNewNamespace: false));
+        set => ((Engines.Plug.CPlugShaderApply)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassTMT>(value, original: false));
     }
     /// <summary>
     /// Throws ArgumentException for any non-null value that is not a CPlugBitmapApply.
@@ -116,7 +116,7 @@ public interface IPlugShaderApplyMP4
     {
         get => ((Engines.Plug.CPlugShaderApply)this).Passes is null ? null : new ScopedNodeList<Engines.Plug.CPlugShaderPass, IPlugShaderPassMP4>(((Engines.Plug.CPlugShaderApply)this).GetPassesInterfaceReferences, true, nameof(Passes));
         // Replaces the list wholesale, and the nodes keep their existing identity.
-        set => ((Engines.Plug.CPlugShaderApply)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassMP4>(value, copyToNewNamespace: false));
+        set => ((Engines.Plug.CPlugShaderApply)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassMP4>(value, original: false));
     }
     IPlugBitmapApplyMP4? SolidWiredApply { get => (IPlugBitmapApplyMP4?)((Engines.Plug.CPlugShaderApply)this).SolidWiredApply; set => ((Engines.Plug.CPlugShaderApply)this).SolidWiredApply = value is null ? null : value as Engines.Plug.CPlugBitmapApply ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 }
@@ -135,7 +135,7 @@ public interface IPlugShaderApplyTM2020
     {
         // Fresh wrapper per read, and null while the underlying list is null.
         get => ((Engines.Plug.CPlugShaderApply)this).Passes is null ? null : new ScopedNodeList<Engines.Plug.CPlugShaderPass, IPlugShaderPassTM2020>(((Engines.Plug.CPlugShaderApply)this).GetPassesInterfaceReferences, true, nameof(Passes));
-        set => ((Engines.Plug.CPlugShaderApply)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassTM2020>(value, copyToNewNamespace: false));
+        set => ((Engines.Plug.CPlugShaderApply)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassTM2020>(value, original: false));
     }
     /// <summary>
     /// A setter that is not given a library node throws rather than storing a foreign

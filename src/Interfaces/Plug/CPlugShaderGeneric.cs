@@ -27,7 +27,7 @@ public interface IPlugShaderGenericTM10
         // Reads and writes go through the shared reference list.
         get => ((Engines.Plug.CPlugShaderGeneric)this).Passes is null ? null : new ScopedNodeList<Engines.Plug.CPlugShaderPass, IPlugShaderPassTM10>(((Engines.Plug.CPlugShaderGeneric)this).GetPassesInterfaceReferences, true, nameof(Passes));
         // The list is replaced, not merged, and nodes are kept without a namespace copy.
-        set => ((Engines.Plug.CPlugShaderGeneric)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassTM10>(value, copyToNewNamespace: false));
+        set => ((Engines.Plug.CPlugShaderGeneric)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassTM10>(value, original: false));
     }
     /// <summary>
     /// Null clears the setting; only CPlugBitmapApply nodes are accepted.
@@ -50,7 +50,7 @@ public interface IPlugShaderGenericTMPU
         // Each read returns a new wrapper, so compare the items rather than the lists.
         get => ((Engines.Plug.CPlugShaderGeneric)this).Passes is null ? null : new ScopedNodeList<Engines.Plug.CPlugShaderPass, IPlugShaderPassTMPU>(((Engines.Plug.CPlugShaderGeneric)this).GetPassesInterfaceReferences, true, nameof(Passes));
         // Null clears the passes; otherwise a new NodeRefList replaces the old one.
-        set => ((Engines.Plug.CPlugShaderGeneric)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassTMPU>(value, copyToNewNamespace: false));
+        set => ((Engines.Plug.CPlugShaderGeneric)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassTMPU>(value, original: false));
     }
     IPlugBitmapApplyTMPU? SolidWiredApply { get => (IPlugBitmapApplyTMPU?)((Engines.Plug.CPlugShaderGeneric)this).SolidWiredApply; set => ((Engines.Plug.CPlugShaderGeneric)this).SolidWiredApply = value is null ? null : value as Engines.Plug.CPlugBitmapApply ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 }
@@ -69,7 +69,7 @@ public interface IPlugShaderGenericTMSX
     {
         // Null is returned for a missing list, while an empty list stays empty.
         get => ((Engines.Plug.CPlugShaderGeneric)this).Passes is null ? null : new ScopedNodeList<Engines.Plug.CPlugShaderPass, IPlugShaderPassTMSX>(((Engines.Plug.CPlugShaderGeneric)this).GetPassesInterfaceReferences, true, nameof(Passes));
-        set => ((Engines.Plug.CPlugShaderGeneric)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassTMSX>(value, copyToNewNamespace: false));
+        set => ((Engines.Plug.CPlugShaderGeneric)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassTMSX>(value, original: false));
     }
     /// <summary>
     /// A non-library bitmap-apply implementation throws ArgumentException.
@@ -91,7 +91,7 @@ public interface IPlugShaderGenericTMNESWC
     {
         get => ((Engines.Plug.CPlugShaderGeneric)this).Passes is null ? null : new ScopedNodeList<Engines.Plug.CPlugShaderPass, IPlugShaderPassTMNESWC>(((Engines.Plug.CPlugShaderGeneric)this).GetPassesInterfaceReferences, true, nameof(Passes));
         // Nodes are stored as given, with no copy into a new namespace.
-        set => ((Engines.Plug.CPlugShaderGeneric)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassTMNESWC>(value, copyToNewNamespace: false));
+        set => ((Engines.Plug.CPlugShaderGeneric)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassTMNESWC>(value, original: false));
     }
     IPlugBitmapApplyTMNESWC? SolidWiredApply { get => (IPlugBitmapApplyTMNESWC?)((Engines.Plug.CPlugShaderGeneric)this).SolidWiredApply; set => ((Engines.Plug.CPlugShaderGeneric)this).SolidWiredApply = value is null ? null : value as Engines.Plug.CPlugBitmapApply ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 }
@@ -110,7 +110,7 @@ public interface IPlugShaderGenericTMU
     {
         // The wrapper is rebuilt per access, so hold onto it when it is read repeatedly.
         get => ((Engines.Plug.CPlugShaderGeneric)this).Passes is null ? null : new ScopedNodeList<Engines.Plug.CPlugShaderPass, IPlugShaderPassTMU>(((Engines.Plug.CPlugShaderGeneric)this).GetPassesInterfaceReferences, true, nameof(Passes));
-        set => ((Engines.Plug.CPlugShaderGeneric)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassTMU>(value, copyToNewNamespace: false));
+        set => ((Engines.Plug.CPlugShaderGeneric)this).Passes = value is null ? null : new NodeRefList<Engines.Plug.CPlugShaderPass>(NodeInterfaceReferences.ToNodes<Engines.Plug.CPlugShaderPass, IPlugShaderPassTMU>(value, original: false));
     }
     /// <summary>
     /// Null clears the setting, and any other value must be a CPlugBitmapApply.

@@ -19,10 +19,10 @@ public interface IPlugTreeMembers3<T0, T1, T2, T3> where T0 : class
     {
         // The getter returns a fresh read-only view over the node's child references on each call,
         // not a copy; null when the node has no children list.
-        get => ((CPlugTree)this).Children is null ? null : new ScopedNodeList<CPlugTree, T0>(((CPlugTree)this).GetChildrenInterfaceReferences, isReadOnly: true, propertyName: nameof(Children));
+        get => ((CPlugTree)this).Children is null ? null : new ScopedNodeList<CPlugTree, T0>(((CPlugTree)this).GetChildrenInterfaceReferences, original: true, propertyName: nameof(Children));
         // Setting replaces the whole list with new node references built from the given items;
         // each item must be a real node or conversion fails.
-        set => ((CPlugTree)this).Children = value is null ? null : new NodeRefList<CPlugTree>(NodeInterfaceReferences.ToNodes<CPlugTree, T0>(value, isReadOnly: false));
+        set => ((CPlugTree)this).Children = value is null ? null : new NodeRefList<CPlugTree>(NodeInterfaceReferences.ToNodes<CPlugTree, T0>(value, original: false));
     }
     
     T1? FuncTree

@@ -10,10 +10,10 @@ public interface IPlugVehicleCarPhyTuningTM2020
     /// </summary>
     public global::System.Collections.Generic.IReadOnlyList<IPlugCamControlModelTM2020>? CameraModels_Alternate
     {
-        get => ((GBX.NET.Engines.Plug.CPlugVehicleCarPhyTuning)(object)this).CameraModels_Alternate != null ? new ScopedNodeList<GBX.NET.Engines.Plug.CPlugCamControlModel, IPlugCamControlModelTM2020>(((GBX.NET.Engines.Plug.CPlugVehicleCarPhyTuning)(object)this).GetCameraModels_AlternateInterfaceReferences, isInterface: true, name: nameof(CameraModels_Alternate)) : null;
-        // The assigned items are copied into a new NodeRefList with throwException: false, so
-        // wrong items are not reported by an exception here.
-        set => ((GBX.NET.Engines.Plug.CPlugVehicleCarPhyTuning)(object)this).CameraModels_Alternate = value == null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Plug.CPlugCamControlModel>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Plug.CPlugCamControlModel, IPlugCamControlModelTM2020>(value, throwException: false));
+        get => ((GBX.NET.Engines.Plug.CPlugVehicleCarPhyTuning)(object)this).CameraModels_Alternate != null ? new ScopedNodeList<GBX.NET.Engines.Plug.CPlugCamControlModel, IPlugCamControlModelTM2020>(((GBX.NET.Engines.Plug.CPlugVehicleCarPhyTuning)(object)this).GetCameraModels_AlternateInterfaceReferences, original: true, propertyName: nameof(CameraModels_Alternate)) : null;
+        // The assigned items are copied into a new NodeRefList with original: false; a
+        // wrong item throws ArgumentException here.
+        set => ((GBX.NET.Engines.Plug.CPlugVehicleCarPhyTuning)(object)this).CameraModels_Alternate = value == null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Plug.CPlugCamControlModel>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Plug.CPlugCamControlModel, IPlugCamControlModelTM2020>(value, original: false));
     }
 
     #endregion

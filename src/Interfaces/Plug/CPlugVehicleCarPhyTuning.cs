@@ -113,18 +113,18 @@ public interface IPlugVehicleCarPhyTuningMembers11<T0, T1> where T0 : class wher
     /// </summary>
     public global::System.Collections.Generic.IReadOnlyList<T0>? CameraModels
     {
-        get => ((GBX.NET.Engines.Plug.CPlugVehicleCarPhyTuning)(object)this).CameraModels != null ? new ScopedNodeList<GBX.NET.Engines.Plug.CPlugCamControlModel, T0>(((GBX.NET.Engines.Plug.CPlugVehicleCarPhyTuning)(object)this).GetCameraModelsInterfaceReferences, isInterface: true, name: nameof(CameraModels)) : null;
+        get => ((GBX.NET.Engines.Plug.CPlugVehicleCarPhyTuning)(object)this).CameraModels != null ? new ScopedNodeList<GBX.NET.Engines.Plug.CPlugCamControlModel, T0>(((GBX.NET.Engines.Plug.CPlugVehicleCarPhyTuning)(object)this).GetCameraModelsInterfaceReferences, original: true, propertyName: nameof(CameraModels)) : null;
         // Assigning copies the items into a new NodeRefList. ToNodes is called with
-        // throwException: false, so unlike the single-node setters a wrong item here does not
-        // raise an error.
-        set => ((GBX.NET.Engines.Plug.CPlugVehicleCarPhyTuning)(object)this).CameraModels = value == null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Plug.CPlugCamControlModel>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Plug.CPlugCamControlModel, T0>(value, throwException: false));
+        // original: false; as with the single-node setters a wrong item here
+        // raises ArgumentException.
+        set => ((GBX.NET.Engines.Plug.CPlugVehicleCarPhyTuning)(object)this).CameraModels = value == null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Plug.CPlugCamControlModel>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Plug.CPlugCamControlModel, T0>(value, original: false));
     }
 
     public global::System.Collections.Generic.IReadOnlyList<T0>? CameraModels_Console
     {
         // Same null and view rules as CameraModels, but over the console list.
-        get => ((GBX.NET.Engines.Plug.CPlugVehicleCarPhyTuning)(object)this).CameraModels_Console != null ? new ScopedNodeList<GBX.NET.Engines.Plug.CPlugCamControlModel, T0>(((GBX.NET.Engines.Plug.CPlugVehicleCarPhyTuning)(object)this).GetCameraModels_ConsoleInterfaceReferences, isInterface: true, name: nameof(CameraModels_Console)) : null;
-        set => ((GBX.NET.Engines.Plug.CPlugVehicleCarPhyTuning)(object)this).CameraModels_Console = value == null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Plug.CPlugCamControlModel>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Plug.CPlugCamControlModel, T0>(value, throwException: false));
+        get => ((GBX.NET.Engines.Plug.CPlugVehicleCarPhyTuning)(object)this).CameraModels_Console != null ? new ScopedNodeList<GBX.NET.Engines.Plug.CPlugCamControlModel, T0>(((GBX.NET.Engines.Plug.CPlugVehicleCarPhyTuning)(object)this).GetCameraModels_ConsoleInterfaceReferences, original: true, propertyName: nameof(CameraModels_Console)) : null;
+        set => ((GBX.NET.Engines.Plug.CPlugVehicleCarPhyTuning)(object)this).CameraModels_Console = value == null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Plug.CPlugCamControlModel>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Plug.CPlugCamControlModel, T0>(value, original: false));
     }
 
     #endregion

@@ -13,7 +13,7 @@ public interface IPlugAdnRandomGenList
     {
         get => ((CPlugAdnRandomGenList)this).Datas is null
             ? null
-            : new ScopedNodeList<CPlugAdnRandomGen, IPlugAdnRandomGen>(((CPlugAdnRandomGenList)this).GetDatasInterfaceReferences, skipNulls: true, source: nameof(Datas));
+            : new ScopedNodeList<CPlugAdnRandomGen, IPlugAdnRandomGen>(((CPlugAdnRandomGenList)this).GetDatasInterfaceReferences, original: true, propertyName: nameof(Datas));
         set => ((CPlugAdnRandomGenList)this).Datas =
             value is null ? null : new NodeRefList<CPlugAdnRandomGen>(NodeInterfaceReferences.ToNodes<CPlugAdnRandomGen, IPlugAdnRandomGen>(value));
     }
@@ -29,7 +29,7 @@ public interface IPlugAdnRandomGenListTM2020
     {
         get => ((CPlugAdnRandomGenList)this).Datas is null
             ? null
-            : new ScopedNodeList<CPlugAdnRandomGen, IPlugAdnRandomGenTM2020>(((CPlugAdnRandomGenList)this).GetDatasInterfaceReferences, skipNulls: true, source: nameof(Datas));
+            : new ScopedNodeList<CPlugAdnRandomGen, IPlugAdnRandomGenTM2020>(((CPlugAdnRandomGenList)this).GetDatasInterfaceReferences, original: true, propertyName: nameof(Datas));
         set => ((CPlugAdnRandomGenList)this).Datas =
             value is null ? null : new NodeRefList<CPlugAdnRandomGen>(NodeInterfaceReferences.ToNodes<CPlugAdnRandomGen, IPlugAdnRandomGenTM2020>(value));
     }

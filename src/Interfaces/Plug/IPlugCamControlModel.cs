@@ -14,7 +14,7 @@ public interface IPlugCamControlModelMembers1<T0> where T0 : class
     /// </summary>
     T0? Shake
     {
-        get => (T0?)((GBX.NET.Engines.Plug.CPlugCamControlModel)this).Shake;
+        get => (T0?)(object?)((GBX.NET.Engines.Plug.CPlugCamControlModel)this).Shake;
         // A T0 value that is not the library's cam shake node throws, whatever T0 is.
         set => ((GBX.NET.Engines.Plug.CPlugCamControlModel)this).Shake = value is null ? null : value as GBX.NET.Engines.Plug.CPlugCamShakeModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }

@@ -47,8 +47,8 @@ public interface IPlugLightMembers2<
 {
     public TGxLight0 Light
     {
-        get => (TGxLight0)(object)((CPlugLight)this).Light;
-        set => ((CPlugLight)this).Light = value is null ? null : (object)value as GxLight ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
+        get => (TGxLight0)(object)((CPlugLight)this).GxLightModel;
+        set => ((CPlugLight)this).GxLightModel = value is null ? null : (object)value as GxLight ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 }
 
@@ -59,9 +59,9 @@ public interface IPlugLight
 {
     public IGxLight Light
     {
-        get => (IGxLight)(object)((CPlugLight)this).Light;
+        get => (IGxLight)(object)((CPlugLight)this).GxLightModel;
         // The value must be a GxLight node. An object that implements IGxLight some other way is
         // rejected.
-        set => ((CPlugLight)this).Light = value is null ? null : (object)value as GxLight ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
+        set => ((CPlugLight)this).GxLightModel = value is null ? null : (object)value as GxLight ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 }

@@ -15,9 +15,9 @@ public interface IPlugMaterialMembers4<
 {
     public TPlugMaterialCustom4 CustomMaterial
     {
-        get => (TPlugMaterialCustom4)(object)((CPlugMaterial)this).CustomMaterial;
+        get => (TPlugMaterialCustom4)(object)((CPlugMaterial)this).MaterialCustom;
         // Null clears the reference. Only a CPlugMaterialCustom node is accepted, and anything
         // else throws ArgumentException.
-        set => ((CPlugMaterial)this).CustomMaterial = value is null ? null : (object)value as CPlugMaterialCustom ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
+        set => ((CPlugMaterial)this).MaterialCustom = value is null ? null : (object)value as CPlugMaterialCustom ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 }

@@ -18,10 +18,10 @@ public interface IPlugParticleEmitterModelMembers3<
     {
         // Returns null only when the node has no list. Otherwise each read builds a new read-only
         // scoped view over the node's current references, so two reads give distinct objects.
-        get => ((CPlugParticleEmitterModel)this).ParticleEmitterSubModels is null ? null : new ScopedNodeList<CPlugParticleEmitterSubModel, TPlugParticleEmitterSubModel3>(((CPlugParticleEmitterModel)this).GetParticleEmitterSubModelsInterfaceReferences, readOnly: true, scopeName: nameof(ParticleEmitterSubModels));
+        get => ((CPlugParticleEmitterModel)this).ParticleEmitterSubModels is null ? null : new ScopedNodeList<CPlugParticleEmitterSubModel, TPlugParticleEmitterSubModel3>(((CPlugParticleEmitterModel)this).GetParticleEmitterSubModelsInterfaceReferences, original: true, propertyName: nameof(ParticleEmitterSubModels));
         // Assigning replaces the whole list with a fresh NodeRefList built from the given items.
         // Null removes the list entirely rather than emptying it.
-        set => ((CPlugParticleEmitterModel)this).ParticleEmitterSubModels = value is null ? null : new NodeRefList<CPlugParticleEmitterSubModel>(NodeInterfaceReferences.ToNodes<CPlugParticleEmitterSubModel, TPlugParticleEmitterSubModel3>(value, readOnly: false));
+        set => ((CPlugParticleEmitterModel)this).ParticleEmitterSubModels = value is null ? null : new NodeRefList<CPlugParticleEmitterSubModel>(NodeInterfaceReferences.ToNodes<CPlugParticleEmitterSubModel, TPlugParticleEmitterSubModel3>(value, original: false));
     }
 }
 
@@ -34,7 +34,7 @@ public interface IPlugParticleEmitterModel
     {
         // The view is read-only, so the list cannot be edited through it. To change the contents,
         // assign a new sequence.
-        get => ((CPlugParticleEmitterModel)this).ParticleEmitterSubModels is null ? null : new ScopedNodeList<CPlugParticleEmitterSubModel, IPlugParticleEmitterSubModel>(((CPlugParticleEmitterModel)this).GetParticleEmitterSubModelsInterfaceReferences, readOnly: true, scopeName: nameof(ParticleEmitterSubModels));
-        set => ((CPlugParticleEmitterModel)this).ParticleEmitterSubModels = value is null ? null : new NodeRefList<CPlugParticleEmitterSubModel>(NodeInterfaceReferences.ToNodes<CPlugParticleEmitterSubModel, IPlugParticleEmitterSubModel>(value, readOnly: false));
+        get => ((CPlugParticleEmitterModel)this).ParticleEmitterSubModels is null ? null : new ScopedNodeList<CPlugParticleEmitterSubModel, IPlugParticleEmitterSubModel>(((CPlugParticleEmitterModel)this).GetParticleEmitterSubModelsInterfaceReferences, original: true, propertyName: nameof(ParticleEmitterSubModels));
+        set => ((CPlugParticleEmitterModel)this).ParticleEmitterSubModels = value is null ? null : new NodeRefList<CPlugParticleEmitterSubModel>(NodeInterfaceReferences.ToNodes<CPlugParticleEmitterSubModel, IPlugParticleEmitterSubModel>(value, original: false));
     }
 }

@@ -17,10 +17,10 @@ public interface IPlugParticleMaterialImpactModelMembers1<
     {
         // Returns null when the node has no list. Otherwise a new scoped view is built over the
         // node's references on every read.
-        get => ((CPlugParticleMaterialImpactModel)this).MaterialImpacts is null ? null : new ScopedNodeList<CPlugParticleImpactModel, TPlugParticleImpactModel1>(((CPlugParticleMaterialImpactModel)this).GetMaterialImpactsInterfaceReferences, readOnly: false, scopeName: nameof(MaterialImpacts));
+        get => ((CPlugParticleMaterialImpactModel)this).MaterialImpacts is null ? null : new ScopedNodeList<CPlugParticleImpactModel, TPlugParticleImpactModel1>(((CPlugParticleMaterialImpactModel)this).GetMaterialImpactsInterfaceReferences, original: false, propertyName: nameof(MaterialImpacts));
         // Replaces the whole list with a new NodeRefList made from the given items. Null removes
         // the list entirely.
-        set => ((CPlugParticleMaterialImpactModel)this).MaterialImpacts = value is null ? null : new NodeRefList<CPlugParticleImpactModel>(NodeInterfaceReferences.ToNodes<CPlugParticleImpactModel, TPlugParticleImpactModel1>(value, readOnly: true));
+        set => ((CPlugParticleMaterialImpactModel)this).MaterialImpacts = value is null ? null : new NodeRefList<CPlugParticleImpactModel>(NodeInterfaceReferences.ToNodes<CPlugParticleImpactModel, TPlugParticleImpactModel1>(value, original: true));
     }
 }
 
@@ -32,7 +32,7 @@ public interface IPlugParticleMaterialImpactModel
     public IReadOnlyList<IPlugParticleImpactModel>? MaterialImpacts
     {
         // Each read returns a new view object, so cache it if identity matters.
-        get => ((CPlugParticleMaterialImpactModel)this).MaterialImpacts is null ? null : new ScopedNodeList<CPlugParticleImpactModel, IPlugParticleImpactModel>(((CPlugParticleMaterialImpactModel)this).GetMaterialImpactsInterfaceReferences, readOnly: false, scopeName: nameof(MaterialImpacts));
-        set => ((CPlugParticleMaterialImpactModel)this).MaterialImpacts = value is null ? null : new NodeRefList<CPlugParticleImpactModel>(NodeInterfaceReferences.ToNodes<CPlugParticleImpactModel, IPlugParticleImpactModel>(value, readOnly: true));
+        get => ((CPlugParticleMaterialImpactModel)this).MaterialImpacts is null ? null : new ScopedNodeList<CPlugParticleImpactModel, IPlugParticleImpactModel>(((CPlugParticleMaterialImpactModel)this).GetMaterialImpactsInterfaceReferences, original: false, propertyName: nameof(MaterialImpacts));
+        set => ((CPlugParticleMaterialImpactModel)this).MaterialImpacts = value is null ? null : new NodeRefList<CPlugParticleImpactModel>(NodeInterfaceReferences.ToNodes<CPlugParticleImpactModel, IPlugParticleImpactModel>(value, original: true));
     }
 }

@@ -17,9 +17,9 @@ public interface IPlugPathMembers1<
     {
         // Returns null if the path has no polylines. Otherwise it gives a new read-only view each
         // time.
-        get => ((CPlugPath)this).PolyLines is null ? null : new ScopedNodeList<CPlugPolyLine3, TPlugPolyLine36>(((CPlugPath)this).GetPolyLinesInterfaceReferences, readOnly: true, scopeName: nameof(PolyLines));
+        get => ((CPlugPath)this).PolyLines is null ? null : new ScopedNodeList<CPlugPolyLine3, TPlugPolyLine36>(((CPlugPath)this).GetPolyLinesInterfaceReferences, original: true, propertyName: nameof(PolyLines));
         // The whole list is replaced, never merged. Null removes it.
-        set => ((CPlugPath)this).PolyLines = value is null ? null : new NodeRefList<CPlugPolyLine3>(NodeInterfaceReferences.ToNodes<CPlugPolyLine3, TPlugPolyLine36>(value, readOnly: false));
+        set => ((CPlugPath)this).PolyLines = value is null ? null : new NodeRefList<CPlugPolyLine3>(NodeInterfaceReferences.ToNodes<CPlugPolyLine3, TPlugPolyLine36>(value, original: false));
     }
 }
 
@@ -30,8 +30,8 @@ public interface IPlugPath
 {
     public IReadOnlyList<IPlugPolyLine3>? PolyLines
     {
-        get => ((CPlugPath)this).PolyLines is null ? null : new ScopedNodeList<CPlugPolyLine3, IPlugPolyLine3>(((CPlugPath)this).GetPolyLinesInterfaceReferences, readOnly: true, scopeName: nameof(PolyLines));
+        get => ((CPlugPath)this).PolyLines is null ? null : new ScopedNodeList<CPlugPolyLine3, IPlugPolyLine3>(((CPlugPath)this).GetPolyLinesInterfaceReferences, original: true, propertyName: nameof(PolyLines));
         // Items are converted to CPlugPolyLine3 nodes before the list is stored.
-        set => ((CPlugPath)this).PolyLines = value is null ? null : new NodeRefList<CPlugPolyLine3>(NodeInterfaceReferences.ToNodes<CPlugPolyLine3, IPlugPolyLine3>(value, readOnly: false));
+        set => ((CPlugPath)this).PolyLines = value is null ? null : new NodeRefList<CPlugPolyLine3>(NodeInterfaceReferences.ToNodes<CPlugPolyLine3, IPlugPolyLine3>(value, original: false));
     }
 }

@@ -17,8 +17,8 @@ public interface IPlugShaderMembers2<
     {
         // Returns null when the node has no list. Otherwise it gives a new read-only view on each
         // read.
-        get => ((CPlugShader)this).LegacyCustomShaders is null ? null : new ScopedNodeList<CPlugShader, TPlugShader0>(((CPlugShader)this).GetLegacyCustomShadersInterfaceReferences, readOnly: true, scopeName: nameof(LegacyCustomShaders));
+        get => ((CPlugShader)this).LegacyCustomShaders is null ? null : new ScopedNodeList<CPlugShader, TPlugShader0>(((CPlugShader)this).GetLegacyCustomShadersInterfaceReferences, original: true, propertyName: nameof(LegacyCustomShaders));
         // Replaces the list wholesale with nodes built from the given items. Null removes it.
-        set => ((CPlugShader)this).LegacyCustomShaders = value is null ? null : new NodeRefList<CPlugShader>(NodeInterfaceReferences.ToNodes<CPlugShader, TPlugShader0>(value, readOnly: false));
+        set => ((CPlugShader)this).LegacyCustomShaders = value is null ? null : new NodeRefList<CPlugShader>(NodeInterfaceReferences.ToNodes<CPlugShader, TPlugShader0>(value, original: false));
     }
 }

@@ -14,10 +14,10 @@ public interface IPlugTree
     {
         // Each call builds a new read-only list wrapper; writing through it is refused, so changes
         // go through the setter.
-        get => ((CPlugTree)this).Children is null ? null : new ScopedNodeList<CPlugTree, IPlugTree>(((CPlugTree)this).GetChildrenInterfaceReferences, isReadOnly: true, propertyName: nameof(Children));
+        get => ((CPlugTree)this).Children is null ? null : new ScopedNodeList<CPlugTree, IPlugTree>(((CPlugTree)this).GetChildrenInterfaceReferences, original: true, propertyName: nameof(Children));
         // Assigning replaces the children wholesale; an empty list gives an empty, non-null
         // children list.
-        set => ((CPlugTree)this).Children = value is null ? null : new NodeRefList<CPlugTree>(NodeInterfaceReferences.ToNodes<CPlugTree, IPlugTree>(value, isReadOnly: false));
+        set => ((CPlugTree)this).Children = value is null ? null : new NodeRefList<CPlugTree>(NodeInterfaceReferences.ToNodes<CPlugTree, IPlugTree>(value, original: false));
     }
 
     IFuncTree? FuncTree

@@ -13,9 +13,9 @@ public interface IPlugTreeLightTM10
     IReadOnlyList<IPlugTreeTM10>? Children
     {
         // Read-only wrapper built on every access; null when the node has no children list.
-        get => ((CPlugTreeLight)this).Children is null ? null : new ScopedNodeList<CPlugTree, IPlugTreeTM10>(((CPlugTreeLight)this).GetChildrenInterfaceReferences, isReadOnly: true, propertyName: nameof(Children));
+        get => ((CPlugTreeLight)this).Children is null ? null : new ScopedNodeList<CPlugTree, IPlugTreeTM10>(((CPlugTreeLight)this).GetChildrenInterfaceReferences, original: true, propertyName: nameof(Children));
         // Items must be real CPlugTree nodes; the old children list is replaced, not merged.
-        set => ((CPlugTreeLight)this).Children = value is null ? null : new NodeRefList<CPlugTree>(NodeInterfaceReferences.ToNodes<CPlugTree, IPlugTreeTM10>(value, isReadOnly: false));
+        set => ((CPlugTreeLight)this).Children = value is null ? null : new NodeRefList<CPlugTree>(NodeInterfaceReferences.ToNodes<CPlugTree, IPlugTreeTM10>(value, original: false));
     }
     
     IFuncTreeTM10? FuncTree

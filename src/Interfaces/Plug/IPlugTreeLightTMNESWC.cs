@@ -14,9 +14,9 @@ public interface IPlugTreeLightTMNESWC
     {
         // New read-only wrapper per access over the node's child references; null when there are
         // none.
-        get => ((CPlugTreeLight)this).Children is null ? null : new ScopedNodeList<CPlugTree, IPlugTreeTMNESWC>(((CPlugTreeLight)this).GetChildrenInterfaceReferences, isReadOnly: true, propertyName: nameof(Children));
+        get => ((CPlugTreeLight)this).Children is null ? null : new ScopedNodeList<CPlugTree, IPlugTreeTMNESWC>(((CPlugTreeLight)this).GetChildrenInterfaceReferences, original: true, propertyName: nameof(Children));
         // Setting swaps in a new reference list; items that are not CPlugTree nodes are refused.
-        set => ((CPlugTreeLight)this).Children = value is null ? null : new NodeRefList<CPlugTree>(NodeInterfaceReferences.ToNodes<CPlugTree, IPlugTreeTMNESWC>(value, isReadOnly: false));
+        set => ((CPlugTreeLight)this).Children = value is null ? null : new NodeRefList<CPlugTree>(NodeInterfaceReferences.ToNodes<CPlugTree, IPlugTreeTMNESWC>(value, original: false));
     }
 
     IFuncTreeTMNESWC? FuncTree

@@ -12,9 +12,9 @@ public interface IPlugTreeLightTMPU
     IReadOnlyList<IPlugTreeTMPU>? Children
     {
         // Each access wraps the live reference list read-only; null when the node has no children.
-        get => ((CPlugTreeLight)this).Children is null ? null : new ScopedNodeList<CPlugTree, IPlugTreeTMPU>(((CPlugTreeLight)this).GetChildrenInterfaceReferences, isReadOnly: true, propertyName: nameof(Children));
+        get => ((CPlugTreeLight)this).Children is null ? null : new ScopedNodeList<CPlugTree, IPlugTreeTMPU>(((CPlugTreeLight)this).GetChildrenInterfaceReferences, original: true, propertyName: nameof(Children));
         // Replaces the children with references to the given nodes; foreign objects are rejected.
-        set => ((CPlugTreeLight)this).Children = value is null ? null : new NodeRefList<CPlugTree>(NodeInterfaceReferences.ToNodes<CPlugTree, IPlugTreeTMPU>(value, isReadOnly: false));
+        set => ((CPlugTreeLight)this).Children = value is null ? null : new NodeRefList<CPlugTree>(NodeInterfaceReferences.ToNodes<CPlugTree, IPlugTreeTMPU>(value, original: false));
     }
     
     IFuncTreeTMPU? FuncTree

@@ -12,9 +12,9 @@ public interface IPlugTreeLightTMSX
     IReadOnlyList<IPlugTreeTMSX>? Children
     {
         // Read-only view rebuilt per call; mutate children only by assigning a whole list.
-        get => ((CPlugTreeLight)this).Children is null ? null : new ScopedNodeList<CPlugTree, IPlugTreeTMSX>(((CPlugTreeLight)this).GetChildrenInterfaceReferences, isReadOnly: true, propertyName: nameof(Children));
+        get => ((CPlugTreeLight)this).Children is null ? null : new ScopedNodeList<CPlugTree, IPlugTreeTMSX>(((CPlugTreeLight)this).GetChildrenInterfaceReferences, original: true, propertyName: nameof(Children));
         // All items must be CPlugTree nodes; the previous list is discarded.
-        set => ((CPlugTreeLight)this).Children = value is null ? null : new NodeRefList<CPlugTree>(NodeInterfaceReferences.ToNodes<CPlugTree, IPlugTreeTMSX>(value, isReadOnly: false));
+        set => ((CPlugTreeLight)this).Children = value is null ? null : new NodeRefList<CPlugTree>(NodeInterfaceReferences.ToNodes<CPlugTree, IPlugTreeTMSX>(value, original: false));
     }
 
     IFuncTreeTMSX? FuncTree

@@ -12,10 +12,10 @@ public interface IPlugTreeLightTMU
     IReadOnlyList<IPlugTreeTMU>? Children
     {
         // Read-only wrapper built on every call; null when the node holds no children list.
-        get => ((CPlugTreeLight)this).Children is null ? null : new ScopedNodeList<CPlugTree, IPlugTreeTMU>(((CPlugTreeLight)this).GetChildrenInterfaceReferences, isReadOnly: true, propertyName: nameof(Children));
+        get => ((CPlugTreeLight)this).Children is null ? null : new ScopedNodeList<CPlugTree, IPlugTreeTMU>(((CPlugTreeLight)this).GetChildrenInterfaceReferences, original: true, propertyName: nameof(Children));
         // Children are replaced wholesale by references to the given nodes, each of which must be
         // a CPlugTree.
-        set => ((CPlugTreeLight)this).Children = value is null ? null : new NodeRefList<CPlugTree>(NodeInterfaceReferences.ToNodes<CPlugTree, IPlugTreeTMU>(value, isReadOnly: false));
+        set => ((CPlugTreeLight)this).Children = value is null ? null : new NodeRefList<CPlugTree>(NodeInterfaceReferences.ToNodes<CPlugTree, IPlugTreeTMU>(value, original: false));
     }
 
     IFuncTreeTMU? FuncTree

@@ -16,7 +16,7 @@ public interface IPlugTreeVisualMipMP3
     IReadOnlyList<IPlugTreeMP3>? Children
     {
         get => ((CPlugTreeVisualMip)this).Children is not null
-            ? new ScopedNodeList<CPlugTree, IPlugTreeMP3>(((CPlugTreeVisualMip)this).GetChildrenInterfaceReferences, isReadOnly: true, nameof(Children))
+            ? new ScopedNodeList<CPlugTree, IPlugTreeMP3>(((CPlugTreeVisualMip)this).GetChildrenInterfaceReferences, original: true, nameof(Children))
             : null;
         // Assigning replaces all children with a new list built from the value, and null clears
         // them.

@@ -16,7 +16,7 @@ public interface IPlugTreeVisualMipTMF
     IReadOnlyList<IPlugTreeTMF>? Children
     {
         get => ((CPlugTreeVisualMip)this).Children is not null
-            ? new ScopedNodeList<CPlugTree, IPlugTreeTMF>(((CPlugTreeVisualMip)this).GetChildrenInterfaceReferences, isReadOnly: true, nameof(Children))
+            ? new ScopedNodeList<CPlugTree, IPlugTreeTMF>(((CPlugTreeVisualMip)this).GetChildrenInterfaceReferences, original: true, nameof(Children))
             : null;
         // The previous children are replaced as a whole by the given items, and null clears them.
         set => ((CPlugTreeVisualMip)this).Children = value is not null

@@ -16,7 +16,7 @@ public interface IPlugTreeVisualMipTMNESWC
     IReadOnlyList<IPlugTreeTMNESWC>? Children
     {
         get => ((CPlugTreeVisualMip)this).Children is not null
-            ? new ScopedNodeList<CPlugTree, IPlugTreeTMNESWC>(((CPlugTreeVisualMip)this).GetChildrenInterfaceReferences, isReadOnly: true, nameof(Children))
+            ? new ScopedNodeList<CPlugTree, IPlugTreeTMNESWC>(((CPlugTreeVisualMip)this).GetChildrenInterfaceReferences, original: true, nameof(Children))
             : null;
         // The new list replaces the old one entirely, and a null value leaves the node with no
         // child list.

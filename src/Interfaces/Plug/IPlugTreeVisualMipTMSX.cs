@@ -16,7 +16,7 @@ public interface IPlugTreeVisualMipTMSX
     IReadOnlyList<IPlugTreeTMSX>? Children
     {
         get => ((CPlugTreeVisualMip)this).Children is not null
-            ? new ScopedNodeList<CPlugTree, IPlugTreeTMSX>(((CPlugTreeVisualMip)this).GetChildrenInterfaceReferences, isReadOnly: true, nameof(Children))
+            ? new ScopedNodeList<CPlugTree, IPlugTreeTMSX>(((CPlugTreeVisualMip)this).GetChildrenInterfaceReferences, original: true, nameof(Children))
             : null;
         // Assigning replaces the whole child list with a new one built from the given items, and
         // null clears it.

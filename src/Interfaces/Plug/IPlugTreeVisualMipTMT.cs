@@ -16,7 +16,7 @@ public interface IPlugTreeVisualMipTMT
     IReadOnlyList<IPlugTreeTMT>? Children
     {
         get => ((CPlugTreeVisualMip)this).Children is not null
-            ? new ScopedNodeList<CPlugTree, IPlugTreeTMT>(((CPlugTreeVisualMip)this).GetChildrenInterfaceReferences, isReadOnly: true, nameof(Children))
+            ? new ScopedNodeList<CPlugTree, IPlugTreeTMT>(((CPlugTreeVisualMip)this).GetChildrenInterfaceReferences, original: true, nameof(Children))
             : null;
         // A fresh reference list replaces the old children entirely, and null removes them.
         set => ((CPlugTreeVisualMip)this).Children = value is not null

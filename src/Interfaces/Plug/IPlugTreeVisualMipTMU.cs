@@ -16,7 +16,7 @@ public interface IPlugTreeVisualMipTMU
     IReadOnlyList<IPlugTreeTMU>? Children
     {
         get => ((CPlugTreeVisualMip)this).Children is not null
-            ? new ScopedNodeList<CPlugTree, IPlugTreeTMU>(((CPlugTreeVisualMip)this).GetChildrenInterfaceReferences, isReadOnly: true, nameof(Children))
+            ? new ScopedNodeList<CPlugTree, IPlugTreeTMU>(((CPlugTreeVisualMip)this).GetChildrenInterfaceReferences, original: true, nameof(Children))
             : null;
         // A non-null value is turned into a fresh reference list that replaces the previous
         // children, and null clears them.

@@ -16,7 +16,7 @@ public interface IPlugTreeVisualMipVSK5
     IReadOnlyList<IPlugTreeVSK5>? Children
     {
         get => ((CPlugTreeVisualMip)this).Children is not null
-            ? new ScopedNodeList<CPlugTree, IPlugTreeVSK5>(((CPlugTreeVisualMip)this).GetChildrenInterfaceReferences, isReadOnly: true, nameof(Children))
+            ? new ScopedNodeList<CPlugTree, IPlugTreeVSK5>(((CPlugTreeVisualMip)this).GetChildrenInterfaceReferences, original: true, nameof(Children))
             : null;
         // Assigning rebuilds the whole child list from the given items, and null leaves the node
         // with no children.

@@ -11,10 +11,10 @@ public interface IPlugVehiclePhyTuningsMembers2<T0> where T0 : class
     {
         // A null backing list reads as null; otherwise each read builds a new ScopedNodeList view,
         // not a cached one.
-        get => ((GBX.NET.Engines.Plug.CPlugVehiclePhyTunings)(object)this).Tuning != null ? new ScopedNodeList<GBX.NET.Engines.Plug.CPlugVehiclePhyTuning, T0>(((GBX.NET.Engines.Plug.CPlugVehiclePhyTunings)(object)this).GetTuningInterfaceReferences, isInterface: true, name: nameof(Tuning)) : null;
-        // Items are copied into a new NodeRefList; throwException: false means a wrong item here
-        // does not throw.
-        set => ((GBX.NET.Engines.Plug.CPlugVehiclePhyTunings)(object)this).Tuning = value == null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Plug.CPlugVehiclePhyTuning>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Plug.CPlugVehiclePhyTuning, T0>(value, throwException: false));
+        get => ((GBX.NET.Engines.Plug.CPlugVehiclePhyTunings)(object)this).Tuning != null ? new ScopedNodeList<GBX.NET.Engines.Plug.CPlugVehiclePhyTuning, T0>(((GBX.NET.Engines.Plug.CPlugVehiclePhyTunings)(object)this).GetTuningInterfaceReferences, original: true, propertyName: nameof(Tuning)) : null;
+        // Items are copied into a new NodeRefList; original: false; a wrong item here
+        // throws ArgumentException.
+        set => ((GBX.NET.Engines.Plug.CPlugVehiclePhyTunings)(object)this).Tuning = value == null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Plug.CPlugVehiclePhyTuning>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Plug.CPlugVehiclePhyTuning, T0>(value, original: false));
     }
 
     #endregion

@@ -14,7 +14,7 @@ namespace GBX.NET.Interfaces.Plug
             // inside a loop.
             get => ((GBX.NET.Engines.Plug.CPlugTreeLight)this).Children is null
                 ? null!
-                : new ScopedNodeList<GBX.NET.Engines.Plug.CPlugTree, IPlugTreeVSK5>(((GBX.NET.Engines.Plug.CPlugTreeLight)this).GetChildrenInterfaceReferences, owns: true, paramName: nameof(Children));
+                : new ScopedNodeList<GBX.NET.Engines.Plug.CPlugTree, IPlugTreeVSK5>(((GBX.NET.Engines.Plug.CPlugTreeLight)this).GetChildrenInterfaceReferences, original: true, propertyName: nameof(Children));
             // Setting null stores null rather than an empty list, and a later read then returns
             // null too. Any other list is turned into library nodes and copied into a new
             // collection, so later changes to the caller's list do not reach the node.
@@ -85,7 +85,7 @@ namespace GBX.NET.Interfaces.Plug
             // Returns a fresh list each time, or null when the node has no child list.
             get => ((GBX.NET.Engines.Plug.CPlugTreeLight)this).Children is null
                 ? null!
-                : new ScopedNodeList<GBX.NET.Engines.Plug.CPlugTree, IPlugTreeTMF>(((GBX.NET.Engines.Plug.CPlugTreeLight)this).GetChildrenInterfaceReferences, owns: true, paramName: nameof(Children));
+                : new ScopedNodeList<GBX.NET.Engines.Plug.CPlugTree, IPlugTreeTMF>(((GBX.NET.Engines.Plug.CPlugTreeLight)this).GetChildrenInterfaceReferences, original: true, propertyName: nameof(Children));
             // Null stores null. Other lists are converted to CPlugTree nodes and copied, so the
             // node never holds the caller's list.
             set => ((GBX.NET.Engines.Plug.CPlugTreeLight)this).Children = value is null
@@ -138,7 +138,7 @@ namespace GBX.NET.Interfaces.Plug
         {
             get => ((GBX.NET.Engines.Plug.CPlugTreeLight)this).Children is null
                 ? null!
-                : new ScopedNodeList<GBX.NET.Engines.Plug.CPlugTree, IPlugTreeMP3>(((GBX.NET.Engines.Plug.CPlugTreeLight)this).GetChildrenInterfaceReferences, owns: true, paramName: nameof(Children));
+                : new ScopedNodeList<GBX.NET.Engines.Plug.CPlugTree, IPlugTreeMP3>(((GBX.NET.Engines.Plug.CPlugTreeLight)this).GetChildrenInterfaceReferences, original: true, propertyName: nameof(Children));
             // Assigning null leaves Children null instead of empty.
             set => ((GBX.NET.Engines.Plug.CPlugTreeLight)this).Children = value is null
                 ? null!
@@ -189,7 +189,7 @@ namespace GBX.NET.Interfaces.Plug
         {
             get => ((GBX.NET.Engines.Plug.CPlugTreeLight)this).Children is null
                 ? null!
-                : new ScopedNodeList<GBX.NET.Engines.Plug.CPlugTree, IPlugTreeTMT>(((GBX.NET.Engines.Plug.CPlugTreeLight)this).GetChildrenInterfaceReferences, owns: true, paramName: nameof(Children));
+                : new ScopedNodeList<GBX.NET.Engines.Plug.CPlugTree, IPlugTreeTMT>(((GBX.NET.Engines.Plug.CPlugTreeLight)this).GetChildrenInterfaceReferences, original: true, propertyName: nameof(Children));
             // Null stores null. Other lists are copied into a new collection of CPlugTree nodes.
             set => ((GBX.NET.Engines.Plug.CPlugTreeLight)this).Children = value is null
                 ? null!
@@ -240,7 +240,7 @@ namespace GBX.NET.Interfaces.Plug
         {
             get => ((GBX.NET.Engines.Plug.CPlugTreeLight)this).Children is null
                 ? null!
-                : new ScopedNodeList<GBX.NET.Engines.Plug.CPlugTree, IPlugTreeMP4>(((GBX.NET.Engines.Plug.CPlugTreeLight)this).GetChildrenInterfaceReferences, owns: true, paramName: nameof(Children));
+                : new ScopedNodeList<GBX.NET.Engines.Plug.CPlugTree, IPlugTreeMP4>(((GBX.NET.Engines.Plug.CPlugTreeLight)this).GetChildrenInterfaceReferences, original: true, propertyName: nameof(Children));
             // Null stores null. Other lists are copied into a new collection of CPlugTree nodes.
             set => ((GBX.NET.Engines.Plug.CPlugTreeLight)this).Children = value is null
                 ? null!
@@ -291,7 +291,7 @@ namespace GBX.NET.Interfaces.Plug
         {
             get => ((GBX.NET.Engines.Plug.CPlugTreeLight)this).Children is null
                 ? null!
-                : new ScopedNodeList<GBX.NET.Engines.Plug.CPlugTree, IPlugTreeTM2020>(((GBX.NET.Engines.Plug.CPlugTreeLight)this).GetChildrenInterfaceReferences, owns: true, paramName: nameof(Children));
+                : new ScopedNodeList<GBX.NET.Engines.Plug.CPlugTree, IPlugTreeTM2020>(((GBX.NET.Engines.Plug.CPlugTreeLight)this).GetChildrenInterfaceReferences, original: true, propertyName: nameof(Children));
             // Null stores null. Other lists are copied into a new collection of CPlugTree nodes.
             set => ((GBX.NET.Engines.Plug.CPlugTreeLight)this).Children = value is null
                 ? null!
@@ -344,7 +344,7 @@ namespace GBX.NET.Interfaces.Plug
         {
             get => ((GBX.NET.Engines.Plug.CPlugTreeVisualMip)this).Children is null
                 ? null!
-                : new ScopedNodeList<GBX.NET.Engines.Plug.CPlugTree, IPlugTreeTM10>(((GBX.NET.Engines.Plug.CPlugTreeVisualMip)this).GetChildrenInterfaceReferences, owns: true, paramName: nameof(Children));
+                : new ScopedNodeList<GBX.NET.Engines.Plug.CPlugTree, IPlugTreeTM10>(((GBX.NET.Engines.Plug.CPlugTreeVisualMip)this).GetChildrenInterfaceReferences, original: true, propertyName: nameof(Children));
             // Null stores null. Other lists are converted and copied, the same as in the
             // CPlugTreeLight views.
             set => ((GBX.NET.Engines.Plug.CPlugTreeVisualMip)this).Children = value is null
@@ -394,7 +394,7 @@ namespace GBX.NET.Interfaces.Plug
             // as null.
             get => ((GBX.NET.Engines.Plug.CPlugTreeVisualMip)this).Children is null
                 ? null!
-                : new ScopedNodeList<GBX.NET.Engines.Plug.CPlugTree, IPlugTreeTMPU>(((GBX.NET.Engines.Plug.CPlugTreeVisualMip)this).GetChildrenInterfaceReferences, owns: true, paramName: nameof(Children));
+                : new ScopedNodeList<GBX.NET.Engines.Plug.CPlugTree, IPlugTreeTMPU>(((GBX.NET.Engines.Plug.CPlugTreeVisualMip)this).GetChildrenInterfaceReferences, original: true, propertyName: nameof(Children));
             // Null stores null. Other lists are converted and copied into a new collection.
             set => ((GBX.NET.Engines.Plug.CPlugTreeVisualMip)this).Children = value is null
                 ? null!

@@ -23,7 +23,7 @@ public interface ISceneMobilLeavesTMF
         // list is null; an empty list stays empty.
         get => ((CSceneMobilLeaves)this).ObjectLink switch
         {
-            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CSceneMobilLeaves)this).GetObjectLinkInterfaceReferences, isInitialized: true, nameof(ObjectLink)),
+            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CSceneMobilLeaves)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)),
             _ => null,
         };
         // The given list is converted into a new NodeRefList, not kept as is, so later changes to
@@ -48,7 +48,7 @@ public interface ISceneMobilLeavesMP3
         // is returned.
         get => ((CSceneMobilLeaves)this).ObjectLink switch
         {
-            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CSceneMobilLeaves)this).GetObjectLinkInterfaceReferences, isInitialized: true, nameof(ObjectLink)),
+            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CSceneMobilLeaves)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)),
             _ => null,
         };
         // Items are converted to CSceneObjectLink nodes through ToNodes before being stored in a
@@ -70,7 +70,7 @@ public interface ISceneMobilLeavesTMT
     {
         get => ((CSceneMobilLeaves)this).ObjectLink switch
         {
-            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CSceneMobilLeaves)this).GetObjectLinkInterfaceReferences, isInitialized: true, nameof(ObjectLink)),
+            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CSceneMobilLeaves)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)),
             _ => null,
         };
         set => ((CSceneMobilLeaves)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(value, false));
@@ -90,7 +90,7 @@ public interface ISceneMobilLeavesMP4
     {
         get => ((CSceneMobilLeaves)this).ObjectLink switch
         {
-            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CSceneMobilLeaves)this).GetObjectLinkInterfaceReferences, isInitialized: true, nameof(ObjectLink)),
+            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CSceneMobilLeaves)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)),
             _ => null,
         };
         set => ((CSceneMobilLeaves)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value, false));

@@ -22,7 +22,7 @@ public interface ISceneMobilParticlesFXTM10
         // reads are different objects. The result is null only when the underlying list is null.
         get => ((CSceneMobilParticlesFX)this).ObjectLink switch
         {
-            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CSceneMobilParticlesFX)this).GetObjectLinkInterfaceReferences, isInitialized: true, nameof(ObjectLink)),
+            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CSceneMobilParticlesFX)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)),
             _ => null,
         };
         // Items are converted to CSceneObjectLink nodes and copied into a new NodeRefList, so the
@@ -45,7 +45,7 @@ public interface ISceneMobilParticlesFXTMPU
         // A fresh view is built per read; it is null only if the underlying list is null.
         get => ((CSceneMobilParticlesFX)this).ObjectLink switch
         {
-            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CSceneMobilParticlesFX)this).GetObjectLinkInterfaceReferences, isInitialized: true, nameof(ObjectLink)),
+            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CSceneMobilParticlesFX)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)),
             _ => null,
         };
         // A copy is stored through ToNodes, so later edits to the passed list are not reflected.
@@ -67,7 +67,7 @@ public interface ISceneMobilParticlesFXTMSX
         // A new view is built on each access; an empty list stays empty rather than becoming null.
         get => ((CSceneMobilParticlesFX)this).ObjectLink switch
         {
-            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CSceneMobilParticlesFX)this).GetObjectLinkInterfaceReferences, isInitialized: true, nameof(ObjectLink)),
+            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CSceneMobilParticlesFX)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)),
             _ => null,
         };
         set => ((CSceneMobilParticlesFX)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(value, false));
@@ -87,7 +87,7 @@ public interface ISceneMobilParticlesFXTMNESWC
     {
         get => ((CSceneMobilParticlesFX)this).ObjectLink switch
         {
-            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CSceneMobilParticlesFX)this).GetObjectLinkInterfaceReferences, isInitialized: true, nameof(ObjectLink)),
+            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CSceneMobilParticlesFX)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)),
             _ => null,
         };
         set => ((CSceneMobilParticlesFX)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(value, false));
@@ -107,7 +107,7 @@ public interface ISceneMobilParticlesFXTMU
     {
         get => ((CSceneMobilParticlesFX)this).ObjectLink switch
         {
-            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CSceneMobilParticlesFX)this).GetObjectLinkInterfaceReferences, isInitialized: true, nameof(ObjectLink)),
+            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CSceneMobilParticlesFX)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)),
             _ => null,
         };
         set => ((CSceneMobilParticlesFX)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(value, false));
@@ -127,7 +127,7 @@ public interface ISceneMobilParticlesFXVSK5
     {
         get => ((CSceneMobilParticlesFX)this).ObjectLink switch
         {
-            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CSceneMobilParticlesFX)this).GetObjectLinkInterfaceReferences, isInitialized: true, nameof(ObjectLink)),
+            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CSceneMobilParticlesFX)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)),
             _ => null,
         };
         set => ((CSceneMobilParticlesFX)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(value, false));
@@ -147,7 +147,7 @@ public interface ISceneMobilParticlesFXTMF
     {
         get => ((CSceneMobilParticlesFX)this).ObjectLink switch
         {
-            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CSceneMobilParticlesFX)this).GetObjectLinkInterfaceReferences, isInitialized: true, nameof(ObjectLink)),
+            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CSceneMobilParticlesFX)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)),
             _ => null,
         };
         set => ((CSceneMobilParticlesFX)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(value, false));
@@ -167,7 +167,7 @@ public interface ISceneMobilParticlesFXMP3
     {
         get => ((CSceneMobilParticlesFX)this).ObjectLink switch
         {
-            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CSceneMobilParticlesFX)this).GetObjectLinkInterfaceReferences, isInitialized: true, nameof(ObjectLink)),
+            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CSceneMobilParticlesFX)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)),
             _ => null,
         };
         set => ((CSceneMobilParticlesFX)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value, false));
@@ -187,7 +187,7 @@ public interface ISceneMobilParticlesFXTMT
     {
         get => ((CSceneMobilParticlesFX)this).ObjectLink switch
         {
-            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CSceneMobilParticlesFX)this).GetObjectLinkInterfaceReferences, isInitialized: true, nameof(ObjectLink)),
+            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CSceneMobilParticlesFX)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)),
             _ => null,
         };
         set => ((CSceneMobilParticlesFX)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(value, false));
@@ -207,7 +207,7 @@ public interface ISceneMobilParticlesFXMP4
     {
         get => ((CSceneMobilParticlesFX)this).ObjectLink switch
         {
-            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CSceneMobilParticlesFX)this).GetObjectLinkInterfaceReferences, isInitialized: true, nameof(ObjectLink)),
+            not null => new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CSceneMobilParticlesFX)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)),
             _ => null,
         };
         set => ((CSceneMobilParticlesFX)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value, false));

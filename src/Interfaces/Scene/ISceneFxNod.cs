@@ -41,10 +41,10 @@ public interface ISceneFxNodMembers2<T> where T : class
 	{
 		// The getter returns a fresh read-only wrapper over the node's references on every call,
 		// not a copy; null stays null rather than becoming an empty list.
-		get => ((CSceneFxNod)this).NodInputs is not null ? new Decorators.ScopedNodeList<CSceneFxNod, T>(((CSceneFxNod)this).GetNodInputsInterfaceReferences, readOnly: true, nameof(NodInputs)) : null;
+		get => ((CSceneFxNod)this).NodInputs is not null ? new ScopedNodeList<CSceneFxNod, T>(((CSceneFxNod)this).GetNodInputsInterfaceReferences, original: true, nameof(NodInputs)) : null;
 		// Setting replaces the whole list with a new NodeRefList built from the given items;
-		// useInGBX is false for these references.
-		set => ((CSceneFxNod)this).NodInputs = value is not null ? new CMwNode.NodeRefList<CSceneFxNod>(NodeInterfaceReferences.ToNodes<CSceneFxNod, T>(value!, useInGBX: false)) : null;
+		// original is false for these references.
+		set => ((CSceneFxNod)this).NodInputs = value is not null ? new NodeRefList<CSceneFxNod>(NodeInterfaceReferences.ToNodes<CSceneFxNod, T>(value!, original: false)) : null;
 	}
 }
 

@@ -14,10 +14,10 @@ public interface ISceneLayoutMP4
 	{
 		// Null Objects yields null, while an empty list still yields a wrapper; the wrapper reads
 		// references lazily and cannot be modified through this view.
-		get => ((CSceneLayout)this).Objects is not null ? new Decorators.ScopedNodeList<CSceneObject, ISceneObjectMP4>(((CSceneLayout)this).GetObjectsInterfaceReferences, readOnly: true, nameof(Objects)) : null;
+		get => ((CSceneLayout)this).Objects is not null ? new ScopedNodeList<CSceneObject, ISceneObjectMP4>(((CSceneLayout)this).GetObjectsInterfaceReferences, original: true, nameof(Objects)) : null;
 		// Assignment swaps in a newly built NodeRefList, so later changes to the caller's list do
 		// not reach the layout.
-		set => ((CSceneLayout)this).Objects = value is not null ? new CMwNode.NodeRefList<CSceneObject>(NodeInterfaceReferences.ToNodes<CSceneObject, ISceneObjectMP4>(value!, useInGBX: false)) : null;
+		set => ((CSceneLayout)this).Objects = value is not null ? new NodeRefList<CSceneObject>(NodeInterfaceReferences.ToNodes<CSceneObject, ISceneObjectMP4>(value!, original: false)) : null;
 	}
 }
 
@@ -81,8 +81,8 @@ public interface ISceneLayoutMembers3<T> where T : class
 	{
 		// Moods, Gates, Sectors, Fields, Lights, Locations and Sounds all follow this pattern: a
 		// read-only wrapper on get and a whole-list replacement on set.
-		get => ((CSceneLayout)this).Moods is not null ? new Decorators.ScopedNodeList<CSceneMood, T>(((CSceneLayout)this).GetMoodsInterfaceReferences, readOnly: true, nameof(Moods)) : null;
-		set => ((CSceneLayout)this).Moods = value is not null ? new CMwNode.NodeRefList<CSceneMood>(NodeInterfaceReferences.ToNodes<CSceneMood, T>(value!, useInGBX: false)) : null;
+		get => ((CSceneLayout)this).Moods is not null ? new ScopedNodeList<CSceneMood, T>(((CSceneLayout)this).GetMoodsInterfaceReferences, original: true, nameof(Moods)) : null;
+		set => ((CSceneLayout)this).Moods = value is not null ? new NodeRefList<CSceneMood>(NodeInterfaceReferences.ToNodes<CSceneMood, T>(value!, original: false)) : null;
 	}
 }
 
@@ -96,10 +96,10 @@ public interface ISceneLayoutMembers4<T, TISceneTrafficGraph> where T : class
 	{
 		// A null Gates list gives null, not an empty wrapper, so callers must check for null
 		// before enumerating.
-		get => ((CSceneLayout)this).Gates is not null ? new Decorators.ScopedNodeList<CSceneGate, T>(((CSceneLayout)this).GetGatesInterfaceReferences, readOnly: true, nameof(Gates)) : null;
+		get => ((CSceneLayout)this).Gates is not null ? new ScopedNodeList<CSceneGate, T>(((CSceneLayout)this).GetGatesInterfaceReferences, original: true, nameof(Gates)) : null;
 		// Each element is turned back into a CSceneGate; the conversion is done by ToNodes with
-		// useInGBX set to false.
-		set => ((CSceneLayout)this).Gates = value is not null ? new CMwNode.NodeRefList<CSceneGate>(NodeInterfaceReferences.ToNodes<CSceneGate, T>(value!, useInGBX: false)) : null;
+		// original set to false.
+		set => ((CSceneLayout)this).Gates = value is not null ? new NodeRefList<CSceneGate>(NodeInterfaceReferences.ToNodes<CSceneGate, T>(value!, original: false)) : null;
 	}
 
 	/// <inheritdoc cref="CSceneLayout.TrafficGraph"/>
@@ -119,8 +119,8 @@ public interface ISceneLayoutMembers5<T> where T : class
 	public IReadOnlyList<T>? Sectors
 	{
 		// The Sectors wrapper is named for error reporting through nameof(Sectors).
-		get => ((CSceneLayout)this).Sectors is not null ? new Decorators.ScopedNodeList<CSceneSector, T>(((CSceneLayout)this).GetSectorsInterfaceReferences, readOnly: true, nameof(Sectors)) : null;
-		set => ((CSceneLayout)this).Sectors = value is not null ? new CMwNode.NodeRefList<CSceneSector>(NodeInterfaceReferences.ToNodes<CSceneSector, T>(value!, useInGBX: false)) : null;
+		get => ((CSceneLayout)this).Sectors is not null ? new ScopedNodeList<CSceneSector, T>(((CSceneLayout)this).GetSectorsInterfaceReferences, original: true, nameof(Sectors)) : null;
+		set => ((CSceneLayout)this).Sectors = value is not null ? new NodeRefList<CSceneSector>(NodeInterfaceReferences.ToNodes<CSceneSector, T>(value!, original: false)) : null;
 	}
 }
 
@@ -145,8 +145,8 @@ public interface ISceneLayoutMembers8<T> where T : class
 	public IReadOnlyList<T>? Fields
 	{
 		// Fields reuses CSceneObject as its element node type, like Objects, Locations and Sounds.
-		get => ((CSceneLayout)this).Fields is not null ? new Decorators.ScopedNodeList<CSceneObject, T>(((CSceneLayout)this).GetFieldsInterfaceReferences, readOnly: true, nameof(Fields)) : null;
-		set => ((CSceneLayout)this).Fields = value is not null ? new CMwNode.NodeRefList<CSceneObject>(NodeInterfaceReferences.ToNodes<CSceneObject, T>(value!, useInGBX: false)) : null;
+		get => ((CSceneLayout)this).Fields is not null ? new ScopedNodeList<CSceneObject, T>(((CSceneLayout)this).GetFieldsInterfaceReferences, original: true, nameof(Fields)) : null;
+		set => ((CSceneLayout)this).Fields = value is not null ? new NodeRefList<CSceneObject>(NodeInterfaceReferences.ToNodes<CSceneObject, T>(value!, original: false)) : null;
 	}
 }
 
@@ -160,8 +160,8 @@ public interface ISceneLayoutMembers9<TISceneLight, TISceneObject> where TIScene
 	{
 		// Lights and the object lists take separate type parameters because their element nodes
 		// differ, CSceneLight against CSceneObject.
-		get => ((CSceneLayout)this).Lights is not null ? new Decorators.ScopedNodeList<CSceneLight, TISceneLight>(((CSceneLayout)this).GetLightsInterfaceReferences, readOnly: true, nameof(Lights)) : null;
-		set => ((CSceneLayout)this).Lights = value is not null ? new CMwNode.NodeRefList<CSceneLight>(NodeInterfaceReferences.ToNodes<CSceneLight, TISceneLight>(value!, useInGBX: false)) : null;
+		get => ((CSceneLayout)this).Lights is not null ? new ScopedNodeList<CSceneLight, TISceneLight>(((CSceneLayout)this).GetLightsInterfaceReferences, original: true, nameof(Lights)) : null;
+		set => ((CSceneLayout)this).Lights = value is not null ? new NodeRefList<CSceneLight>(NodeInterfaceReferences.ToNodes<CSceneLight, TISceneLight>(value!, original: false)) : null;
 	}
 
 	/// <inheritdoc cref="CSceneLayout.Locations"/>
@@ -169,14 +169,14 @@ public interface ISceneLayoutMembers9<TISceneLight, TISceneObject> where TIScene
 	{
 		// Locations and Sounds share TISceneObject but read from different getters, so they stay
 		// separate lists.
-		get => ((CSceneLayout)this).Locations is not null ? new Decorators.ScopedNodeList<CSceneObject, TISceneObject>(((CSceneLayout)this).GetLocationsInterfaceReferences, readOnly: true, nameof(Locations)) : null;
-		set => ((CSceneLayout)this).Locations = value is not null ? new CMwNode.NodeRefList<CSceneObject>(NodeInterfaceReferences.ToNodes<CSceneObject, TISceneObject>(value!, useInGBX: false)) : null;
+		get => ((CSceneLayout)this).Locations is not null ? new ScopedNodeList<CSceneObject, TISceneObject>(((CSceneLayout)this).GetLocationsInterfaceReferences, original: true, nameof(Locations)) : null;
+		set => ((CSceneLayout)this).Locations = value is not null ? new NodeRefList<CSceneObject>(NodeInterfaceReferences.ToNodes<CSceneObject, TISceneObject>(value!, original: false)) : null;
 	}
 
 	/// <inheritdoc cref="CSceneLayout.Sounds"/>
 	public IReadOnlyList<TISceneObject>? Sounds
 	{
-		get => ((CSceneLayout)this).Sounds is not null ? new Decorators.ScopedNodeList<CSceneObject, TISceneObject>(((CSceneLayout)this).GetSoundsInterfaceReferences, readOnly: true, nameof(Sounds)) : null;
-		set => ((CSceneLayout)this).Sounds = value is not null ? new CMwNode.NodeRefList<CSceneObject>(NodeInterfaceReferences.ToNodes<CSceneObject, TISceneObject>(value!, useInGBX: false)) : null;
+		get => ((CSceneLayout)this).Sounds is not null ? new ScopedNodeList<CSceneObject, TISceneObject>(((CSceneLayout)this).GetSoundsInterfaceReferences, original: true, nameof(Sounds)) : null;
+		set => ((CSceneLayout)this).Sounds = value is not null ? new NodeRefList<CSceneObject>(NodeInterfaceReferences.ToNodes<CSceneObject, TISceneObject>(value!, original: false)) : null;
 	}
 }

@@ -39,11 +39,11 @@ public interface ISceneVehicleCarTMU
     public IReadOnlyList<ISceneObjectLinkTMU>? ObjectLink
     {
         // The returned list reads the node's references through GetObjectLinkInterfaceReferences.
-        // Because skipNulls is true, null entries are left out, so Count can be lower than the
+        // Null entries are kept, so Count is the
         // stored list's length.
         get => ((CSceneVehicleCar)this).ObjectLink is null
             ? null
-            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CSceneVehicleCar)this).GetObjectLinkInterfaceReferences, skipNulls: true, source: nameof(ObjectLink));
+            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CSceneVehicleCar)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink));
         // Assigning replaces the node's list with a new NodeRefList built from the given items.
         // Later changes to the source collection are not tracked here. Assigning null removes the
         // list.
@@ -77,7 +77,7 @@ public interface ISceneVehicleCarVSK5
     {
         get => ((CSceneVehicleCar)this).ObjectLink is null
             ? null
-            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CSceneVehicleCar)this).GetObjectLinkInterfaceReferences, skipNulls: true, source: nameof(ObjectLink));
+            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CSceneVehicleCar)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink));
         set => ((CSceneVehicleCar)this).ObjectLink =
             value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(value));
     }
@@ -107,7 +107,7 @@ public interface ISceneVehicleCarTMF
     {
         get => ((CSceneVehicleCar)this).ObjectLink is null
             ? null
-            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CSceneVehicleCar)this).GetObjectLinkInterfaceReferences, skipNulls: true, source: nameof(ObjectLink));
+            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CSceneVehicleCar)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink));
         set => ((CSceneVehicleCar)this).ObjectLink =
             value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(value));
     }
@@ -137,7 +137,7 @@ public interface ISceneVehicleCarMP3
     {
         get => ((CSceneVehicleCar)this).ObjectLink is null
             ? null
-            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CSceneVehicleCar)this).GetObjectLinkInterfaceReferences, skipNulls: true, source: nameof(ObjectLink));
+            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(((CSceneVehicleCar)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink));
         set => ((CSceneVehicleCar)this).ObjectLink =
             value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value));
     }
@@ -167,7 +167,7 @@ public interface ISceneVehicleCarTMT
     {
         get => ((CSceneVehicleCar)this).ObjectLink is null
             ? null
-            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CSceneVehicleCar)this).GetObjectLinkInterfaceReferences, skipNulls: true, source: nameof(ObjectLink));
+            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CSceneVehicleCar)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink));
         set => ((CSceneVehicleCar)this).ObjectLink =
             value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(value));
     }
@@ -197,7 +197,7 @@ public interface ISceneVehicleCarMP4
     {
         get => ((CSceneVehicleCar)this).ObjectLink is null
             ? null
-            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CSceneVehicleCar)this).GetObjectLinkInterfaceReferences, skipNulls: true, source: nameof(ObjectLink));
+            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CSceneVehicleCar)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink));
         set => ((CSceneVehicleCar)this).ObjectLink =
             value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value));
     }
@@ -249,7 +249,7 @@ public interface ISceneVehicleCarTMNESWC
     {
         get => ((CSceneVehicleCar)this).ObjectLink is null
             ? null
-            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CSceneVehicleCar)this).GetObjectLinkInterfaceReferences, skipNulls: true, source: nameof(ObjectLink));
+            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(((CSceneVehicleCar)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink));
         set => ((CSceneVehicleCar)this).ObjectLink =
             value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(value));
     }
@@ -279,7 +279,7 @@ public interface ISceneVehicleCarTM10
     {
         get => ((CSceneVehicleCar)this).ObjectLink is null
             ? null
-            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CSceneVehicleCar)this).GetObjectLinkInterfaceReferences, skipNulls: true, source: nameof(ObjectLink));
+            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CSceneVehicleCar)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink));
         set => ((CSceneVehicleCar)this).ObjectLink =
             value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value));
     }
@@ -309,7 +309,7 @@ public interface ISceneVehicleCarTMPU
     {
         get => ((CSceneVehicleCar)this).ObjectLink is null
             ? null
-            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CSceneVehicleCar)this).GetObjectLinkInterfaceReferences, skipNulls: true, source: nameof(ObjectLink));
+            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CSceneVehicleCar)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink));
         set => ((CSceneVehicleCar)this).ObjectLink =
             value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value));
     }
@@ -339,7 +339,7 @@ public interface ISceneVehicleCarTMSX
     {
         get => ((CSceneVehicleCar)this).ObjectLink is null
             ? null
-            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CSceneVehicleCar)this).GetObjectLinkInterfaceReferences, skipNulls: true, source: nameof(ObjectLink));
+            : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(((CSceneVehicleCar)this).GetObjectLinkInterfaceReferences, original: true, propertyName: nameof(ObjectLink));
         set => ((CSceneVehicleCar)this).ObjectLink =
             value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(value));
     }
@@ -359,7 +359,7 @@ public interface ISceneVehicleCarMarksModelMembers1<T0> where T0 : class
         // null entries.
         get => ((CSceneVehicleCarMarksModel)this).Models is null
             ? null
-            : new ScopedNodeList<CSceneVehicleCarMarksModelSub, T0>(((CSceneVehicleCarMarksModel)this).GetModelsInterfaceReferences, skipNulls: true, source: nameof(Models));
+            : new ScopedNodeList<CSceneVehicleCarMarksModelSub, T0>(((CSceneVehicleCarMarksModel)this).GetModelsInterfaceReferences, original: true, propertyName: nameof(Models));
         // Setting this rebuilds the node's list as a new NodeRefList. Null removes the list.
         set => ((CSceneVehicleCarMarksModel)this).Models =
             value is null ? null : new NodeRefList<CSceneVehicleCarMarksModelSub>(NodeInterfaceReferences.ToNodes<CSceneVehicleCarMarksModelSub, T0>(value));
@@ -376,7 +376,7 @@ public interface ISceneVehicleCarMarksModel
     {
         get => ((CSceneVehicleCarMarksModel)this).Models is null
             ? null
-            : new ScopedNodeList<CSceneVehicleCarMarksModelSub, ISceneVehicleCarMarksModelSub>(((CSceneVehicleCarMarksModel)this).GetModelsInterfaceReferences, skipNulls: true, source: nameof(Models));
+            : new ScopedNodeList<CSceneVehicleCarMarksModelSub, ISceneVehicleCarMarksModelSub>(((CSceneVehicleCarMarksModel)this).GetModelsInterfaceReferences, original: true, propertyName: nameof(Models));
         set => ((CSceneVehicleCarMarksModel)this).Models =
             value is null ? null : new NodeRefList<CSceneVehicleCarMarksModelSub>(NodeInterfaceReferences.ToNodes<CSceneVehicleCarMarksModelSub, ISceneVehicleCarMarksModelSub>(value));
     }
@@ -437,7 +437,7 @@ public interface ISceneVehicleEnvironmentMembers1<T0> where T0 : class
         // Null means the node has no list. Otherwise the returned view skips null entries.
         get => ((CSceneVehicleEnvironment)this).Materials is null
             ? null
-            : new ScopedNodeList<CPlugMaterial, T0>(((CSceneVehicleEnvironment)this).GetMaterialsInterfaceReferences, skipNulls: true, source: nameof(Materials));
+            : new ScopedNodeList<CPlugMaterial, T0>(((CSceneVehicleEnvironment)this).GetMaterialsInterfaceReferences, original: true, propertyName: nameof(Materials));
         // Replaces the list with a new NodeRefList of the given materials.
         set => ((CSceneVehicleEnvironment)this).Materials =
             value is null ? null : new NodeRefList<CPlugMaterial>(NodeInterfaceReferences.ToNodes<CPlugMaterial, T0>(value));
@@ -450,7 +450,7 @@ public interface ISceneVehicleEnvironment
     {
         get => ((CSceneVehicleEnvironment)this).Materials is null
             ? null
-            : new ScopedNodeList<CPlugMaterial, IPlugMaterial>(((CSceneVehicleEnvironment)this).GetMaterialsInterfaceReferences, skipNulls: true, source: nameof(Materials));
+            : new ScopedNodeList<CPlugMaterial, IPlugMaterial>(((CSceneVehicleEnvironment)this).GetMaterialsInterfaceReferences, original: true, propertyName: nameof(Materials));
         set => ((CSceneVehicleEnvironment)this).Materials =
             value is null ? null : new NodeRefList<CPlugMaterial>(NodeInterfaceReferences.ToNodes<CPlugMaterial, IPlugMaterial>(value));
     }

@@ -243,9 +243,9 @@ public partial interface ISceneMobilMembers2<T0> where T0 : class
     new IReadOnlyList<T0>? ObjectLink
     {
         get => ((CSceneMobil)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, T0>(((CSceneMobil)this).GetObjectLinkInterfaceReferences, true, "ObjectLink") : null;
-        // enforceSameType is false, so the items are not all required to share one concrete node
+        // original is false, and the items are not all required to share one concrete node
         // type; each item is still converted to a CSceneObjectLink by ToNodes.
-        set => ((CSceneMobil)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, T0>(value, enforceSameType: false));
+        set => ((CSceneMobil)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, T0>(value, original: false));
     }
 }
 public partial interface ISceneMobil
@@ -261,7 +261,7 @@ public partial interface ISceneMobil
         get => ((CSceneMobil)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLink>(((CSceneMobil)this).GetObjectLinkInterfaceReferences, true, "ObjectLink") : null;
         // Setting null removes the list; setting an empty list stores an empty NodeRefList, which
         // the getter then reports as non-null.
-        set => ((CSceneMobil)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLink>(value, enforceSameType: false));
+        set => ((CSceneMobil)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLink>(value, original: false));
     }
 }
 public partial interface ISceneMobilTM10
@@ -387,6 +387,6 @@ public partial interface ISceneMobilCharVisTM10
         get => ((CSceneMobilCharVis)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CSceneMobilCharVis)this).GetObjectLinkInterfaceReferences, true, "ObjectLink") : null;
         // Items are converted by ToNodes before anything is stored, so a conversion failure leaves
         // the existing list on the node untouched.
-        set => ((CSceneMobilCharVis)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value, enforceSameType: false));
+        set => ((CSceneMobilCharVis)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value, original: false));
     }
 }

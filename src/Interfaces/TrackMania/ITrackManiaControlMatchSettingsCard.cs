@@ -29,7 +29,7 @@ public interface ITrackManiaControlMatchSettingsCardMP4
     {
         // Each read builds a fresh read-only wrapper over the stored list, so edits through it are
         // rejected; a null list gives null, not an empty list.
-        get => ((CTrackManiaControlMatchSettingsCard)this).ObjectLink is not null ? new Stores.ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkMP4>(((CTrackManiaControlMatchSettingsCard)this).GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)) : null;
+        get => ((CTrackManiaControlMatchSettingsCard)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkMP4>(((CTrackManiaControlMatchSettingsCard)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
         // Setting copies the given items into a new node list, so later changes to the caller's
         // list do not reach the card.
         set => ((CTrackManiaControlMatchSettingsCard)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkMP4>(value));

@@ -36,7 +36,7 @@ public interface ITrackManiaControlPlayerInfoCardTM10
     {
         // A new read-only wrapper is built on every get and reads the card's links through
         // GetObjectLinkInterfaceReferences; null when the card holds no list.
-        get => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink is not null ? new Stores.ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTM10>(((CTrackManiaControlPlayerInfoCard)this).GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)) : null;
+        get => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTM10>(((CTrackManiaControlPlayerInfoCard)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
         // Setting replaces the whole list with a new one made from the given items; null removes
         // the list rather than leaving it empty.
         set => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTM10>(value));
@@ -73,7 +73,7 @@ public interface ITrackManiaControlPlayerInfoCardTMPU
     {
         // Read-only wrapper created per access; adding or removing through it is refused, so
         // assign a new list to change the links.
-        get => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink is not null ? new Stores.ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMPU>(((CTrackManiaControlPlayerInfoCard)this).GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)) : null;
+        get => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMPU>(((CTrackManiaControlPlayerInfoCard)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
         // Builds a new node list from the items, so the caller's list is not kept by the card.
         set => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMPU>(value));
     }
@@ -107,7 +107,7 @@ public interface ITrackManiaControlPlayerInfoCardTMSX
     public IReadOnlyList<Scene.ISceneObjectLinkTMSX>? ObjectLink
     {
         // Null when the card has no list; otherwise a fresh read-only wrapper on each read.
-        get => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink is not null ? new Stores.ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMSX>(((CTrackManiaControlPlayerInfoCard)this).GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)) : null;
+        get => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMSX>(((CTrackManiaControlPlayerInfoCard)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
         // Replaces the card's list with nodes taken from the given items; the caller's list is not
         // kept.
         set => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMSX>(value));
@@ -143,7 +143,7 @@ public interface ITrackManiaControlPlayerInfoCardTMNESWC
     public IReadOnlyList<Scene.ISceneObjectLinkTMNESWC>? ObjectLink
     {
         // Each get makes a new read-only wrapper, so keep the reference only for reading.
-        get => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink is not null ? new Stores.ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMNESWC>(((CTrackManiaControlPlayerInfoCard)this).GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)) : null;
+        get => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMNESWC>(((CTrackManiaControlPlayerInfoCard)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
         // Assigning null clears the links; any other list is turned into a new list of nodes.
         set => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMNESWC>(value));
     }
@@ -180,7 +180,7 @@ public interface ITrackManiaControlPlayerInfoCardTMU
     {
         // Returns null when the card has no list; otherwise a read-only wrapper built afresh on
         // each call.
-        get => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink is not null ? new Stores.ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMU>(((CTrackManiaControlPlayerInfoCard)this).GetObjectLinkInterfaceReferences, readOnly: true, nameof(ObjectLink)) : null;
+        get => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink is not null ? new ScopedNodeList<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMU>(((CTrackManiaControlPlayerInfoCard)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)) : null;
         set => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink = value is null ? null : new(NodeInterfaceReferences.ToNodes<Engines.Scene.CSceneObjectLink, Scene.ISceneObjectLinkTMU>(value));
     }
 }

@@ -37,7 +37,7 @@ public interface ITrackManiaControlPlayerInfoCardMP3
     {
         // A fresh wrapper is built on each read; null means the node holds no list.
         get => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink is not null
-            ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(((CTrackManiaControlPlayerInfoCard)this).GetObjectLinkInterfaceReferences, allowRefsReset: true, parentNode: "ObjectLink")
+            ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(((CTrackManiaControlPlayerInfoCard)this).GetObjectLinkInterfaceReferences, original: true, propertyName: "ObjectLink")
             : null;
         // Assigning replaces the stored list with a new NodeRefList built from the given items;
         // null removes the list.

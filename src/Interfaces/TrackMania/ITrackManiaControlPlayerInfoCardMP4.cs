@@ -47,7 +47,7 @@ public interface ITrackManiaControlPlayerInfoCardMP4
     {
         // Each read returns a new ScopedNodeList wrapper, or null when the node has no list.
         get => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink is not null
-            ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>(((CTrackManiaControlPlayerInfoCard)this).GetObjectLinkInterfaceReferences, allowRefsReset: true, parentNode: "ObjectLink")
+            ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>(((CTrackManiaControlPlayerInfoCard)this).GetObjectLinkInterfaceReferences, original: true, propertyName: "ObjectLink")
             : null;
         // The setter stores a new NodeRefList built from the given items; null clears the list.
         set => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink = value is null ? null : new NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP4>(value));

@@ -58,7 +58,7 @@ public interface ITrackManiaControlPlayerInfoCardTMF
         // Each read wraps the node's references in a new ScopedNodeList; the result is null when
         // the node has no list, not an empty list.
         get => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink is not null
-            ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(((CTrackManiaControlPlayerInfoCard)this).GetObjectLinkInterfaceReferences, allowRefsReset: true, parentNode: "ObjectLink")
+            ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(((CTrackManiaControlPlayerInfoCard)this).GetObjectLinkInterfaceReferences, original: true, propertyName: "ObjectLink")
             : null;
         // The setter converts the interface items to nodes and stores them in a new NodeRefList;
         // null clears the list.

@@ -48,7 +48,7 @@ public interface ITrackManiaControlPlayerInfoCardTMT
         // Each read returns a new ScopedNodeList over the node's references, or null when no list
         // is stored.
         get => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink is not null
-            ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>(((CTrackManiaControlPlayerInfoCard)this).GetObjectLinkInterfaceReferences, allowRefsReset: true, parentNode: "ObjectLink")
+            ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>(((CTrackManiaControlPlayerInfoCard)this).GetObjectLinkInterfaceReferences, original: true, propertyName: "ObjectLink")
             : null;
         // The setter stores a new NodeRefList built from the given items, so the caller's list
         // object itself is not kept; null clears the list.

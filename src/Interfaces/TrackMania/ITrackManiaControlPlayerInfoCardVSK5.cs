@@ -60,7 +60,7 @@ public interface ITrackManiaControlPlayerInfoCardVSK5
         // A new ScopedNodeList is created on every read, so two reads give distinct wrappers; null
         // is returned only when the node holds no list.
         get => ((CTrackManiaControlPlayerInfoCard)this).ObjectLink is not null
-            ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>(((CTrackManiaControlPlayerInfoCard)this).GetObjectLinkInterfaceReferences, allowRefsReset: true, parentNode: "ObjectLink")
+            ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>(((CTrackManiaControlPlayerInfoCard)this).GetObjectLinkInterfaceReferences, original: true, propertyName: "ObjectLink")
             : null;
         // The setter copies the given items into a new NodeRefList, so later changes to the
         // caller's list are not reflected; assigning null removes the list.

@@ -58,7 +58,7 @@ public interface ITrackManiaControlRaceScoreCardTM10
         // Each read wraps the node's references in a new ScopedNodeList; the result is null, not
         // an empty list, when no list is stored.
         get => ((CTrackManiaControlRaceScoreCard)this).ObjectLink is not null
-            ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(((CTrackManiaControlRaceScoreCard)this).GetObjectLinkInterfaceReferences, allowRefsReset: true, parentNode: "ObjectLink")
+            ? new ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTM10>(((CTrackManiaControlRaceScoreCard)this).GetObjectLinkInterfaceReferences, original: true, propertyName: "ObjectLink")
             : null;
         // The setter converts the interface items to nodes and stores them in a new NodeRefList;
         // null clears the list.

@@ -36,7 +36,7 @@ public partial interface ICtnControlNetTeamInfoCardTMSX
     /// null, while an empty one reads as an empty list. Set replaces the whole stored list with a
     /// new NodeRefList built from value, and null clears it.
     /// </summary>
-    new System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>? ObjectLink { get => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).GetObjectLinkInterfaceReferences, isPublic: true, "ObjectLink"); set => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(value.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>()); }
+    new System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>? ObjectLink { get => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>(((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink"); set => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(value.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMSX>()); }
 }
 
 public partial interface ICtnControlNetTeamInfoCardTMNESWC
@@ -68,7 +68,7 @@ public partial interface ICtnControlNetTeamInfoCardTMNESWC
     /// Same behaviour as the TMSX ObjectLink. Items come back typed as the TMNESWC link interface
     /// over the same stored list.
     /// </summary>
-    new System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>? ObjectLink { get => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>(((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).GetObjectLinkInterfaceReferences, isPublic: true, "ObjectLink"); set => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(value.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>()); }
+    new System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>? ObjectLink { get => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>(((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink"); set => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(value.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMNESWC>()); }
 }
 
 public partial interface ICtnControlNetTeamInfoCardTMU
@@ -98,7 +98,7 @@ public partial interface ICtnControlNetTeamInfoCardTMU
     /// TMU view of the shared link list. Each get returns a new wrapper, and each set replaces the
     /// whole list.
     /// </summary>
-    new System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>? ObjectLink { get => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>(((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).GetObjectLinkInterfaceReferences, isPublic: true, "ObjectLink"); set => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(value.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>()); }
+    new System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>? ObjectLink { get => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>(((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink"); set => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(value.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMU>()); }
 }
 
 public partial interface ICtnControlNetTeamInfoCardVSK5
@@ -127,7 +127,7 @@ public partial interface ICtnControlNetTeamInfoCardVSK5
     /// <summary>
     /// VSK5 view of the shared link list. A null stored list reads as null, not as empty.
     /// </summary>
-    new System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>? ObjectLink { get => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>(((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).GetObjectLinkInterfaceReferences, isPublic: true, "ObjectLink"); set => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(value.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>()); }
+    new System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>? ObjectLink { get => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>(((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink"); set => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(value.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkVSK5>()); }
 }
 
 public partial interface ICtnControlNetTeamInfoCardTMF
@@ -156,7 +156,7 @@ public partial interface ICtnControlNetTeamInfoCardTMF
     /// TMF view of the shared link list. Set replaces the whole list rather than editing it in
     /// place.
     /// </summary>
-    new System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>? ObjectLink { get => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).GetObjectLinkInterfaceReferences, isPublic: true, "ObjectLink"); set => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(value.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>()); }
+    new System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>? ObjectLink { get => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>(((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink"); set => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(value.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMF>()); }
 }
 
 public partial interface ICtnControlNetTeamInfoCardMP3
@@ -175,7 +175,7 @@ public partial interface ICtnControlNetTeamInfoCardMP3
     /// <summary>
     /// MP3 view of the shared link list, with the same null, empty and replace-on-set behaviour.
     /// </summary>
-    new System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>? ObjectLink { get => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).GetObjectLinkInterfaceReferences, isPublic: true, "ObjectLink"); set => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(value.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>()); }
+    new System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>? ObjectLink { get => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>(((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink"); set => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(value.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkMP3>()); }
 }
 
 public partial interface ICtnControlNetTeamInfoCardTMT
@@ -198,5 +198,5 @@ public partial interface ICtnControlNetTeamInfoCardTMT
     /// <summary>
     /// TMT view of the shared link list, with the same null, empty and replace-on-set behaviour.
     /// </summary>
-    new System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>? ObjectLink { get => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>(((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).GetObjectLinkInterfaceReferences, isPublic: true, "ObjectLink"); set => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(value.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>()); }
+    new System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>? ObjectLink { get => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>(((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink"); set => ((GBX.NET.Engines.TrackMania.CCtnControlNetTeamInfoCard)this).ObjectLink = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Scene.CSceneObjectLink>(value.ToNodes<GBX.NET.Engines.Scene.CSceneObjectLink, GBX.NET.Interfaces.Scene.ISceneObjectLinkTMT>()); }
 }

@@ -58,11 +58,11 @@ public interface IConstructionChallengeVskTMSX
         // The getter builds a fresh ScopedNodeList on every read over the node's interface
         // references, so two reads are not the same list object. Null entries are allowed on read
         // because the stored list may hold unresolved references.
-        get => ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).Blocks is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Game.CGameCtnBlock, GBX.NET.Interfaces.Game.IGameCtnBlockTMSX>(((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).GetBlocksInterfaceReferences, allowNull: true, name: nameof(Blocks));
-        // The setter converts eagerly with allowNull false, so a single null or foreign element
+        get => ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).Blocks is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Game.CGameCtnBlock, GBX.NET.Interfaces.Game.IGameCtnBlockTMSX>(((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).GetBlocksInterfaceReferences, original: true, propertyName: nameof(Blocks));
+        // The setter converts eagerly with original false, so a single foreign element
         // makes the whole assignment fail, and no partial list is stored. Assigning null clears
         // the list instead of storing an empty one.
-        set { ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).Blocks = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Game.CGameCtnBlock>(value.ToNodes<GBX.NET.Engines.Game.CGameCtnBlock, GBX.NET.Interfaces.Game.IGameCtnBlockTMSX>(allowNull: false)); }
+        set { ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).Blocks = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Game.CGameCtnBlock>(value.ToNodes<GBX.NET.Engines.Game.CGameCtnBlock, GBX.NET.Interfaces.Game.IGameCtnBlockTMSX>(original: false)); }
     }
 
     GBX.NET.Interfaces.Game.IGameCtnChallengeParametersTMSX? ChallengeParameters
@@ -192,8 +192,8 @@ public interface IConstructionChallengeVskTMF
     /// </summary>
     System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Game.IGameCtnBlockTMF>? Blocks
     {
-        get => ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).Blocks is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Game.CGameCtnBlock, GBX.NET.Interfaces.Game.IGameCtnBlockTMF>(((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).GetBlocksInterfaceReferences, allowNull: true, name: nameof(Blocks));
-        set { ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).Blocks = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Game.CGameCtnBlock>(value.ToNodes<GBX.NET.Engines.Game.CGameCtnBlock, GBX.NET.Interfaces.Game.IGameCtnBlockTMF>(allowNull: false)); }
+        get => ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).Blocks is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Game.CGameCtnBlock, GBX.NET.Interfaces.Game.IGameCtnBlockTMF>(((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).GetBlocksInterfaceReferences, original: true, propertyName: nameof(Blocks));
+        set { ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).Blocks = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Game.CGameCtnBlock>(value.ToNodes<GBX.NET.Engines.Game.CGameCtnBlock, GBX.NET.Interfaces.Game.IGameCtnBlockTMF>(original: false)); }
     }
 
     GBX.NET.Interfaces.Game.IGameCtnChallengeParametersTMF? ChallengeParameters
@@ -276,8 +276,8 @@ public interface IConstructionChallengeVskMP4
     /// </summary>
     System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Game.IGameCtnBlockMP4>? Blocks
     {
-        get => ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).Blocks is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Game.CGameCtnBlock, GBX.NET.Interfaces.Game.IGameCtnBlockMP4>(((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).GetBlocksInterfaceReferences, allowNull: true, name: nameof(Blocks));
-        set { ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).Blocks = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Game.CGameCtnBlock>(value.ToNodes<GBX.NET.Engines.Game.CGameCtnBlock, GBX.NET.Interfaces.Game.IGameCtnBlockMP4>(allowNull: false)); }
+        get => ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).Blocks is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Game.CGameCtnBlock, GBX.NET.Interfaces.Game.IGameCtnBlockMP4>(((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).GetBlocksInterfaceReferences, original: true, propertyName: nameof(Blocks));
+        set { ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).Blocks = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Game.CGameCtnBlock>(value.ToNodes<GBX.NET.Engines.Game.CGameCtnBlock, GBX.NET.Interfaces.Game.IGameCtnBlockMP4>(original: false)); }
     }
 
     GBX.NET.Interfaces.Game.IGameCtnChallengeParametersMP4? ChallengeParameters
@@ -311,8 +311,8 @@ public interface IConstructionChallengeVskTM2020
     /// </summary>
     System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Game.IGameCtnBlockTM2020>? Blocks
     {
-        get => ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).Blocks is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Game.CGameCtnBlock, GBX.NET.Interfaces.Game.IGameCtnBlockTM2020>(((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).GetBlocksInterfaceReferences, allowNull: true, name: nameof(Blocks));
-        set { ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).Blocks = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Game.CGameCtnBlock>(value.ToNodes<GBX.NET.Engines.Game.CGameCtnBlock, GBX.NET.Interfaces.Game.IGameCtnBlockTM2020>(allowNull: false)); }
+        get => ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).Blocks is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Game.CGameCtnBlock, GBX.NET.Interfaces.Game.IGameCtnBlockTM2020>(((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).GetBlocksInterfaceReferences, original: true, propertyName: nameof(Blocks));
+        set { ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).Blocks = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Game.CGameCtnBlock>(value.ToNodes<GBX.NET.Engines.Game.CGameCtnBlock, GBX.NET.Interfaces.Game.IGameCtnBlockTM2020>(original: false)); }
     }
 
     GBX.NET.Interfaces.Game.IGameCtnChallengeParametersTM2020? ChallengeParameters

@@ -13,10 +13,10 @@ public interface IVskCollectionTM10
     {
         // Null on the node gives null here, not an empty list. Any other value gives a new wrapper
         // on every read.
-        get => ((GBX.NET.Engines.VirtualSkipper.CVskCollection)this).CompleteZoneList is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Game.CGameCtnZone, GBX.NET.Interfaces.Game.IGameCtnZoneTM10>(((GBX.NET.Engines.VirtualSkipper.CVskCollection)this).GetCompleteZoneListInterfaceReferences, allowNull: true, name: nameof(CompleteZoneList));
+        get => ((GBX.NET.Engines.VirtualSkipper.CVskCollection)this).CompleteZoneList is null ? null : new GBX.NET.ScopedNodeList<GBX.NET.Engines.Game.CGameCtnZone, GBX.NET.Interfaces.Game.IGameCtnZoneTM10>(((GBX.NET.Engines.VirtualSkipper.CVskCollection)this).GetCompleteZoneListInterfaceReferences, original: true, propertyName: nameof(CompleteZoneList));
         // The whole list is converted before it is assigned, so one null or foreign zone leaves
         // the stored list unchanged.
-        set { ((GBX.NET.Engines.VirtualSkipper.CVskCollection)this).CompleteZoneList = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Game.CGameCtnZone>(value.ToNodes<GBX.NET.Engines.Game.CGameCtnZone, GBX.NET.Interfaces.Game.IGameCtnZoneTM10>(allowNull: false)); }
+        set { ((GBX.NET.Engines.VirtualSkipper.CVskCollection)this).CompleteZoneList = value is null ? null : new GBX.NET.NodeRefList<GBX.NET.Engines.Game.CGameCtnZone>(value.ToNodes<GBX.NET.Engines.Game.CGameCtnZone, GBX.NET.Interfaces.Game.IGameCtnZoneTM10>(original: false)); }
     }
 
     GBX.NET.Interfaces.Game.IGameCtnDecorationTM10? DefaultDecoration

@@ -9,6 +9,9 @@ namespace GBX.NET.Interfaces.VirtualSkipper;
 
 public partial interface IVskCollectionTMPU
 {
+    private CVskCollection Node => (CVskCollection)(object)this;
+    private static ArgumentException NodeIsRequired => new("A GBX.NET node is required.", "value");
+
     /// <summary>
     /// Each version interface below repeats the same members with its own interface types, so a
     /// change to one view's rules should be mirrored in the others to keep them alike.
@@ -21,7 +24,7 @@ public partial interface IVskCollectionTMPU
             // so callers cannot add or remove zones through it; a missing list stays null rather
             // than becoming an empty view.
             if (Node.CompleteZoneList is not null)
-                return new ScopedNodeList<CGameCtnZone, IGameCtnZoneTMPU>(Node.GetCompleteZoneListInterfaceReferences, readOnly: true);
+                return new ScopedNodeList<CGameCtnZone, IGameCtnZoneTMPU>(Node.GetCompleteZoneListInterfaceReferences, original: true);
 
             return null;
         }
@@ -65,6 +68,9 @@ public partial interface IVskCollectionTMPU
 
 public partial interface IVskCollectionTMSX
 {
+    private CVskCollection Node => (CVskCollection)(object)this;
+    private static ArgumentException NodeIsRequired => new("A GBX.NET node is required.", "value");
+
     public IReadOnlyList<IGameCtnZoneTMSX>? CompleteZoneList
     {
         get
@@ -72,7 +78,7 @@ public partial interface IVskCollectionTMSX
             // Same read-only view over the node's zones as the other versions; null when the node
             // has no list.
             if (Node.CompleteZoneList is not null)
-                return new ScopedNodeList<CGameCtnZone, IGameCtnZoneTMSX>(Node.GetCompleteZoneListInterfaceReferences, readOnly: true);
+                return new ScopedNodeList<CGameCtnZone, IGameCtnZoneTMSX>(Node.GetCompleteZoneListInterfaceReferences, original: true);
 
             return null;
         }
@@ -107,13 +113,16 @@ public partial interface IVskCollectionTMSX
 
 public partial interface IVskCollectionTMNESWC
 {
+    private CVskCollection Node => (CVskCollection)(object)this;
+    private static ArgumentException NodeIsRequired => new("A GBX.NET node is required.", "value");
+
     public IReadOnlyList<IGameCtnZoneTMNESWC>? CompleteZoneList
     {
         get
         {
             // Read-only view over the node's zones; null when the node holds none.
             if (Node.CompleteZoneList is not null)
-                return new ScopedNodeList<CGameCtnZone, IGameCtnZoneTMNESWC>(Node.GetCompleteZoneListInterfaceReferences, readOnly: true);
+                return new ScopedNodeList<CGameCtnZone, IGameCtnZoneTMNESWC>(Node.GetCompleteZoneListInterfaceReferences, original: true);
 
             return null;
         }
@@ -148,13 +157,16 @@ public partial interface IVskCollectionTMNESWC
 
 public partial interface IVskCollectionTMU
 {
+    private CVskCollection Node => (CVskCollection)(object)this;
+    private static ArgumentException NodeIsRequired => new("A GBX.NET node is required.", "value");
+
     public IReadOnlyList<IGameCtnZoneTMU>? CompleteZoneList
     {
         get
         {
             // Read-only view over the node's zones; null when the node holds none.
             if (Node.CompleteZoneList is not null)
-                return new ScopedNodeList<CGameCtnZone, IGameCtnZoneTMU>(Node.GetCompleteZoneListInterfaceReferences, readOnly: true);
+                return new ScopedNodeList<CGameCtnZone, IGameCtnZoneTMU>(Node.GetCompleteZoneListInterfaceReferences, original: true);
 
             return null;
         }
@@ -189,13 +201,16 @@ public partial interface IVskCollectionTMU
 
 public partial interface IVskCollectionVSK5
 {
+    private CVskCollection Node => (CVskCollection)(object)this;
+    private static ArgumentException NodeIsRequired => new("A GBX.NET node is required.", "value");
+
     public IReadOnlyList<IGameCtnZoneVSK5>? CompleteZoneList
     {
         get
         {
             // Read-only view over the node's zones; null when the node holds none.
             if (Node.CompleteZoneList is not null)
-                return new ScopedNodeList<CGameCtnZone, IGameCtnZoneVSK5>(Node.GetCompleteZoneListInterfaceReferences, readOnly: true);
+                return new ScopedNodeList<CGameCtnZone, IGameCtnZoneVSK5>(Node.GetCompleteZoneListInterfaceReferences, original: true);
 
             return null;
         }
@@ -230,13 +245,16 @@ public partial interface IVskCollectionVSK5
 
 public partial interface IVskCollectionTMF
 {
+    private CVskCollection Node => (CVskCollection)(object)this;
+    private static ArgumentException NodeIsRequired => new("A GBX.NET node is required.", "value");
+
     public IReadOnlyList<IGameCtnZoneTMF>? CompleteZoneList
     {
         get
         {
             // Read-only view over the node's zones; null when the node holds none.
             if (Node.CompleteZoneList is not null)
-                return new ScopedNodeList<CGameCtnZone, IGameCtnZoneTMF>(Node.GetCompleteZoneListInterfaceReferences, readOnly: true);
+                return new ScopedNodeList<CGameCtnZone, IGameCtnZoneTMF>(Node.GetCompleteZoneListInterfaceReferences, original: true);
 
             return null;
         }

@@ -1,7 +1,0 @@
-using GBX.NET.Interfaces.Control;
-
-namespace GBX.NET.Engines.Control;
-
-public partial class CControlScriptEditor : IControlScriptEditorMP3
-{
-}

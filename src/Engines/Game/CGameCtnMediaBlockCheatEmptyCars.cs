@@ -1,0 +1,53 @@
+using GBX.NET.Engines.Plug;
+using GBX.NET.Interfaces.Game;
+
+namespace GBX.NET.Engines.Game;
+
+/// <summary>
+/// GameBox class <c>CGameCtnMediaBlockCheatEmptyCars</c> (0x0325E000).
+/// </summary>
+public partial class CGameCtnMediaBlockCheatEmptyCars : CGameCtnMediaBlock, IClass,
+    IGameCtnMediaBlockCheatEmptyCars
+{
+    private NodeRef<CPlugDataTape>? dataTapeRef;
+
+    public static uint Id => 0x0325E000;
+
+    internal override uint GetId() => Id;
+
+    public CPlugDataTape? DataTape
+    {
+        get => dataTapeRef?.Resolve();
+        set => NodeRef.SetEmbedded(ref dataTapeRef, value);
+    }
+
+    public NodeRefView References => new(this);
+
+    /// <summary>
+    /// The node references of this class by name; the inherited ones are read through the base view.
+    /// </summary>
+    public readonly struct NodeRefView
+    {
+        private readonly CGameCtnMediaBlockCheatEmptyCars owner;
+
+        internal NodeRefView(CGameCtnMediaBlockCheatEmptyCars owner) => this.owner = owner;
+
+        public NodeRef<CPlugDataTape> DataTape => NodeRef.GetOrCreate(ref owner.dataTapeRef);
+    }
+
+    public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
+    {
+        foreach (var pair in base.EnumerateReferences())
+        {
+            yield return pair;
+        }
+
+        yield return new("DataTape", NodeRef.GetOrCreate(ref dataTapeRef));
+    }
+
+    internal override void DeepCloneFields(CMwNod clone, DeepCloneContext context)
+    {
+        base.DeepCloneFields(clone, context);
+        ((CGameCtnMediaBlockCheatEmptyCars)clone).dataTapeRef = context.Clone(dataTapeRef);
+    }
+}

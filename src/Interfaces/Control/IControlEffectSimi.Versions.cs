@@ -1,0 +1,10 @@
+using GBX.NET.Engines.Control;
+
+namespace GBX.NET.Interfaces.Control;
+
+/// <summary>
+/// An interface for the <see cref="CControlEffectSimi"/> class.
+/// </summary>
+public interface IControlEffectSimi
+{
+}

@@ -1,0 +1,10 @@
+using GBX.NET.Engines.Function;
+
+namespace GBX.NET.Interfaces.Function;
+
+/// <summary>
+/// An interface for the <see cref="CFuncKeysSkel"/> class.
+/// </summary>
+public interface IFuncKeysSkel
+{
+}

@@ -1,0 +1,10 @@
+using GBX.NET.Engines.Game;
+
+namespace GBX.NET.Interfaces.Game;
+
+/// <summary>
+/// An interface for the <see cref="CGameInputBindingsCache"/> class.
+/// </summary>
+public interface IGameInputBindingsCache
+{
+}

@@ -1,0 +1,10 @@
+using GBX.NET.Engines.Plug;
+
+namespace GBX.NET.Interfaces.Plug;
+
+/// <summary>
+/// An interface for the <see cref="CPlugBulletModel"/> class (TM2020 format).
+/// </summary>
+public interface IPlugBulletModelTM2020
+{
+}
