@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Reflection;
 using GBX.NET;
+using GBX.NET.Engines.MwFoundations;
 using GBX.NET.Serialization.Chunking;
 
 namespace GBX.NET.Example;
@@ -72,11 +73,20 @@ public static class Program
         ? raw.ToString()
         : $"0x{chunk.Id:X8} {chunk.GetType().Name}";
 
-    private static string Format(object? value) => value switch
+    private static string Format(object? value, int depth = 0) => value switch
     {
         null => "null",
         string text => $"\"{text}\"",
-        IEnumerable items and not string => $"[{string.Join(", ", items.Cast<object?>().Take(8).Select(Format))}{(items.Cast<object?>().Skip(8).Any() ? ", …" : "")}]",
+        IEnumerable items => $"[{string.Join(", ", items.Cast<object?>().Take(8).Select(item => Format(item, depth + 1)))}{(items.Cast<object?>().Skip(8).Any() ? ", …" : "")}]",
+        _ when depth < 2 && value.ToString() == value.GetType().ToString() && Members(value).Any() =>
+            $"{value.GetType().Name} {{ {string.Join(", ", Members(value).Select(member => $"{member.Name} = {Format(member.GetValue(value), depth + 1)}"))} }}",
         _ => value.ToString() ?? "",
     };
+
+    // The public values of a record without a text form of its own, such as a font's letters.
+    private static IEnumerable<PropertyInfo> Members(object value) => value is CMwNod
+        ? []
+        : value.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
+            .Where(property => property.GetIndexParameters().Length == 0 && property.GetMethod is not null)
+            .Take(8);
 }

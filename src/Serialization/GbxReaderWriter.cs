@@ -237,11 +237,11 @@ public sealed partial class GbxReaderWriter : IDisposable
 
     public void TimeSingle(ref TimeSingle value) => value = new TimeSingle(Single(value.TotalSeconds));
 
-    /// <summary>A Windows FILETIME; 0 stands for no time.</summary>
+    /// <summary>A Windows FILETIME; 0, or a value past what <see cref="DateTime"/> holds, stands for no time.</summary>
     public DateTime? FileTime(DateTime? value)
     {
         var ticks = UInt64(value is null ? 0 : (ulong)value.Value.ToFileTimeUtc());
-        return ticks == 0 ? null : DateTime.FromFileTimeUtc((long)ticks);
+        return ticks is 0 or > 2650467743999999999 ? null : DateTime.FromFileTimeUtc((long)ticks);
     }
 
     /// <summary>Year, month, day of week, day, hour, minute, second and milliseconds; all zero stands for no time.</summary>

@@ -188,11 +188,11 @@ public class CGameControlGrid : CControlGrid, IClass, global::GBX.NET.Interfaces
     /// <summary>
     /// Base local data
     /// </summary>
-    [AppliedWithChunk<Chunk030B9004>(sinceVersion: 0)]
+    [AppliedWithChunk<Chunk030B9004>(sinceVersion: 0), AppliedWithChunk<Chunk030B9005>(sinceVersion: 0)]
     public CControlBase? BaseLocalData
     {
-        // Reads only the chunk 0x004 reference; the chunk 0x005 form lives in BaseLocalDataPointer
-        // instead.
+        // Chunk 0x004 stores the reference itself and chunk 0x005 stores it as the model of
+        // BaseLocalDataPointer; both keep it here.
         get => baseLocalDataRef?.Resolve();
         set => NodeRef.SetEmbedded(ref baseLocalDataRef, value);
     }
@@ -219,8 +219,9 @@ public class CGameControlGrid : CControlGrid, IClass, global::GBX.NET.Interfaces
 
 
     /// <summary>
-    /// Holds the chunk 0x005 pointer form of the local data control; it is separate from
-    /// baseLocalDataRef and is cloned on its own at the end of DeepCloneFields.
+    /// Holds the data that chunk 0x005 stores with the local data control (the mobil pointer); its
+    /// model is read into and written from <see cref="BaseLocalData"/>. It is cloned on its own at
+    /// the end of DeepCloneFields.
     /// </summary>
     public CControlContainer.Child BaseLocalDataPointer { get; set; } = new();
     #endregion
@@ -451,14 +452,38 @@ public class CGameControlGrid : CControlGrid, IClass, global::GBX.NET.Interfaces
 
         public override void ReadWrite(CGameControlGrid n, GbxReaderWriter rw)
         {
-            // Unlike chunk 0x004, this chunk stores the local data control through
-            // BaseLocalDataPointer rather than baseLocalDataRef, so a file read through 0x005
-            // leaves BaseLocalData null even when a control is present.
+            // Unlike chunk 0x004, this chunk stores the local data control as the model of a
+            // mobil pointer followed by the pointer's data. The model is kept in baseLocalDataRef,
+            // as chunk 0x004 keeps it, so BaseLocalData gives the control read here.
+            var pointer = n.BaseLocalDataPointer.Pointer ??= new();
+
+            if (rw.Reader is null)
+            {
+                pointer.References.Model.Set(ModelRef<CSceneMobil>(n.baseLocalDataRef));
+            }
+
             n.BaseLocalDataPointer.ReadWritePointer(rw);
+
+            if (rw.Reader is not null)
+            {
+                n.baseLocalDataRef = ModelRef<CControlBase>(pointer.References.Model);
+            }
+
             rw.Boolean(ref n.haveLocalData); // v00
             rw.Boolean(ref n.hideLocalDataIfNone); // v00
         }
     }
+
+    /// <summary>
+    /// The same reference held for another node class: the same file or resource of the reference
+    /// table, or the same node of this file, which must be of that class.
+    /// </summary>
+    private static NodeRef<T>? ModelRef<T>(NodeRef? reference) where T : CMwNod => reference switch
+    {
+        { External: { } external } => new NodeRef<T>(external),
+        { Node: { } node } => new NodeRef<T>(node as T ?? throw new InvalidDataException($"A {node.GetType().Name} node is stored where a {typeof(T).Name} is expected.")),
+        _ => null,
+    };
 
     /// <summary>
     /// Returns a fresh instance for each id this class knows. An id this class does not know goes

@@ -936,9 +936,8 @@ public class CGameCtnApp : CGameApp, IClass
         public override void ReadWrite(CGameCtnApp n, GbxReaderWriter rw)
         {
             // The count is read before the string it sizes, so this order must match the file
-            // layout. When writing, the written value is always 0 whatever U02 holds, so a
-            // non-empty U02 is not carried through a write by this count.
-            var u02count = rw.Int32(rw.Writer is null ? 0 : 0);
+            // layout. When writing, it is the length of U02.
+            var u02count = rw.Int32(U02?.Length ?? 0);
             rw.String(ref U01);
             // Reads or writes u02count strings; a count of 0 gives an empty array rather than
             // skipping the field.

@@ -402,20 +402,24 @@ public class CGameMenu : CMwNod, IClass, global::GBX.NET.Interfaces.Game.IGameMe
 
             if (rw.Reader is not null)
             {
-                // On write, U06 must hold at least as many entries as there are frames, or
-                // indexing it fails; extra entries are never written.
                 U06 = new (Iso4, Iso4, bool)[framesLength];
             }
 
             for (var i = 0; i < framesLength; i++)
             {
                 // Tuples are value types, so each entry is unpacked, read or written through the
-                // locals, and stored back; without the store, values read would be lost.
-                var (location1, location2, flag) = U06![i];
+                // locals, and stored back on read. On write, a frame with no entry in U06 (one
+                // added after reading) is written with a default entry; extra entries are never
+                // written.
+                var (location1, location2, flag) = i < (U06?.Length ?? 0) ? U06![i] : default;
                 rw.Iso4(ref location1);
                 rw.Iso4(ref location2);
                 rw.Boolean(ref flag);
-                U06[i] = (location1, location2, flag);
+
+                if (rw.Reader is not null)
+                {
+                    U06![i] = (location1, location2, flag);
+                }
             }
         }
 

@@ -523,7 +523,6 @@ public partial class CHmsItem : IHmsItemMembers1<IPlugSolidTM10>, IHmsItemMember
     public CHmsItem(GameVersion gameVersion)
     {
         portals = new();
-        portals = new();
 
         // This is an exact match. GameVersion values can be combined, so a combination that
         // includes TMF takes the other branch.

@@ -561,8 +561,8 @@ public class CPlugFontBitmap : CPlugFont, IClass
             {
                 rw.NodeRef(ref n.customMaterialModelRef);
 
-                // The flag exists in the stream only from version 1. At version 0 the field's
-                // current value, false by default, still chooses the branch below.
+                // The flag exists in the stream only from version 1. Version 0 always stores the
+                // texture list, whatever the field holds.
                 if (Version >= 1)
                 {
                     rw.Boolean(ref n.hasTextureDataRefs);
@@ -570,7 +570,7 @@ public class CPlugFontBitmap : CPlugFont, IClass
 
                 // String data refs and the node-ref texture list are exclusive in the stream. Only
                 // one of them is read or written, and the other field is left as it was.
-                if (n.HasTextureDataRefs)
+                if (Version >= 1 && n.HasTextureDataRefs)
                 {
                     rw.ArrayString(ref n.pageTextureDataRefs);
                 }

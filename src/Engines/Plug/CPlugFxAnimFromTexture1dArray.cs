@@ -8,7 +8,7 @@ public partial class CPlugFxAnimFromTexture1dArray : CMwNod, IClass, IReadableWr
 	public int Version { get; set; }
 	private Elem[] elems;
 
-	public override void ReadWrite(GbxReaderWriter rw) => ReadWrite(rw);
+	public override void ReadWrite(GbxReaderWriter rw) => ReadWrite(rw, 0);
 
 	public static uint Id => 0x09149000;
 

@@ -381,9 +381,6 @@ public partial class CPlugShaderApply : CPlugShaderGeneric, IClass, IPlugShaderA
 	/// </summary>
 	public CPlugShaderApply(GameVersion gameVersion)
 	{
-		bitmapAddresses = new();
-		unusedBitmapAddresses = new();
-
 		BlendSrc = 1;
 
 		bitmapAddresses = [];

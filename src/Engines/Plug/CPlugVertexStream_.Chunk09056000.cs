@@ -24,7 +24,7 @@ public partial class CPlugVertexStream
 			Version = IsLegacyGame(gameVersion) ? -1 : gameVersion is GameVersion.MP3 or GameVersion.MP4 or GameVersion.TM2020 ? 1 : 0;
 		}
 
-		private static bool IsLegacyGame(GameVersion game) => game is GameVersion.TMSX or GameVersion.TMNESWC or GameVersion.VSK5 or GameVersion.TMF;
+		private static bool IsLegacyGame(GameVersion game) => game is GameVersion.TMSX or GameVersion.TMNESWC or GameVersion.TMU or GameVersion.VSK5 or GameVersion.TMF;
 
 		public override void ReadWrite(CPlugVertexStream n, GbxReaderWriter rw)
 		{

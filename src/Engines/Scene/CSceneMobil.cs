@@ -603,16 +603,15 @@ public partial class CSceneMobil : CSceneObject, IClass, ISceneMobilMembers2<ISc
 		}
 
 		/// <summary>
-		/// Layout depends on the kind of the model reference, so it must be read first. An internal
-		/// model carries its data inline: version, optional U01, name, links and, for old container
-		/// models, the legacy block. Any other kind is followed only by the mobil reference. Read
-		/// and write share this path, so both stay in step.
+		/// Layout depends on the model reference, so it must be read first. A model, in this file
+		/// or in a file of the reference table, carries its data inline: version, optional U01,
+		/// name, links and, for old container models, the legacy block. With no model only the
+		/// mobil reference follows. Read and write share this path, so both stay in step.
 		/// </summary>
 		public virtual void ReadWrite(GbxReaderWriter rw, int v = 0)
 		{
 			rw.NodeRef(ref modelRef);
-			NodeRef<CSceneMobil> nodeRef = modelRef;
-			if (((nodeRef != null) ? new NodeRefKind?(nodeRef.Kind) : null) == NodeRefKind.Internal)
+			if (modelRef is not null && modelRef.Kind != NodeRefKind.Null)
 			{
 				rw.Int32(ref dataVersion);
 				// U01 is present only when the version is exactly 2. Versions 1 and 3 both skip
@@ -630,7 +629,9 @@ public partial class CSceneMobil : CSceneObject, IClass, ISceneMobilMembers2<ISc
 				// The legacy container block exists only below version 2 and only for container
 				// models. The default version 2 therefore never writes it. IsContainerModel is
 				// evaluated mid-read, so it can only use what is known at this point: the model
-				// reference, the version and any mobil reference already set.
+				// node, or for a file model the class id read from that file on disk (a file that
+				// is missing or unreadable counts as no container), and any mobil reference
+				// already set.
 				if (DataVersion >= 2 || !IsContainerModel)
 				{
 					return;

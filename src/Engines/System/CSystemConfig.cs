@@ -2433,8 +2433,8 @@ public partial class CSystemConfig : CMwNod, IClass
 
             // Only the version-0 field list below is handled. Any other version throws before any
             // audio field is read, so the node stays unchanged.
-            if (Version >= 1)
-                throw new NotSupportedException();
+            if (Version > 0)
+                throw new Exceptions.ChunkVersionNotSupportedException(Version);
 
             rw.Boolean(ref n.audioEnabled);
             rw.Single(ref n.audioSoundVolume);
