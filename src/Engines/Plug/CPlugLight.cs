@@ -38,7 +38,7 @@ public partial class CPlugLight : CMwNod, IClass,
     }
 
     /// <summary>
-    /// The light model. The views of IPlugLight.gen.cs expose it under the name Light.
+    /// The light model.
     /// </summary>
     public GxLight? GxLightModel
     {
