@@ -253,7 +253,7 @@ public sealed class Gbx
 
         var body = WriteBody(gameVersion, out var nodeCount);
 
-        using var writer = new GbxWriter(stream, true) { GameVersion = gameVersion };
+        using var writer = new GbxWriter(stream, new GbxWriterSettings { GameVersion = gameVersion }, true);
         writer.Write(Encoding.ASCII.GetBytes("GBX"));
         writer.Write((ushort)Version);
 
@@ -312,7 +312,7 @@ public sealed class Gbx
         using var stream = new MemoryStream();
         var state = new GbxState(RefTable) { Mode = ClassIdRemapMode };
 
-        using (var writer = new GbxWriter(stream, true) { State = state, GameVersion = gameVersion })
+        using (var writer = new GbxWriter(stream, new GbxWriterSettings { GameVersion = gameVersion }, true) { State = state })
         using (var rw = new GbxReaderWriter(writer, true))
         {
             Node.ReadWrite(rw);
@@ -338,7 +338,7 @@ public sealed class Gbx
         {
             using var stream = new MemoryStream();
 
-            using (var chunkWriter = new GbxWriter(stream, true) { State = state, GameVersion = gameVersion })
+            using (var chunkWriter = new GbxWriter(stream, new GbxWriterSettings { GameVersion = gameVersion }, true) { State = state })
             using (var rw = new GbxReaderWriter(chunkWriter, true))
             {
                 chunk.ReadWriteNode(Node, rw);

@@ -135,7 +135,7 @@ public sealed partial class GbxReaderWriter
 
         using var stream = new MemoryStream();
 
-        using (var writer = new GbxWriter(stream, true) { State = State.NewSection(), GameVersion = Writer!.GameVersion })
+        using (var writer = new GbxWriter(stream, Writer!.Settings, true) { State = State.NewSection() })
         using (var rw = new GbxReaderWriter(writer))
         {
             readWrite(rw);
@@ -157,9 +157,9 @@ public sealed partial class GbxReaderWriter
             return;
         }
 
-        if (node.Chunks.Count == 0 && Writer!.GameVersion != GameVersion.Unspecified)
+        if (node.Chunks.Count == 0 && Writer!.Settings.GameVersion != GameVersion.Unspecified)
         {
-            foreach (var chunk in node.NewChunksFor(Writer.GameVersion))
+            foreach (var chunk in node.NewChunksFor(Writer.Settings.GameVersion))
             {
                 node.Chunks.Add(chunk);
             }
@@ -245,7 +245,7 @@ public sealed partial class GbxReaderWriter
 
         using var stream = new MemoryStream();
 
-        using (var chunkWriter = new GbxWriter(stream, true) { State = State, GameVersion = writer.GameVersion })
+        using (var chunkWriter = new GbxWriter(stream, writer.Settings, true) { State = State })
         using (var rw = new GbxReaderWriter(chunkWriter, true))
         {
             chunk.ReadWriteNode(node, rw);

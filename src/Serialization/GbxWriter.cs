@@ -15,13 +15,17 @@ public class GbxWriter : BinaryWriter
     {
     }
 
-    public GbxWriter(Stream output, bool leaveOpen) : base(output, Encoding.UTF8, leaveOpen)
+    public GbxWriter(Stream output, bool leaveOpen) : this(output, null, leaveOpen)
     {
+    }
+
+    public GbxWriter(Stream output, GbxWriterSettings? settings, bool leaveOpen = false) : base(output, Encoding.UTF8, leaveOpen)
+    {
+        Settings = settings ?? new();
         State = new();
     }
 
-    /// <summary>The game the chunks of a node without chunks are chosen for.</summary>
-    public GameVersion GameVersion { get; set; }
+    public GbxWriterSettings Settings { get; }
 
     public override void Write(bool value) => Write(value ? 1u : 0u);
 

@@ -26,6 +26,17 @@ internal sealed class GbxBuilder
 
     public int ExternalCount { get; init; }
 
+    private readonly List<(uint Id, byte[] Data)> headerChunks = [];
+
+    /// <summary>A header chunk of the main node's class, stored in the user data.</summary>
+    public GbxBuilder HeaderChunk(uint chunkId, Action<GbxBuilder> data)
+    {
+        var inner = new GbxBuilder(0);
+        data(inner);
+        headerChunks.Add((chunkId, inner.Body));
+        return this;
+    }
+
     public GbxBuilder U32(uint value) { bodyWriter.Write(value); return this; }
 
     public GbxBuilder I32(int value) { bodyWriter.Write(value); return this; }
@@ -65,7 +76,15 @@ internal sealed class GbxBuilder
         w.Write((byte)(Compressed ? 'C' : 'U'));
         w.Write((byte)'R');
         w.Write(ClassId);
-        w.Write(0); // no header chunks
+        w.Write(headerChunks.Count == 0 ? 0 : 4 + headerChunks.Sum(chunk => 8 + chunk.Data.Length));
+
+        if (headerChunks.Count > 0)
+        {
+            w.Write(headerChunks.Count);
+            headerChunks.ForEach(chunk => { w.Write(chunk.Id); w.Write(chunk.Data.Length); });
+            headerChunks.ForEach(chunk => w.Write(chunk.Data));
+        }
+
         w.Write(NodeCount);
         w.Write(ExternalCount);
         w.Write(RefTable ?? []);

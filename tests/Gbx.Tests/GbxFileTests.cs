@@ -42,6 +42,22 @@ public class GbxFileTests
     }
 
     [Fact]
+    public void HeaderAndBodyKeepTheirOwnIdTables()
+    {
+        // Chunk 0x07014000 holds one Id; the header and the body each store "Stadium" as new.
+        static void Icon(GbxBuilder chunk) => chunk.U32(3).U32(0x40000000).Str("Stadium");
+        var builder = new GbxBuilder(0x07014000).HeaderChunk(0x07014000, Icon).U32(0x07014000);
+        Icon(builder);
+        var data = builder.End().Build();
+
+        var gbx = Gbx.Parse(new MemoryStream(data));
+
+        Assert.IsType<CControlUiRange.Chunk07014000>(gbx.HeaderChunks.Single());
+        Assert.Equal("Stadium", ((CControlUiRange)gbx.Node).IconId);
+        Assert.Equal(data, Save(gbx));
+    }
+
+    [Fact]
     public void UnknownSkippableChunkSurvivesARoundTrip()
     {
         var data = UiRange(extra: b => b.Skippable(0x07014077, c => c.U32(0xDEADBEEF).Str("kept"))).Build();
