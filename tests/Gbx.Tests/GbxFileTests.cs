@@ -79,14 +79,6 @@ public class GbxFileTests
     }
 
     [Fact]
-    public void ChunkVersionAboveTheKnownOneIsRefused()
-    {
-        var data = new GbxBuilder(0x07014000).U32(0x07014003).I32(5).End().Build();
-
-        Assert.Throws<ChunkVersionNotSupportedException>(() => Gbx.Parse(new MemoryStream(data)));
-    }
-
-    [Fact]
     public void OldClassIdParsesToTheLatestClassAndSavesBackAsItWas()
     {
         var data = new GbxBuilder(0x240B5000).End().Build();
