@@ -77,6 +77,7 @@ public static class Program
     {
         null => "null",
         string text => $"\"{text}\"",
+        IDictionary entries => $"{{{string.Join(", ", entries.Keys.Cast<object>().Take(8).Select(key => $"{Format(key, depth + 1)}: {Format(entries[key], depth + 1)}"))}{(entries.Count > 8 ? ", …" : "")}}}",
         IEnumerable items => $"[{string.Join(", ", items.Cast<object?>().Take(8).Select(item => Format(item, depth + 1)))}{(items.Cast<object?>().Skip(8).Any() ? ", …" : "")}]",
         _ when depth < 2 && value.ToString() == value.GetType().ToString() && Members(value).Any() =>
             $"{value.GetType().Name} {{ {string.Join(", ", Members(value).Select(member => $"{member.Name} = {Format(member.GetValue(value), depth + 1)}"))} }}",

@@ -161,4 +161,18 @@ public class VertexStreamTests
 
         Assert.Throws<InvalidDataException>(() => Parse(data));
     }
+
+    [Fact]
+    public void ExamplePrintsTheTextureCoordinatesThemselves()
+    {
+        var data = VertexStream(1, 1, b => b.I32(2)
+            .U32(Flags1(EPlugVDcl.Position, EPlugVDclType.Float3, 12)).U32(0)
+            .U32(Flags1(EPlugVDcl.Texcoord0, EPlugVDclType.Float2, 8)).U32(0)
+            .Bool(false).F32(1).F32(2).F32(3).F32(0.25f).F32(0.75f));
+        var printed = new StringWriter();
+
+        Example.Program.Print(Gbx.Parse(new MemoryStream(data)), printed);
+
+        Assert.Contains("UVs = {0: [Vec2 { X = 0.25, Y = 0.75 }]}", printed.ToString());
+    }
 }
