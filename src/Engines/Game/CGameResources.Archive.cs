@@ -8,7 +8,7 @@ public partial class CGameResources : CMwNod
 	/// <summary>
 	/// A name paired with a node reference, written as an id followed by the reference.
 	/// </summary>
-	public class NamedNod : IReadableWritable, IDeepCloneable
+	public partial class NamedNod : IReadableWritable, IDeepCloneable
 	{
 		private string? name;
 		private NodeRef<CMwNod>? nodeRef;
