@@ -303,6 +303,20 @@ public partial class CHmsLightMap : CMwNod, IClass
 			{
 				yield return item;
 			}
+
+			yield return new KeyValuePair<string, NodeRef>("U01", NodeRef.GetOrCreate<CMwNod>(ref U01Ref));
+			yield return new KeyValuePair<string, NodeRef>("U02", NodeRef.GetOrCreate<CMwNod>(ref U02Ref));
+
+			if (U03 is not null)
+			{
+				for (var i = 0; i < U03.Count; i++)
+				{
+					yield return new KeyValuePair<string, NodeRef>($"U03[{i}]", U03.Get(i));
+				}
+			}
+
+			yield return new KeyValuePair<string, NodeRef>("U05", NodeRef.GetOrCreate<CMwNod>(ref U05Ref));
+			yield return new KeyValuePair<string, NodeRef>("U06", NodeRef.GetOrCreate<CPlugFileGPU>(ref U06Ref));
 		}
 
 		#endregion
