@@ -1,6 +1,7 @@
 using GBX.NET.Engines.Control;
 using GBX.NET.Engines.Game;
 using GBX.NET.Engines.MwFoundations;
+using GBX.NET.Engines.Motion;
 using GBX.NET.Exceptions;
 using GBX.NET.Serialization.Chunking;
 
@@ -108,6 +109,22 @@ public class GbxFileTests
         Assert.Equal(2, nodes.Count);
         Assert.NotNull(nodes[0]);
         Assert.Same(nodes[0], nodes[1]);
+        Assert.Equal(data, Save(gbx));
+    }
+
+    [Fact]
+    public void ShaderBesideAMaterialSurvivesARoundTrip()
+    {
+        // CMotionShader chunk 0x0802B000: material, shader and function shader references.
+        var data = new GbxBuilder(0x0802B000) { NodeCount = 3 }
+            .U32(0x0802B000)
+            .I32(1).U32(0x09079000).End()
+            .I32(2).U32(0x09002000).End()
+            .I32(-1).End().Build();
+
+        var gbx = Gbx.Parse(new MemoryStream(data));
+
+        Assert.NotNull(Assert.IsType<CMotionShader>(gbx.Node).Shader);
         Assert.Equal(data, Save(gbx));
     }
 

@@ -101,12 +101,12 @@ public class CMotionShader : CMotionTrack, IClass,
             rw.NodeRef<CPlugMaterial>(ref n.materialRef);
 
             // When writing with a material reference whose Kind is not Null, the shader slot is
-            // written from a local reference that starts as null, and n.shaderRef is neither
-            // written nor changed. When reading, or when there is no material, the shader
+            // written from a local copy of n.shaderRef, and n.shaderRef itself is not
+            // changed. When reading, or when there is no material, the shader
             // reference goes through as usual.
             if (rw.Writer is not null && n.materialRef is not null && n.materialRef.Kind != NodeRefKind.Null)
             {
-                NodeRef<CPlugShader>? shader = null;
+                NodeRef<CPlugShader>? shader = n.shaderRef;
                 rw.NodeRef(ref shader);
                 _ = shader?.CachedNode;
             }
