@@ -6,7 +6,7 @@ partial class CPlugParticleImpactModel
     /// The view reaches the owner's private fields by ref, so reading a property here can create an
     /// empty reference on the owner.
     /// </summary>
-    public readonly struct NodeRefView
+    public readonly partial struct NodeRefView
     {
         private readonly CPlugParticleImpactModel owner;
 
