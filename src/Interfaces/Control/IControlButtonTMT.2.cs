@@ -11,7 +11,7 @@ namespace GBX.NET.Interfaces.Control;
 /// <summary>
 /// Class <see cref="GBX.NET.Engines.Control.CControlButton"/> for TM-T.
 /// </summary>
-public interface IControlButtonTMT
+public partial interface IControlButtonTMT
 {
 	/// <summary>
 	/// Return TM-T Interface from <see cref="CControlButton.LegacyStyle"/>. <br/>
