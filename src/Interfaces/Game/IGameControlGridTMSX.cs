@@ -12,7 +12,7 @@ namespace GBX.NET.Interfaces.Game;
 /// <summary>
 /// Typed TMSX view over CGameControlGrid; every member casts this to that class.
 /// </summary>
-public interface IGameControlGridTMSX
+public partial interface IGameControlGridTMSX
 {
 	public IMwCmdBlockMainTMSX? CreateScript
 	{
