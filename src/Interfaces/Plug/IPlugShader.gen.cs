@@ -9,7 +9,7 @@ namespace GBX.NET.Interfaces.Plug;
 /// Hidden generic variant. It assumes the implementer is a CPlugShader.
 /// </summary>
 [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-public interface IPlugShaderMembers2<
+public partial interface IPlugShaderMembers2<
    TPlugShader0
    > where TPlugShader0 : class
 {
