@@ -28,14 +28,14 @@ public partial class CPlugCharVisModel : CMwNod, IClass
         {
             get
             {
-                // Refs from dzb() are yielded first, ahead of this chunk's own U01 entries;
+                // The base chunk's refs are yielded first, ahead of this chunk's own U01 entries;
                 // callers reading the sequence in order see them in that position.
-                foreach (var refs in dzb())
+                foreach (var refs in base.EnumerateReferences())
                 {
                     yield return refs;
                 }
 
-                // A null U01 ends the sequence after the dzb() refs rather than throwing, so a
+                // A null U01 ends the sequence after the base chunk's refs rather than throwing, so a
                 // chunk without that list still enumerates.
                 if (U01 is null)
                 {
@@ -100,9 +100,9 @@ public partial class CPlugCharVisModel : CMwNod, IClass
         {
             get
             {
-                // The dzc() refs come before U10, U14 and U15, matching the order used by the
+                // The base chunk's refs come before U10, U14 and U15, matching the order used by the
                 // other chunks' NamedRefs.
-                foreach (var refs in dzc())
+                foreach (var refs in base.EnumerateReferences())
                 {
                     yield return refs;
                 }
@@ -168,8 +168,8 @@ public partial class CPlugCharVisModel : CMwNod, IClass
         {
             get
             {
-                // The dzd() refs are yielded before U02, U03 and the U05 entries.
-                foreach (var refs in dzd())
+                // The base chunk's refs are yielded before U02, U03 and the U05 entries.
+                foreach (var refs in base.EnumerateReferences())
                 {
                     yield return refs;
                 }
@@ -236,8 +236,8 @@ public partial class CPlugCharVisModel : CMwNod, IClass
         {
             get
             {
-                // The dze() refs come first, then the single U01 entry.
-                foreach (var refs in dze())
+                // The base chunk's refs come first, then the single U01 entry.
+                foreach (var refs in base.EnumerateReferences())
                 {
                     yield return refs;
                 }
