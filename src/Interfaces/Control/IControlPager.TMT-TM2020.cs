@@ -24,21 +24,21 @@ public interface IControlPagerTMT
         get => (IControlLayoutTMT)((CControlPager)this).Layout;
         set => ((CControlPager)this).Layout = value is null
                 ? null
-                : ((CControlLayout?)value as CControlLayout) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CControlLayout?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public IControlStyleTMT LegacyStyle
     {
         get => (IControlStyleTMT)((CControlPager)this).LegacyStyle;
         set => ((CControlPager)this).LegacyStyle = value is null
                 ? null
-                : ((CControlStyle?)value as CControlStyle) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CControlStyle?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public Interfaces.Motion.IMotionTMT Motion
     {
         get => (Interfaces.Motion.IMotionTMT)((CControlPager)this).Motion;
         set => ((CControlPager)this).Motion = value is null
                 ? null
-                : ((CMotion?)value as CMotion) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CMotion?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     /// <summary>
     /// Null means the node has no link list at all, which is distinct from an empty list.
@@ -72,21 +72,21 @@ public interface IControlPagerMP4
         get => (IControlLayoutMP4)((CControlPager)this).Layout;
         set => ((CControlPager)this).Layout = value is null
                 ? null
-                : ((CControlLayout?)value as CControlLayout) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CControlLayout?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public IControlStyleMP4 LegacyStyle
     {
         get => (IControlStyleMP4)((CControlPager)this).LegacyStyle;
         set => ((CControlPager)this).LegacyStyle = value is null
                 ? null
-                : ((CControlStyle?)value as CControlStyle) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CControlStyle?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public Interfaces.Motion.IMotionMP4 Motion
     {
         get => (Interfaces.Motion.IMotionMP4)((CControlPager)this).Motion;
         set => ((CControlPager)this).Motion = value is null
                 ? null
-                : ((CMotion?)value as CMotion) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CMotion?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     /// <summary>
     /// Null still means no link list, and an empty list is a valid, different state.
@@ -119,21 +119,21 @@ public interface IControlPagerTM2020
         get => (IControlLayoutTM2020)((CControlPager)this).Layout;
         set => ((CControlPager)this).Layout = value is null
                 ? null
-                : ((CControlLayout?)value as CControlLayout) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CControlLayout?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public IControlStyleTM2020 LegacyStyle
     {
         get => (IControlStyleTM2020)((CControlPager)this).LegacyStyle;
         set => ((CControlPager)this).LegacyStyle = value is null
                 ? null
-                : ((CControlStyle?)value as CControlStyle) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CControlStyle?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public Interfaces.Motion.IMotionTM2020 Motion
     {
         get => (Interfaces.Motion.IMotionTM2020)((CControlPager)this).Motion;
         set => ((CControlPager)this).Motion = value is null
                 ? null
-                : ((CMotion?)value as CMotion) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CMotion?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
 }
 
