@@ -196,7 +196,7 @@ public partial class CGameMenuFrame : Control.CControlFrame, IClass,
 	IReadOnlyList<ISceneObjectLinkTM10> IGameMenuFrameTM10.ObjectLink
 	{
 		get => ObjectLink is null ? null : new ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, true, "ObjectLink");
-		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>((IEnumerable<Scene.CSceneObjectLink>)NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTM10>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTM10>(value, false));
 	}
 	IPlugSoundTM10 IGameMenuFrameMembers1<IPlugSoundTM10>.ShowSound { get => ShowSound; set => ShowSound = AsNode<Plug.CPlugSound>(value); }
 	IPlugSoundTM10 IGameMenuFrameMembers1<IPlugSoundTM10>.UpDownSound { get => UpDownSound; set => UpDownSound = AsNode<Plug.CPlugSound>(value); }
@@ -208,7 +208,7 @@ public partial class CGameMenuFrame : Control.CControlFrame, IClass,
 	IReadOnlyList<ISceneObjectLinkTMPU> IGameMenuFrameTMPU.ObjectLink
 	{
 		get => ObjectLink is null ? null : new ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, true, "ObjectLink");
-		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>((IEnumerable<Scene.CSceneObjectLink>)NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMPU>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMPU>(value, false));
 	}
 	IPlugSoundTMPU IGameMenuFrameMembers1<IPlugSoundTMPU>.ShowSound { get => ShowSound; set => ShowSound = AsNode<Plug.CPlugSound>(value); }
 	IPlugSoundTMPU IGameMenuFrameMembers1<IPlugSoundTMPU>.UpDownSound { get => UpDownSound; set => UpDownSound = AsNode<Plug.CPlugSound>(value); }
@@ -220,7 +220,7 @@ public partial class CGameMenuFrame : Control.CControlFrame, IClass,
 	IReadOnlyList<ISceneObjectLinkTMSX> IGameMenuFrameTMSX.ObjectLink
 	{
 		get => ObjectLink is null ? null : new ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, "ObjectLink");
-		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>((IEnumerable<Scene.CSceneObjectLink>)NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMSX>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMSX>(value, false));
 	}
 	IPlugSoundTMSX IGameMenuFrameMembers1<IPlugSoundTMSX>.ShowSound { get => ShowSound; set => ShowSound = AsNode<Plug.CPlugSound>(value); }
 	IPlugSoundTMSX IGameMenuFrameMembers1<IPlugSoundTMSX>.UpDownSound { get => UpDownSound; set => UpDownSound = AsNode<Plug.CPlugSound>(value); }
@@ -232,7 +232,7 @@ public partial class CGameMenuFrame : Control.CControlFrame, IClass,
 	IReadOnlyList<ISceneObjectLinkTMNESWC> IGameMenuFrameTMNESWC.ObjectLink
 	{
 		get => ObjectLink is null ? null : new ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, "ObjectLink");
-		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>((IEnumerable<Scene.CSceneObjectLink>)NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMNESWC>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMNESWC>(value, false));
 	}
 	IPlugSoundTMNESWC IGameMenuFrameMembers1<IPlugSoundTMNESWC>.ShowSound { get => ShowSound; set => ShowSound = AsNode<Plug.CPlugSound>(value); }
 	IPlugSoundTMNESWC IGameMenuFrameMembers1<IPlugSoundTMNESWC>.UpDownSound { get => UpDownSound; set => UpDownSound = AsNode<Plug.CPlugSound>(value); }
@@ -244,7 +244,7 @@ public partial class CGameMenuFrame : Control.CControlFrame, IClass,
 	IReadOnlyList<ISceneObjectLinkTMU> IGameMenuFrameTMU.ObjectLink
 	{
 		get => ObjectLink is null ? null : new ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, "ObjectLink");
-		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>((IEnumerable<Scene.CSceneObjectLink>)NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMU>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMU>(value, false));
 	}
 	IPlugSoundTMU IGameMenuFrameMembers1<IPlugSoundTMU>.ShowSound { get => ShowSound; set => ShowSound = AsNode<Plug.CPlugSound>(value); }
 	IPlugSoundTMU IGameMenuFrameMembers1<IPlugSoundTMU>.UpDownSound { get => UpDownSound; set => UpDownSound = AsNode<Plug.CPlugSound>(value); }
@@ -256,7 +256,7 @@ public partial class CGameMenuFrame : Control.CControlFrame, IClass,
 	IReadOnlyList<ISceneObjectLinkVSK5> IGameMenuFrameVSK5.ObjectLink
 	{
 		get => ObjectLink is null ? null : new ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, "ObjectLink");
-		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>((IEnumerable<Scene.CSceneObjectLink>)NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkVSK5>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkVSK5>(value, false));
 	}
 	IPlugSoundVSK5 IGameMenuFrameMembers1<IPlugSoundVSK5>.ShowSound { get => ShowSound; set => ShowSound = AsNode<Plug.CPlugSound>(value); }
 	IPlugSoundVSK5 IGameMenuFrameMembers1<IPlugSoundVSK5>.UpDownSound { get => UpDownSound; set => UpDownSound = AsNode<Plug.CPlugSound>(value); }
@@ -268,7 +268,7 @@ public partial class CGameMenuFrame : Control.CControlFrame, IClass,
 	IReadOnlyList<ISceneObjectLinkTMF> IGameMenuFrameTMF.ObjectLink
 	{
 		get => ObjectLink is null ? null : new ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, "ObjectLink");
-		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>((IEnumerable<Scene.CSceneObjectLink>)NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMF>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMF>(value, false));
 	}
 	IPlugSoundTMF IGameMenuFrameMembers1<IPlugSoundTMF>.ShowSound { get => ShowSound; set => ShowSound = AsNode<Plug.CPlugSound>(value); }
 	IPlugSoundTMF IGameMenuFrameMembers1<IPlugSoundTMF>.UpDownSound { get => UpDownSound; set => UpDownSound = AsNode<Plug.CPlugSound>(value); }
@@ -282,7 +282,7 @@ public partial class CGameMenuFrame : Control.CControlFrame, IClass,
 	IReadOnlyList<ISceneObjectLinkMP3> IGameMenuFrameMP3.ObjectLink
 	{
 		get => ObjectLink is null ? null : new ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, "ObjectLink");
-		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>((IEnumerable<Scene.CSceneObjectLink>)NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkMP3>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkMP3>(value, false));
 	}
 
 	IControlLayoutTMT IGameMenuFrameTMT.Layout { get => Layout; set => Layout = AsNode<Control.CControlLayout>(value); }
@@ -291,7 +291,7 @@ public partial class CGameMenuFrame : Control.CControlFrame, IClass,
 	IReadOnlyList<ISceneObjectLinkTMT> IGameMenuFrameTMT.ObjectLink
 	{
 		get => ObjectLink is null ? null : new ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, "ObjectLink");
-		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>((IEnumerable<Scene.CSceneObjectLink>)NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMT>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkTMT>(value, false));
 	}
 	IPlugSoundTMT IGameMenuFrameMembers1<IPlugSoundTMT>.ShowSound { get => ShowSound; set => ShowSound = AsNode<Plug.CPlugSound>(value); }
 	IPlugSoundTMT IGameMenuFrameMembers1<IPlugSoundTMT>.UpDownSound { get => UpDownSound; set => UpDownSound = AsNode<Plug.CPlugSound>(value); }
@@ -302,7 +302,7 @@ public partial class CGameMenuFrame : Control.CControlFrame, IClass,
 	IReadOnlyList<ISceneObjectLinkMP4> IGameMenuFrameMP4.ObjectLink
 	{
 		get => ObjectLink is null ? null : new ScopedNodeList<Scene.CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, "ObjectLink");
-		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>((IEnumerable<Scene.CSceneObjectLink>)NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkMP4>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<Scene.CSceneObjectLink>(NodeInterfaceReferences.ToNodes<Scene.CSceneObjectLink, ISceneObjectLinkMP4>(value, false));
 	}
 	IPlugSoundMP4 IGameMenuFrameMembers1<IPlugSoundMP4>.ShowSound { get => ShowSound; set => ShowSound = AsNode<Plug.CPlugSound>(value); }
 	IPlugSoundMP4 IGameMenuFrameMembers1<IPlugSoundMP4>.UpDownSound { get => UpDownSound; set => UpDownSound = AsNode<Plug.CPlugSound>(value); }
