@@ -91,11 +91,9 @@ public partial class CGamePlayerProfileChunk_InputBindingsConfig : CGamePlayerPr
         {
             rw.VersionInt32(this);
 
-            var _version = Version;
-
             // Versions 0 and 1 are read and written the same way; any higher version throws so
             // unknown layouts are never misread or rewritten.
-            if (_version > 1)
+            if (Version > 1)
             {
                 throw new Exceptions.ChunkVersionNotSupportedException(Version);
             }

@@ -255,14 +255,13 @@ public class CGamePlaygroundControlScores : CControlFrame, IClass,
 	/// </summary>
 	internal override IChunk NewChunk(uint chunkId)
 	{
-		IChunk c = chunkId switch
+		return chunkId switch
 		{
 			0x030F3000 => new Chunk030F3000(),
 			0x030F3001 => new Chunk030F3001(),
 			0x030F3002 => new Chunk030F3002(),
 			_ => base.NewChunk(chunkId),
 		};
-		return c;
 	}
 
 	#endregion
