@@ -106,16 +106,15 @@ public class CGameCtnApp : CGameApp, IClass
         // The base fields are copied first so that the cast clone already holds inherited state
         // before this class's fields are set.
         base.DeepCloneFields(clone, context);
-        // Despite the name, src is the target clone; each field below is assigned from this
-        // instance into it.
-        var src = (CGameCtnApp)clone;
-        src.resourcesRef = context.Clone(resourcesRef);
-        src.baseOfficialCampaigns = context.Clone(baseOfficialCampaigns);
-        src.advertisingRef = context.Clone(advertisingRef);
+        // Each field below is assigned from this instance into the target clone.
+        var target = (CGameCtnApp)clone;
+        target.resourcesRef = context.Clone(resourcesRef);
+        target.baseOfficialCampaigns = context.Clone(baseOfficialCampaigns);
+        target.advertisingRef = context.Clone(advertisingRef);
         // A plain bool is passed through the context for uniformity with the reference fields; the
         // value is simply copied.
-        src.menuBackground_MustLoopIntro = context.Clone(menuBackground_MustLoopIntro);
-        src.additionalSkinsFids = context.Clone(additionalSkinsFids);
+        target.menuBackground_MustLoopIntro = context.Clone(menuBackground_MustLoopIntro);
+        target.additionalSkinsFids = context.Clone(additionalSkinsFids);
     }
 
     /// <summary>
@@ -231,10 +230,10 @@ public class CGameCtnApp : CGameApp, IClass
         internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
         {
             base.DeepCloneFields(clone, context);
-            var src = (Chunk030D3001)clone;
+            var target = (Chunk030D3001)clone;
             // The list is cloned through the context, so the clone does not share the list
             // instance with this chunk.
-            src.U01 = context.Clone(U01);
+            target.U01 = context.Clone(U01);
         }
 
         /// <inheritdoc cref="Chunk.ReadWrite(Node, GbxReaderWriter)"/>
@@ -290,8 +289,8 @@ public class CGameCtnApp : CGameApp, IClass
         internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
         {
             base.DeepCloneFields(clone, context);
-            var src = (Chunk030D3002)clone;
-            src.U01Ref = context.Clone(U01Ref);
+            var target = (Chunk030D3002)clone;
+            target.U01Ref = context.Clone(U01Ref);
         }
 
         /// <inheritdoc cref="Chunk.ReadWrite(Node, GbxReaderWriter)"/>
@@ -348,9 +347,9 @@ public class CGameCtnApp : CGameApp, IClass
         internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
         {
             base.DeepCloneFields(clone, context);
-            var src = (Chunk030D3003)clone;
-            src.U01Ref = context.Clone(U01Ref);
-            src.U02Ref = context.Clone(U02Ref);
+            var target = (Chunk030D3003)clone;
+            target.U01Ref = context.Clone(U01Ref);
+            target.U02Ref = context.Clone(U02Ref);
         }
 
         /// <inheritdoc cref="Chunk.ReadWrite(Node, GbxReaderWriter)"/>
@@ -420,10 +419,10 @@ public class CGameCtnApp : CGameApp, IClass
         internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
         {
             base.DeepCloneFields(clone, context);
-            var src = (Chunk030D3004)clone;
-            src.U01Ref = context.Clone(U01Ref);
-            src.U02Ref = context.Clone(U02Ref);
-            src.U03Ref = context.Clone(U03Ref);
+            var target = (Chunk030D3004)clone;
+            target.U01Ref = context.Clone(U01Ref);
+            target.U02Ref = context.Clone(U02Ref);
+            target.U03Ref = context.Clone(U03Ref);
         }
 
         /// <inheritdoc cref="Chunk.ReadWrite(Node, GbxReaderWriter)"/>
@@ -503,11 +502,11 @@ public class CGameCtnApp : CGameApp, IClass
         internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
         {
             base.DeepCloneFields(clone, context);
-            var src = (Chunk030D3005)clone;
-            src.U01Ref = context.Clone(U01Ref);
-            src.U02Ref = context.Clone(U02Ref);
-            src.U03Ref = context.Clone(U03Ref);
-            src.U04Ref = context.Clone(U04Ref);
+            var target = (Chunk030D3005)clone;
+            target.U01Ref = context.Clone(U01Ref);
+            target.U02Ref = context.Clone(U02Ref);
+            target.U03Ref = context.Clone(U03Ref);
+            target.U04Ref = context.Clone(U04Ref);
         }
 
         /// <inheritdoc cref="Chunk.ReadWrite(Node, GbxReaderWriter)"/>
@@ -616,8 +615,8 @@ public class CGameCtnApp : CGameApp, IClass
         internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
         {
             base.DeepCloneFields(clone, context);
-            var src = (Chunk030D3008)clone;
-            src.U01Ref = context.Clone(U01Ref);
+            var target = (Chunk030D3008)clone;
+            target.U01Ref = context.Clone(U01Ref);
         }
 
         /// <inheritdoc cref="Chunk.ReadWrite(Node, GbxReaderWriter)"/>
@@ -666,8 +665,8 @@ public class CGameCtnApp : CGameApp, IClass
         internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
         {
             base.DeepCloneFields(clone, context);
-            var src = (Chunk030D3009)clone;
-            src.U01Ref = context.Clone(U01Ref);
+            var target = (Chunk030D3009)clone;
+            target.U01Ref = context.Clone(U01Ref);
         }
 
         /// <inheritdoc cref="Chunk.ReadWrite(Node, GbxReaderWriter)"/>
@@ -700,8 +699,8 @@ public class CGameCtnApp : CGameApp, IClass
         internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
         {
             base.DeepCloneFields(clone, context);
-            var src = (Chunk030D300A)clone;
-            src.U01 = context.Clone(U01);
+            var target = (Chunk030D300A)clone;
+            target.U01 = context.Clone(U01);
         }
 
         /// <inheritdoc cref="Chunk.ReadWrite(Node, GbxReaderWriter)"/>
@@ -743,8 +742,8 @@ public class CGameCtnApp : CGameApp, IClass
         internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
         {
             base.DeepCloneFields(clone, context);
-            var src = (Chunk030D300B)clone;
-            src.U01Ref = context.Clone(U01Ref);
+            var target = (Chunk030D300B)clone;
+            target.U01Ref = context.Clone(U01Ref);
         }
 
         /// <inheritdoc cref="Chunk.ReadWrite(Node, GbxReaderWriter)"/>
@@ -806,9 +805,9 @@ public class CGameCtnApp : CGameApp, IClass
         internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
         {
             base.DeepCloneFields(clone, context);
-            var src = (Chunk030D300C)clone;
-            src.U01 = context.Clone(U01);
-            src.U02 = context.Clone(U02);
+            var target = (Chunk030D300C)clone;
+            target.U01 = context.Clone(U01);
+            target.U02 = context.Clone(U02);
         }
 
         /// <inheritdoc cref="Chunk.ReadWrite(Node, GbxReaderWriter)"/>
@@ -862,8 +861,8 @@ public class CGameCtnApp : CGameApp, IClass
         internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
         {
             base.DeepCloneFields(clone, context);
-            var src = (Chunk030D300D)clone;
-            src.U01Ref = context.Clone(U01Ref);
+            var target = (Chunk030D300D)clone;
+            target.U01Ref = context.Clone(U01Ref);
         }
 
         /// <inheritdoc cref="Chunk.ReadWrite(Node, GbxReaderWriter)"/>
@@ -926,10 +925,10 @@ public class CGameCtnApp : CGameApp, IClass
         internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
         {
             base.DeepCloneFields(clone, context);
-            var src = (Chunk030D300F)clone;
-            src.U01 = context.Clone(U01);
+            var target = (Chunk030D300F)clone;
+            target.U01 = context.Clone(U01);
             // Arrays go through CloneArray, so the clone gets its own array.
-            src.U02 = context.CloneArray(U02);
+            target.U02 = context.CloneArray(U02);
         }
 
         /// <inheritdoc cref="Chunk.ReadWrite(Node, GbxReaderWriter)"/>
@@ -1002,8 +1001,8 @@ public class CGameCtnApp : CGameApp, IClass
         internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
         {
             base.DeepCloneFields(clone, context);
-            var src = (Chunk030D3011)clone;
-            src.U01Ref = context.Clone(U01Ref);
+            var target = (Chunk030D3011)clone;
+            target.U01Ref = context.Clone(U01Ref);
         }
 
         /// <inheritdoc cref="Chunk.ReadWrite(Node, GbxReaderWriter)"/>
@@ -1039,8 +1038,8 @@ public class CGameCtnApp : CGameApp, IClass
         internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
         {
             base.DeepCloneFields(clone, context);
-            var src = (Chunk030D3012)clone;
-            src.U01 = context.Clone(U01);
+            var target = (Chunk030D3012)clone;
+            target.U01 = context.Clone(U01);
         }
 
         /// <inheritdoc cref="Chunk.ReadWrite(Node, GbxReaderWriter)"/>
@@ -1088,8 +1087,8 @@ public class CGameCtnApp : CGameApp, IClass
         internal override void DeepCloneFields(Chunk clone, DeepCloneContext context)
         {
             base.DeepCloneFields(clone, context);
-            var src = (Chunk030D3013)clone;
-            src.U01Ref = context.Clone(U01Ref);
+            var target = (Chunk030D3013)clone;
+            target.U01Ref = context.Clone(U01Ref);
         }
 
         /// <inheritdoc cref="Chunk.ReadWrite(Node, GbxReaderWriter)"/>
