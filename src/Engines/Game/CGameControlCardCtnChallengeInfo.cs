@@ -81,9 +81,9 @@ public partial class CGameControlCardCtnChallengeInfo : CGameControlCard, IClass
 
         // The cast throws InvalidCastException if the clone is not this class, so callers must
         // pass a clone of the same type.
-        var r1 = (CGameControlCardCtnChallengeInfo)clone;
+        var target = (CGameControlCardCtnChallengeInfo)clone;
         // int is a value type, so the clone always gets an independent value here.
-        r1.leagueNameMaxCharsCount = context.Clone(leagueNameMaxCharsCount);
+        target.leagueNameMaxCharsCount = context.Clone(leagueNameMaxCharsCount);
     }
 
     #region TM10
