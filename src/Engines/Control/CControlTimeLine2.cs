@@ -195,7 +195,7 @@ public partial class CControlTimeLine2 : CControlBase,
 		get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
 		// The setter replaces the whole list with a new reference list built from the given items,
 		// and null clears it.
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>((IEnumerable<CSceneObjectLink>)NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value, false));
 	}
 
 	IControlLayoutTMPU? IControlTimeLine2TMPU.Layout
@@ -219,7 +219,7 @@ public partial class CControlTimeLine2 : CControlBase,
 	IReadOnlyList<ISceneObjectLinkTMPU>? IControlTimeLine2TMPU.ObjectLink
 	{
 		get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>((IEnumerable<CSceneObjectLink>)NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value, false));
 	}
 
 	IControlLayoutTMSX? IControlTimeLine2TMSX.Layout
@@ -243,7 +243,7 @@ public partial class CControlTimeLine2 : CControlBase,
 	IReadOnlyList<ISceneObjectLinkTMSX>? IControlTimeLine2TMSX.ObjectLink
 	{
 		get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>((IEnumerable<CSceneObjectLink>)NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMSX>(value, false));
 	}
 
 	IControlLayoutTMNESWC? IControlTimeLine2TMNESWC.Layout
@@ -267,7 +267,7 @@ public partial class CControlTimeLine2 : CControlBase,
 	IReadOnlyList<ISceneObjectLinkTMNESWC>? IControlTimeLine2TMNESWC.ObjectLink
 	{
 		get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>((IEnumerable<CSceneObjectLink>)NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(value, false));
 	}
 
 	IControlLayoutTMU? IControlTimeLine2TMU.Layout
@@ -291,7 +291,7 @@ public partial class CControlTimeLine2 : CControlBase,
 	IReadOnlyList<ISceneObjectLinkTMU>? IControlTimeLine2TMU.ObjectLink
 	{
 		get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>((IEnumerable<CSceneObjectLink>)NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(value, false));
 	}
 
 	IControlLayoutVSK5? IControlTimeLine2VSK5.Layout
@@ -315,7 +315,7 @@ public partial class CControlTimeLine2 : CControlBase,
 	IReadOnlyList<ISceneObjectLinkVSK5>? IControlTimeLine2VSK5.ObjectLink
 	{
 		get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>((IEnumerable<CSceneObjectLink>)NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(value, false));
 	}
 
 	IControlLayoutTMF? IControlTimeLine2TMF.Layout
@@ -339,7 +339,7 @@ public partial class CControlTimeLine2 : CControlBase,
 	IReadOnlyList<ISceneObjectLinkTMF>? IControlTimeLine2TMF.ObjectLink
 	{
 		get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>((IEnumerable<CSceneObjectLink>)NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(value, false));
 	}
 
 	/// <summary>
@@ -361,7 +361,7 @@ public partial class CControlTimeLine2 : CControlBase,
 	IReadOnlyList<ISceneObjectLinkMP3>? IControlTimeLine2MP3.ObjectLink
 	{
 		get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>((IEnumerable<CSceneObjectLink>)NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value, false));
 	}
 
 	IControlLayoutTMT? IControlTimeLine2TMT.Layout
@@ -385,7 +385,7 @@ public partial class CControlTimeLine2 : CControlBase,
 	IReadOnlyList<ISceneObjectLinkTMT>? IControlTimeLine2TMT.ObjectLink
 	{
 		get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>((IEnumerable<CSceneObjectLink>)NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(value, false));
 	}
 
 	IControlLayoutMP4? IControlTimeLine2MP4.Layout
@@ -409,7 +409,7 @@ public partial class CControlTimeLine2 : CControlBase,
 	IReadOnlyList<ISceneObjectLinkMP4>? IControlTimeLine2MP4.ObjectLink
 	{
 		get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
-		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>((IEnumerable<CSceneObjectLink>)NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value, false));
+		set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value, false));
 	}
 
 	IControlLayoutTM2020? IControlTimeLine2TM2020.Layout
