@@ -52,9 +52,9 @@ public partial class CControlUrlLinks : CControlBase, IClass, IControlUrlLinksVS
 	/// the library's own concrete node class, because the backing property is typed to that class;
 	/// an interface implemented elsewhere throws ArgumentException instead of being wrapped.
 	/// </summary>
-	InterfControl.IControlLayoutTM10? InterfControl.IControlUrlLinksTM10.Layout { get => Layout; set => Layout = value is null ? null : (CControlLayout)(value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfControl.IControlStyleTM10? InterfControl.IControlUrlLinksTM10.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (CControlStyle)(value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfMotion.IMotionTM10? InterfControl.IControlUrlLinksTM10.Motion { get => Motion; set => Motion = value is null ? null : (CMotion)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlLayoutTM10? InterfControl.IControlUrlLinksTM10.Layout { get => Layout; set => Layout = value is null ? null : (value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlStyleTM10? InterfControl.IControlUrlLinksTM10.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfMotion.IMotionTM10? InterfControl.IControlUrlLinksTM10.Motion { get => Motion; set => Motion = value is null ? null : (value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
 	/// <summary>
 	/// The getter builds a new read-only wrapper on every call over the current object links, and
 	/// returns null rather than an empty list when ObjectLink is null. The setter turns each
@@ -67,78 +67,78 @@ public partial class CControlUrlLinks : CControlBase, IClass, IControlUrlLinksVS
 	/// As with the first version view, null clears the property and a foreign implementation throws
 	/// ArgumentException.
 	/// </summary>
-	InterfControl.IControlLayoutTMPU? InterfControl.IControlUrlLinksTMPU.Layout { get => Layout; set => Layout = value is null ? null : (CControlLayout)(value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfControl.IControlStyleTMPU? InterfControl.IControlUrlLinksTMPU.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (CControlStyle)(value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfMotion.IMotionTMPU? InterfControl.IControlUrlLinksTMPU.Motion { get => Motion; set => Motion = value is null ? null : (CMotion)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlLayoutTMPU? InterfControl.IControlUrlLinksTMPU.Layout { get => Layout; set => Layout = value is null ? null : (value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlStyleTMPU? InterfControl.IControlUrlLinksTMPU.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfMotion.IMotionTMPU? InterfControl.IControlUrlLinksTMPU.Motion { get => Motion; set => Motion = value is null ? null : (value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
 	/// <summary>
 	/// As with the first version view, a new wrapper is built on each read, and a new node list is
 	/// stored on each write.
 	/// </summary>
 	IReadOnlyList<InterfScene.ISceneObjectLinkTMPU>? InterfControl.IControlUrlLinksTMPU.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, InterfScene.ISceneObjectLinkTMPU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, InterfScene.ISceneObjectLinkTMPU>(value, false)); }
 
-	InterfControl.IControlLayoutTMSX? InterfControl.IControlUrlLinksTMSX.Layout { get => Layout; set => Layout = value is null ? null : (CControlLayout)(value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfControl.IControlStyleTMSX? InterfControl.IControlUrlLinksTMSX.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (CControlStyle)(value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfMotion.IMotionTMSX? InterfControl.IControlUrlLinksTMSX.Motion { get => Motion; set => Motion = value is null ? null : (CMotion)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlLayoutTMSX? InterfControl.IControlUrlLinksTMSX.Layout { get => Layout; set => Layout = value is null ? null : (value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlStyleTMSX? InterfControl.IControlUrlLinksTMSX.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfMotion.IMotionTMSX? InterfControl.IControlUrlLinksTMSX.Motion { get => Motion; set => Motion = value is null ? null : (value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
 	IReadOnlyList<InterfScene.ISceneObjectLinkTMSX>? InterfControl.IControlUrlLinksTMSX.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, InterfScene.ISceneObjectLinkTMSX>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, InterfScene.ISceneObjectLinkTMSX>(value, false)); }
 
-	InterfControl.IControlLayoutTMNESWC? InterfControl.IControlUrlLinksTMNESWC.Layout { get => Layout; set => Layout = value is null ? null : (CControlLayout)(value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfControl.IControlStyleTMNESWC? InterfControl.IControlUrlLinksTMNESWC.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (CControlStyle)(value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfMotion.IMotionTMNESWC? InterfControl.IControlUrlLinksTMNESWC.Motion { get => Motion; set => Motion = value is null ? null : (CMotion)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlLayoutTMNESWC? InterfControl.IControlUrlLinksTMNESWC.Layout { get => Layout; set => Layout = value is null ? null : (value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlStyleTMNESWC? InterfControl.IControlUrlLinksTMNESWC.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfMotion.IMotionTMNESWC? InterfControl.IControlUrlLinksTMNESWC.Motion { get => Motion; set => Motion = value is null ? null : (value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
 	IReadOnlyList<InterfScene.ISceneObjectLinkTMNESWC>? InterfControl.IControlUrlLinksTMNESWC.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, InterfScene.ISceneObjectLinkTMNESWC>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, InterfScene.ISceneObjectLinkTMNESWC>(value, false)); }
 
-	InterfControl.IControlLayoutTMU? InterfControl.IControlUrlLinksTMU.Layout { get => Layout; set => Layout = value is null ? null : (CControlLayout)(value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfControl.IControlStyleTMU? InterfControl.IControlUrlLinksTMU.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (CControlStyle)(value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfMotion.IMotionTMU? InterfControl.IControlUrlLinksTMU.Motion { get => Motion; set => Motion = value is null ? null : (CMotion)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlLayoutTMU? InterfControl.IControlUrlLinksTMU.Layout { get => Layout; set => Layout = value is null ? null : (value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlStyleTMU? InterfControl.IControlUrlLinksTMU.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfMotion.IMotionTMU? InterfControl.IControlUrlLinksTMU.Motion { get => Motion; set => Motion = value is null ? null : (value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
 	IReadOnlyList<InterfScene.ISceneObjectLinkTMU>? InterfControl.IControlUrlLinksTMU.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, InterfScene.ISceneObjectLinkTMU>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, InterfScene.ISceneObjectLinkTMU>(value, false)); }
 
 	/// <summary>
 	/// The same rules hold here: null clears the property, and a value not of the concrete node
 	/// class throws ArgumentException.
 	/// </summary>
-	InterfControl.IControlLayoutVSK5? InterfControl.IControlUrlLinksVSK5.Layout { get => Layout; set => Layout = value is null ? null : (CControlLayout)(value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfControl.IControlStyleVSK5? InterfControl.IControlUrlLinksVSK5.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (CControlStyle)(value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfMotion.IMotionVSK5? InterfControl.IControlUrlLinksVSK5.Motion { get => Motion; set => Motion = value is null ? null : (CMotion)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlLayoutVSK5? InterfControl.IControlUrlLinksVSK5.Layout { get => Layout; set => Layout = value is null ? null : (value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlStyleVSK5? InterfControl.IControlUrlLinksVSK5.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfMotion.IMotionVSK5? InterfControl.IControlUrlLinksVSK5.Motion { get => Motion; set => Motion = value is null ? null : (value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
 	/// <summary>
 	/// A null ObjectLink reads as null, not as an empty list, and assigning null clears it.
 	/// </summary>
 	IReadOnlyList<InterfScene.ISceneObjectLinkVSK5>? InterfControl.IControlUrlLinksVSK5.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, InterfScene.ISceneObjectLinkVSK5>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, InterfScene.ISceneObjectLinkVSK5>(value, false)); }
 
-	InterfControl.IControlLayoutTMF? InterfControl.IControlUrlLinksTMF.Layout { get => Layout; set => Layout = value is null ? null : (CControlLayout)(value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfControl.IControlStyleTMF? InterfControl.IControlUrlLinksTMF.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (CControlStyle)(value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfMotion.IMotionTMF? InterfControl.IControlUrlLinksTMF.Motion { get => Motion; set => Motion = value is null ? null : (CMotion)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlLayoutTMF? InterfControl.IControlUrlLinksTMF.Layout { get => Layout; set => Layout = value is null ? null : (value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlStyleTMF? InterfControl.IControlUrlLinksTMF.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfMotion.IMotionTMF? InterfControl.IControlUrlLinksTMF.Motion { get => Motion; set => Motion = value is null ? null : (value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
 	IReadOnlyList<InterfScene.ISceneObjectLinkTMF>? InterfControl.IControlUrlLinksTMF.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, InterfScene.ISceneObjectLinkTMF>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, InterfScene.ISceneObjectLinkTMF>(value, false)); }
 
 	/// <summary>
 	/// This view has no Layout member, so layout can only be reached through the other views or the
 	/// class itself.
 	/// </summary>
-	InterfControl.IControlStyleMP3? InterfControl.IControlUrlLinksMP3.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (CControlStyle)(value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfMotion.IMotionMP3? InterfControl.IControlUrlLinksMP3.Motion { get => Motion; set => Motion = value is null ? null : (CMotion)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlStyleMP3? InterfControl.IControlUrlLinksMP3.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfMotion.IMotionMP3? InterfControl.IControlUrlLinksMP3.Motion { get => Motion; set => Motion = value is null ? null : (value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
 	IReadOnlyList<InterfScene.ISceneObjectLinkMP3>? InterfControl.IControlUrlLinksMP3.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, InterfScene.ISceneObjectLinkMP3>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, InterfScene.ISceneObjectLinkMP3>(value, false)); }
 
 	/// <summary>
 	/// The same rules hold here: null clears the property, and a value not of the concrete node
 	/// class throws ArgumentException.
 	/// </summary>
-	InterfControl.IControlLayoutTMT? InterfControl.IControlUrlLinksTMT.Layout { get => Layout; set => Layout = value is null ? null : (CControlLayout)(value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfControl.IControlStyleTMT? InterfControl.IControlUrlLinksTMT.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (CControlStyle)(value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfMotion.IMotionTMT? InterfControl.IControlUrlLinksTMT.Motion { get => Motion; set => Motion = value is null ? null : (CMotion)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlLayoutTMT? InterfControl.IControlUrlLinksTMT.Layout { get => Layout; set => Layout = value is null ? null : (value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlStyleTMT? InterfControl.IControlUrlLinksTMT.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfMotion.IMotionTMT? InterfControl.IControlUrlLinksTMT.Motion { get => Motion; set => Motion = value is null ? null : (value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
 	IReadOnlyList<InterfScene.ISceneObjectLinkTMT>? InterfControl.IControlUrlLinksTMT.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, InterfScene.ISceneObjectLinkTMT>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, InterfScene.ISceneObjectLinkTMT>(value, false)); }
 
 	/// <summary>
 	/// The same rules hold here: null clears the property, and a value not of the concrete node
 	/// class throws ArgumentException.
 	/// </summary>
-	InterfControl.IControlLayoutMP4? InterfControl.IControlUrlLinksMP4.Layout { get => Layout; set => Layout = value is null ? null : (CControlLayout)(value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfControl.IControlStyleMP4? InterfControl.IControlUrlLinksMP4.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (CControlStyle)(value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfMotion.IMotionMP4? InterfControl.IControlUrlLinksMP4.Motion { get => Motion; set => Motion = value is null ? null : (CMotion)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlLayoutMP4? InterfControl.IControlUrlLinksMP4.Layout { get => Layout; set => Layout = value is null ? null : (value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlStyleMP4? InterfControl.IControlUrlLinksMP4.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfMotion.IMotionMP4? InterfControl.IControlUrlLinksMP4.Motion { get => Motion; set => Motion = value is null ? null : (value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
 	IReadOnlyList<InterfScene.ISceneObjectLinkMP4>? InterfControl.IControlUrlLinksMP4.ObjectLink { get => ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, InterfScene.ISceneObjectLinkMP4>(GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)); set => ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, InterfScene.ISceneObjectLinkMP4>(value, false)); }
 
 	/// <summary>
 	/// This view exposes no ObjectLink member, so object links can only be read or replaced through
 	/// the other views or the class itself.
 	/// </summary>
-	InterfControl.IControlLayoutTM2020? InterfControl.IControlUrlLinksTM2020.Layout { get => Layout; set => Layout = value is null ? null : (CControlLayout)(value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfControl.IControlStyleTM2020? InterfControl.IControlUrlLinksTM2020.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (CControlStyle)(value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-	InterfMotion.IMotionTM2020? InterfControl.IControlUrlLinksTM2020.Motion { get => Motion; set => Motion = value is null ? null : (CMotion)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlLayoutTM2020? InterfControl.IControlUrlLinksTM2020.Layout { get => Layout; set => Layout = value is null ? null : (value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfControl.IControlStyleTM2020? InterfControl.IControlUrlLinksTM2020.LegacyStyle { get => LegacyStyle; set => LegacyStyle = value is null ? null : (value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+	InterfMotion.IMotionTM2020? InterfControl.IControlUrlLinksTM2020.Motion { get => Motion; set => Motion = value is null ? null : (value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
 }
