@@ -63,7 +63,7 @@ public partial class CPlugParticleMaterialImpactModel : CMwNod, IClass, Interfac
             for (var i = 0; i < materialImpacts.Count; i++)
             {
                 // Each entry is keyed by its index, for example "MaterialImpacts[0]".
-                yield return new KeyValuePair<string, NodeRef>($"MaterialImpacts[{i}]", (NodeRef)materialImpacts.Get(i));
+                yield return new KeyValuePair<string, NodeRef>($"MaterialImpacts[{i}]", materialImpacts.Get(i));
             }
         }
     }

@@ -563,18 +563,18 @@ public partial class CPlugSoundGauge : CPlugSound, IClass
         // Yielding the base entries first keeps the inherited names ahead of the gauge-specific
         // ones.
         foreach (var kvp in base.EnumerateReferences()) yield return kvp;
-        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndFilling), (NodeRef)NodeRef.GetOrCreate(ref fileSndFillingRef));
-        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndEmptying), (NodeRef)NodeRef.GetOrCreate(ref fileSndEmptyingRef));
-        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndOnStopFilling), (NodeRef)NodeRef.GetOrCreate(ref fileSndOnStopFillingRef));
-        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndOnStopEmptying), (NodeRef)NodeRef.GetOrCreate(ref fileSndOnStopEmptyingRef));
-        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndOnFull), (NodeRef)NodeRef.GetOrCreate(ref fileSndOnFullRef));
-        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndOnEmpty), (NodeRef)NodeRef.GetOrCreate(ref fileSndOnEmptyRef));
-        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndOnGradFull), (NodeRef)NodeRef.GetOrCreate(ref fileSndOnGradFullRef));
-        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndOnGradEmpty), (NodeRef)NodeRef.GetOrCreate(ref fileSndOnGradEmptyRef));
-        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndFillingFast), (NodeRef)NodeRef.GetOrCreate(ref fileSndFillingFastRef));
-        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndEmptyingFast), (NodeRef)NodeRef.GetOrCreate(ref fileSndEmptyingFastRef));
-        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndOnStartFilling), (NodeRef)NodeRef.GetOrCreate(ref fileSndOnStartFillingRef));
-        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndOnStartEmptying), (NodeRef)NodeRef.GetOrCreate(ref fileSndOnStartEmptyingRef));
+        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndFilling), NodeRef.GetOrCreate(ref fileSndFillingRef));
+        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndEmptying), NodeRef.GetOrCreate(ref fileSndEmptyingRef));
+        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndOnStopFilling), NodeRef.GetOrCreate(ref fileSndOnStopFillingRef));
+        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndOnStopEmptying), NodeRef.GetOrCreate(ref fileSndOnStopEmptyingRef));
+        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndOnFull), NodeRef.GetOrCreate(ref fileSndOnFullRef));
+        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndOnEmpty), NodeRef.GetOrCreate(ref fileSndOnEmptyRef));
+        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndOnGradFull), NodeRef.GetOrCreate(ref fileSndOnGradFullRef));
+        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndOnGradEmpty), NodeRef.GetOrCreate(ref fileSndOnGradEmptyRef));
+        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndFillingFast), NodeRef.GetOrCreate(ref fileSndFillingFastRef));
+        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndEmptyingFast), NodeRef.GetOrCreate(ref fileSndEmptyingFastRef));
+        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndOnStartFilling), NodeRef.GetOrCreate(ref fileSndOnStartFillingRef));
+        yield return new KeyValuePair<string, NodeRef>(nameof(FileSndOnStartEmptying), NodeRef.GetOrCreate(ref fileSndOnStartEmptyingRef));
     }
 
     /// <summary>
