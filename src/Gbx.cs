@@ -62,8 +62,7 @@ public sealed class Gbx
     public static Gbx Parse(string filePath, GbxReaderSettings? settings = null)
     {
         using var stream = File.OpenRead(filePath);
-        var gbx = Parse(stream, settings, filePath);
-        return gbx;
+        return Parse(stream, settings, filePath);
     }
 
     public static Gbx Parse(Stream stream, GbxReaderSettings? settings = null) => Parse(stream, settings, null);
