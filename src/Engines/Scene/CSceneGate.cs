@@ -366,7 +366,7 @@ public partial class CSceneGate : CMwNod, IClass,
             // Only the first portal's reference kind decides whether its four trailing values are
             // stored, so they are read or written only when that kind is non-zero; a missing
             // reference counts as kind 0 and skips them.
-            if ((n.firstPortalRef?.Kind ?? 0) != 0)
+            if ((n.firstPortalRef?.Kind ?? NodeRefKind.Null) != NodeRefKind.Null)
             {
                 rw.NodeRef(ref U02Ref);
                 rw.Int32(ref U03);
@@ -383,7 +383,7 @@ public partial class CSceneGate : CMwNod, IClass,
 
                 // The second portal is guarded the same way as the first, so a null or kind-0
                 // reference means U06 to U09 are neither read nor written.
-                if ((n.secondPortalRef?.Kind ?? 0) != 0)
+                if ((n.secondPortalRef?.Kind ?? NodeRefKind.Null) != NodeRefKind.Null)
                 {
                     rw.NodeRef(ref U06Ref);
                     rw.Int32(ref U07);
