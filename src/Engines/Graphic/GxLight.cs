@@ -74,7 +74,7 @@ public partial class GxLight : CMwNod, IClass, IGxLight
 
     /// <summary>
     /// GxLight 0x009 chunk. CPlugVisEntFxModel adds it to its default tactical light so that the
-    /// light has it when written; the first commit gives no layout for it, so it reads and writes
+    /// light has it when written; no layout is known for it, so it reads and writes
     /// nothing. A chunk of this id stored with data is not read correctly.
     /// </summary>
     public class Chunk04001009 : Chunk<GxLight>

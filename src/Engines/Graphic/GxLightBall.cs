@@ -24,7 +24,7 @@ public partial class GxLightBall : GxLightPoint, IClass, IGxLightBall
 
     /// <summary>
     /// GxLightBall 0x008 chunk. Added to the default tactical light of CPlugVisEntFxModel; the
-    /// first commit gives no layout for it, so it reads and writes nothing.
+    /// layout is not known, so it reads and writes nothing.
     /// </summary>
     public class Chunk04002008 : Chunk<GxLightBall>
     {

@@ -20,7 +20,7 @@ public partial class GxLightPoint : GxLight, IClass
 
     /// <summary>
     /// GxLightPoint 0x004 chunk. Added to the default tactical light of CPlugVisEntFxModel; the
-    /// first commit gives no layout for it, so it reads and writes nothing.
+    /// layout is not known, so it reads and writes nothing.
     /// </summary>
     public class Chunk04003004 : Chunk<GxLightPoint>
     {
