@@ -18,9 +18,9 @@ public partial interface IControlScriptConsoleMP3
 		get => (IControlStyleMP3)((CControlScriptConsole)this).LegacyStyle;
 		// Null clears the style; anything that is not a CControlStyle node is rejected before the
 		// console is touched.
-		set => ((CControlScriptConsole)this).LegacyStyle = value is not null ? value is not CControlStyle giftable
+		set => ((CControlScriptConsole)this).LegacyStyle = value is not null ? value is not CControlStyle node
 			? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-			: giftable
+			: node
 			: null;
 	}
 
@@ -28,9 +28,9 @@ public partial interface IControlScriptConsoleMP3
 	public new IMotionMP3 Motion
 	{
 		get => (IMotionMP3)((CControlScriptConsole)this).Motion;
-		set => ((CControlScriptConsole)this).Motion = value is not null ? value is not CMotion giftable
+		set => ((CControlScriptConsole)this).Motion = value is not null ? value is not CMotion node
 			? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-			: giftable
+			: node
 			: null;
 	}
 

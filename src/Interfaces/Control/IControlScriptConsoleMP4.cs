@@ -19,9 +19,9 @@ public partial interface IControlScriptConsoleMP4
 		get => (IControlLayoutMP4)((CControlScriptConsole)this).Layout;
 		// Null clears the layout. Any other value must be the concrete CControlLayout node, since
 		// the console can only store the library's own node type.
-		set => ((CControlScriptConsole)this).Layout = value is not null ? value is not CControlLayout giftable
+		set => ((CControlScriptConsole)this).Layout = value is not null ? value is not CControlLayout node
 			? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-			: giftable
+			: node
 			: null;
 	}
 
@@ -29,9 +29,9 @@ public partial interface IControlScriptConsoleMP4
 	public new IControlStyleMP4 LegacyStyle
 	{
 		get => (IControlStyleMP4)((CControlScriptConsole)this).LegacyStyle;
-		set => ((CControlScriptConsole)this).LegacyStyle = value is not null ? value is not CControlStyle giftable
+		set => ((CControlScriptConsole)this).LegacyStyle = value is not null ? value is not CControlStyle node
 			? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-			: giftable
+			: node
 			: null;
 	}
 
@@ -39,9 +39,9 @@ public partial interface IControlScriptConsoleMP4
 	public new IMotionMP4 Motion
 	{
 		get => (IMotionMP4)((CControlScriptConsole)this).Motion;
-		set => ((CControlScriptConsole)this).Motion = value is not null ? value is not CMotion giftable
+		set => ((CControlScriptConsole)this).Motion = value is not null ? value is not CMotion node
 			? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-			: giftable
+			: node
 			: null;
 	}
 

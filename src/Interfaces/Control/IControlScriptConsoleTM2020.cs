@@ -17,9 +17,9 @@ public partial interface IControlScriptConsoleTM2020
 		get => (IControlLayoutTM2020)((CControlScriptConsole)this).Layout;
 		// Null clears the layout; a value that is not a CControlLayout node throws
 		// ArgumentException.
-		set => ((CControlScriptConsole)this).Layout = value is not null ? value is not CControlLayout giftable
+		set => ((CControlScriptConsole)this).Layout = value is not null ? value is not CControlLayout node
 			? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-			: giftable
+			: node
 			: null;
 	}
 
@@ -29,9 +29,9 @@ public partial interface IControlScriptConsoleTM2020
 		get => (IControlStyleTM2020)((CControlScriptConsole)this).LegacyStyle;
 		// The same rule applies to the style: null clears it, and only a CControlStyle node is
 		// accepted.
-		set => ((CControlScriptConsole)this).LegacyStyle = value is not null ? value is not CControlStyle giftable
+		set => ((CControlScriptConsole)this).LegacyStyle = value is not null ? value is not CControlStyle node
 			? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-			: giftable
+			: node
 			: null;
 	}
 
@@ -41,9 +41,9 @@ public partial interface IControlScriptConsoleTM2020
 		get => (IMotionTM2020)((CControlScriptConsole)this).Motion;
 		// For motion, null clears it, and only a CMotion node is accepted, so other
 		// implementations of the interface are rejected.
-		set => ((CControlScriptConsole)this).Motion = value is not null ? value is not CMotion giftable
+		set => ((CControlScriptConsole)this).Motion = value is not null ? value is not CMotion node
 			? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-			: giftable
+			: node
 			: null;
 	}
 }

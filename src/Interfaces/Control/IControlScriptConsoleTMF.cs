@@ -19,9 +19,9 @@ public partial interface IControlScriptConsoleTMF
 		get => (IControlLayoutTMF)((CControlScriptConsole)this).Layout;
 		// Null clears the layout. Any other value must be the concrete CControlLayout node, since
 		// the console can only store the library's own node type.
-		set => ((CControlScriptConsole)this).Layout = value is not null ? value is not CControlLayout giftable
+		set => ((CControlScriptConsole)this).Layout = value is not null ? value is not CControlLayout node
 			? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-			: giftable
+			: node
 			: null;
 	}
 
@@ -29,9 +29,9 @@ public partial interface IControlScriptConsoleTMF
 	public new IControlStyleTMF LegacyStyle
 	{
 		get => (IControlStyleTMF)((CControlScriptConsole)this).LegacyStyle;
-		set => ((CControlScriptConsole)this).LegacyStyle = value is not null ? value is not CControlStyle giftable
+		set => ((CControlScriptConsole)this).LegacyStyle = value is not null ? value is not CControlStyle node
 			? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-			: giftable
+			: node
 			: null;
 	}
 
@@ -39,9 +39,9 @@ public partial interface IControlScriptConsoleTMF
 	public new IMotionTMF Motion
 	{
 		get => (IMotionTMF)((CControlScriptConsole)this).Motion;
-		set => ((CControlScriptConsole)this).Motion = value is not null ? value is not CMotion giftable
+		set => ((CControlScriptConsole)this).Motion = value is not null ? value is not CMotion node
 			? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-			: giftable
+			: node
 			: null;
 	}
 

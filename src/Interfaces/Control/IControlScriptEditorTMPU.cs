@@ -19,9 +19,9 @@ public partial interface IControlScriptEditorTMPU
 		get => (IControlLayoutTMPU)((CControlScriptEditor)this).Layout;
 		// Null clears the layout. Any other value must be the concrete CControlLayout node, since
 		// the editor can only store the library's own node type.
-		set => ((CControlScriptEditor)this).Layout = value is not null ? value is not CControlLayout giftable
+		set => ((CControlScriptEditor)this).Layout = value is not null ? value is not CControlLayout node
 			? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-			: giftable
+			: node
 			: null;
 	}
 
@@ -29,9 +29,9 @@ public partial interface IControlScriptEditorTMPU
 	public new IControlStyleTMPU LegacyStyle
 	{
 		get => (IControlStyleTMPU)((CControlScriptEditor)this).LegacyStyle;
-		set => ((CControlScriptEditor)this).LegacyStyle = value is not null ? value is not CControlStyle giftable
+		set => ((CControlScriptEditor)this).LegacyStyle = value is not null ? value is not CControlStyle node
 			? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-			: giftable
+			: node
 			: null;
 	}
 
@@ -39,9 +39,9 @@ public partial interface IControlScriptEditorTMPU
 	public new IMotionTMPU Motion
 	{
 		get => (IMotionTMPU)((CControlScriptEditor)this).Motion;
-		set => ((CControlScriptEditor)this).Motion = value is not null ? value is not CMotion giftable
+		set => ((CControlScriptEditor)this).Motion = value is not null ? value is not CMotion node
 			? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-			: giftable
+			: node
 			: null;
 	}
 
