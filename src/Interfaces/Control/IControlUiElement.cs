@@ -1,4 +1,4 @@
-using GBXNET = GBX.NET.Engines.Control.CControlUiElement;
+using ControlUiElement = GBX.NET.Engines.Control.CControlUiElement;
 using GBX.NET.Engines.MwFoundations;
 using GBX.NET.Engines.Control;
 using GBX.NET.Engines.Motion;
@@ -20,10 +20,10 @@ public interface IControlUiElementTMNESWC
     /// </summary>
     public Interfaces.MwFoundations.IMwCmdBlockMainTMNESWC? CreateScript
     {
-        get => ((GBXNET)this).CreateScript;
+        get => ((ControlUiElement)this).CreateScript;
         // Null clears the script. A non-null value that is not a CMwCmdBlockMain throws
         // ArgumentException and leaves the stored script unchanged.
-        set => ((GBXNET)this).CreateScript = value is null
+        set => ((ControlUiElement)this).CreateScript = value is null
             ? null
             : value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
@@ -34,8 +34,8 @@ public interface IControlUiElementTMNESWC
     /// </summary>
     public IControlLayoutTMNESWC? Layout
     {
-        get => ((GBXNET)this).Layout;
-        set => ((GBXNET)this).Layout = value is null
+        get => ((ControlUiElement)this).Layout;
+        set => ((ControlUiElement)this).Layout = value is null
             ? null
             : value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
@@ -46,8 +46,8 @@ public interface IControlUiElementTMNESWC
     /// </summary>
     public IControlStyleTMNESWC? LegacyStyle
     {
-        get => ((GBXNET)this).LegacyStyle;
-        set => ((GBXNET)this).LegacyStyle = value is null
+        get => ((ControlUiElement)this).LegacyStyle;
+        set => ((ControlUiElement)this).LegacyStyle = value is null
             ? null
             : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
@@ -58,8 +58,8 @@ public interface IControlUiElementTMNESWC
     /// </summary>
     public Interfaces.Motion.IMotionTMNESWC? Motion
     {
-        get => ((GBXNET)this).Motion;
-        set => ((GBXNET)this).Motion = value is null
+        get => ((ControlUiElement)this).Motion;
+        set => ((ControlUiElement)this).Motion = value is null
             ? null
             : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
@@ -72,14 +72,14 @@ public interface IControlUiElementTMNESWC
     {
         // Each read builds a new ScopedNodeList over the element's object-link references, so two
         // reads are not reference-equal.
-        get => ((GBXNET)this).ObjectLink is null
+        get => ((ControlUiElement)this).ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMNESWC>(
-                ((GBXNET)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
+                ((ControlUiElement)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
         // Writing converts the interface items to concrete CSceneObjectLink nodes and stores them
         // in a new list. Later changes to the caller's collection do not reach the element.
         // Assigning null removes the list rather than emptying it.
-        set => ((GBXNET)this).ObjectLink = value is null
+        set => ((ControlUiElement)this).ObjectLink = value is null
             ? null
             : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMNESWC>(value));
     }
@@ -93,43 +93,43 @@ public interface IControlUiElementTMU
 {
     public Interfaces.MwFoundations.IMwCmdBlockMainTMU? CreateScript
     {
-        get => ((GBXNET)this).CreateScript;
-        set => ((GBXNET)this).CreateScript = value is null
+        get => ((ControlUiElement)this).CreateScript;
+        set => ((ControlUiElement)this).CreateScript = value is null
             ? null
             : value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public IControlLayoutTMU? Layout
     {
-        get => ((GBXNET)this).Layout;
-        set => ((GBXNET)this).Layout = value is null
+        get => ((ControlUiElement)this).Layout;
+        set => ((ControlUiElement)this).Layout = value is null
             ? null
             : value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public IControlStyleTMU? LegacyStyle
     {
-        get => ((GBXNET)this).LegacyStyle;
-        set => ((GBXNET)this).LegacyStyle = value is null
+        get => ((ControlUiElement)this).LegacyStyle;
+        set => ((ControlUiElement)this).LegacyStyle = value is null
             ? null
             : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public Interfaces.Motion.IMotionTMU? Motion
     {
-        get => ((GBXNET)this).Motion;
-        set => ((GBXNET)this).Motion = value is null
+        get => ((ControlUiElement)this).Motion;
+        set => ((ControlUiElement)this).Motion = value is null
             ? null
             : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public IReadOnlyList<ISceneObjectLinkTMU>? ObjectLink
     {
-        get => ((GBXNET)this).ObjectLink is null
+        get => ((ControlUiElement)this).ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(
-                ((GBXNET)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
-        set => ((GBXNET)this).ObjectLink = value is null
+                ((ControlUiElement)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
+        set => ((ControlUiElement)this).ObjectLink = value is null
             ? null
             : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(value));
     }
@@ -143,43 +143,43 @@ public interface IControlUiElementVSK5
 {
     public Interfaces.MwFoundations.IMwCmdBlockMainVSK5? CreateScript
     {
-        get => ((GBXNET)this).CreateScript;
-        set => ((GBXNET)this).CreateScript = value is null
+        get => ((ControlUiElement)this).CreateScript;
+        set => ((ControlUiElement)this).CreateScript = value is null
             ? null
             : value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public IControlLayoutVSK5? Layout
     {
-        get => ((GBXNET)this).Layout;
-        set => ((GBXNET)this).Layout = value is null
+        get => ((ControlUiElement)this).Layout;
+        set => ((ControlUiElement)this).Layout = value is null
             ? null
             : value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public IControlStyleVSK5? LegacyStyle
     {
-        get => ((GBXNET)this).LegacyStyle;
-        set => ((GBXNET)this).LegacyStyle = value is null
+        get => ((ControlUiElement)this).LegacyStyle;
+        set => ((ControlUiElement)this).LegacyStyle = value is null
             ? null
             : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public Interfaces.Motion.IMotionVSK5? Motion
     {
-        get => ((GBXNET)this).Motion;
-        set => ((GBXNET)this).Motion = value is null
+        get => ((ControlUiElement)this).Motion;
+        set => ((ControlUiElement)this).Motion = value is null
             ? null
             : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public IReadOnlyList<ISceneObjectLinkVSK5>? ObjectLink
     {
-        get => ((GBXNET)this).ObjectLink is null
+        get => ((ControlUiElement)this).ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(
-                ((GBXNET)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
-        set => ((GBXNET)this).ObjectLink = value is null
+                ((ControlUiElement)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
+        set => ((ControlUiElement)this).ObjectLink = value is null
             ? null
             : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(value));
     }
@@ -193,43 +193,43 @@ public interface IControlUiElementTMF
 {
     public Interfaces.MwFoundations.IMwCmdBlockMainTMF? CreateScript
     {
-        get => ((GBXNET)this).CreateScript;
-        set => ((GBXNET)this).CreateScript = value is null
+        get => ((ControlUiElement)this).CreateScript;
+        set => ((ControlUiElement)this).CreateScript = value is null
             ? null
             : value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public IControlLayoutTMF? Layout
     {
-        get => ((GBXNET)this).Layout;
-        set => ((GBXNET)this).Layout = value is null
+        get => ((ControlUiElement)this).Layout;
+        set => ((ControlUiElement)this).Layout = value is null
             ? null
             : value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public IControlStyleTMF? LegacyStyle
     {
-        get => ((GBXNET)this).LegacyStyle;
-        set => ((GBXNET)this).LegacyStyle = value is null
+        get => ((ControlUiElement)this).LegacyStyle;
+        set => ((ControlUiElement)this).LegacyStyle = value is null
             ? null
             : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public Interfaces.Motion.IMotionTMF? Motion
     {
-        get => ((GBXNET)this).Motion;
-        set => ((GBXNET)this).Motion = value is null
+        get => ((ControlUiElement)this).Motion;
+        set => ((ControlUiElement)this).Motion = value is null
             ? null
             : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public IReadOnlyList<ISceneObjectLinkTMF>? ObjectLink
     {
-        get => ((GBXNET)this).ObjectLink is null
+        get => ((ControlUiElement)this).ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(
-                ((GBXNET)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
-        set => ((GBXNET)this).ObjectLink = value is null
+                ((ControlUiElement)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
+        set => ((ControlUiElement)this).ObjectLink = value is null
             ? null
             : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(value));
     }
@@ -243,27 +243,27 @@ public interface IControlUiElementMP3
 {
     public IControlStyleMP3? LegacyStyle
     {
-        get => ((GBXNET)this).LegacyStyle;
-        set => ((GBXNET)this).LegacyStyle = value is null
+        get => ((ControlUiElement)this).LegacyStyle;
+        set => ((ControlUiElement)this).LegacyStyle = value is null
             ? null
             : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public Interfaces.Motion.IMotionMP3? Motion
     {
-        get => ((GBXNET)this).Motion;
-        set => ((GBXNET)this).Motion = value is null
+        get => ((ControlUiElement)this).Motion;
+        set => ((ControlUiElement)this).Motion = value is null
             ? null
             : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public IReadOnlyList<ISceneObjectLinkMP3>? ObjectLink
     {
-        get => ((GBXNET)this).ObjectLink is null
+        get => ((ControlUiElement)this).ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP3>(
-                ((GBXNET)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
-        set => ((GBXNET)this).ObjectLink = value is null
+                ((ControlUiElement)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
+        set => ((ControlUiElement)this).ObjectLink = value is null
             ? null
             : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP3>(value));
     }
@@ -278,35 +278,35 @@ public interface IControlUiElementTMT
 {
     public IControlLayoutTMT? Layout
     {
-        get => ((GBXNET)this).Layout;
-        set => ((GBXNET)this).Layout = value is null
+        get => ((ControlUiElement)this).Layout;
+        set => ((ControlUiElement)this).Layout = value is null
             ? null
             : value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public IControlStyleTMT? LegacyStyle
     {
-        get => ((GBXNET)this).LegacyStyle;
+        get => ((ControlUiElement)this).LegacyStyle;
         // Null clears the style. Any value other than a CControlStyle throws, the same rule the
         // multi-line setters use.
-        set => ((GBXNET)this).LegacyStyle = value is null ? null : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
+        set => ((ControlUiElement)this).LegacyStyle = value is null ? null : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public Interfaces.Motion.IMotionTMT? Motion
     {
-        get => ((GBXNET)this).Motion;
-        set => ((GBXNET)this).Motion = value is null
+        get => ((ControlUiElement)this).Motion;
+        set => ((ControlUiElement)this).Motion = value is null
             ? null
             : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public IReadOnlyList<ISceneObjectLinkTMT>? ObjectLink
     {
-        get => ((GBXNET)this).ObjectLink is null
+        get => ((ControlUiElement)this).ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(
-                ((GBXNET)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
-        set => ((GBXNET)this).ObjectLink = value is null
+                ((ControlUiElement)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
+        set => ((ControlUiElement)this).ObjectLink = value is null
             ? null
             : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(value));
     }
@@ -320,35 +320,35 @@ public interface IControlUiElementMP4
 {
     public IControlLayoutMP4? Layout
     {
-        get => ((GBXNET)this).Layout;
-        set => ((GBXNET)this).Layout = value is null
+        get => ((ControlUiElement)this).Layout;
+        set => ((ControlUiElement)this).Layout = value is null
             ? null
             : value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public IControlStyleMP4? LegacyStyle
     {
-        get => ((GBXNET)this).LegacyStyle;
-        set => ((GBXNET)this).LegacyStyle = value is null
+        get => ((ControlUiElement)this).LegacyStyle;
+        set => ((ControlUiElement)this).LegacyStyle = value is null
             ? null
             : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public Interfaces.Motion.IMotionMP4? Motion
     {
-        get => ((GBXNET)this).Motion;
-        set => ((GBXNET)this).Motion = value is null
+        get => ((ControlUiElement)this).Motion;
+        set => ((ControlUiElement)this).Motion = value is null
             ? null
             : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public IReadOnlyList<ISceneObjectLinkMP4>? ObjectLink
     {
-        get => ((GBXNET)this).ObjectLink is null
+        get => ((ControlUiElement)this).ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(
-                ((GBXNET)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
-        set => ((GBXNET)this).ObjectLink = value is null
+                ((ControlUiElement)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
+        set => ((ControlUiElement)this).ObjectLink = value is null
             ? null
             : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value));
     }
@@ -362,24 +362,24 @@ public interface IControlUiElementTM2020
 {
     public IControlLayoutTM2020? Layout
     {
-        get => ((GBXNET)this).Layout;
-        set => ((GBXNET)this).Layout = value is null
+        get => ((ControlUiElement)this).Layout;
+        set => ((ControlUiElement)this).Layout = value is null
             ? null
             : value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public IControlStyleTM2020? LegacyStyle
     {
-        get => ((GBXNET)this).LegacyStyle;
-        set => ((GBXNET)this).LegacyStyle = value is null
+        get => ((ControlUiElement)this).LegacyStyle;
+        set => ((ControlUiElement)this).LegacyStyle = value is null
             ? null
             : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public Interfaces.Motion.IMotionTM2020? Motion
     {
-        get => ((GBXNET)this).Motion;
-        set => ((GBXNET)this).Motion = value is null
+        get => ((ControlUiElement)this).Motion;
+        set => ((ControlUiElement)this).Motion = value is null
             ? null
             : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }

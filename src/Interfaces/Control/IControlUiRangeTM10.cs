@@ -2,7 +2,7 @@ using GBX.NET.Engines.Control;
 using GBX.NET.Engines.Motion;
 using GBX.NET.Engines.Scene;
 using GBX.NET.Interfaces.Scene;
-using GBXNET = GBX.NET.Engines.Control.CControlUiRange;
+using ControlUiRange = GBX.NET.Engines.Control.CControlUiRange;
 
 namespace GBX.NET.Interfaces.Control;
 
@@ -14,26 +14,26 @@ public interface IControlUiRangeTM10
 {
     public IControlLayoutTM10? Layout
     {
-        get => ((GBXNET)this).Layout;
+        get => ((ControlUiRange)this).Layout;
         // Null clears the layout. Any other implementation of the layout interface throws
         // ArgumentException before the assignment.
-        set => ((GBXNET)this).Layout = value is null
+        set => ((ControlUiRange)this).Layout = value is null
             ? null
             : value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public IControlStyleTM10? LegacyStyle
     {
-        get => ((GBXNET)this).LegacyStyle;
-        set => ((GBXNET)this).LegacyStyle = value is null
+        get => ((ControlUiRange)this).LegacyStyle;
+        set => ((ControlUiRange)this).LegacyStyle = value is null
             ? null
             : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
 
     public Interfaces.Motion.IMotionTM10? Motion
     {
-        get => ((GBXNET)this).Motion;
-        set => ((GBXNET)this).Motion = value is null
+        get => ((ControlUiRange)this).Motion;
+        set => ((ControlUiRange)this).Motion = value is null
             ? null
             : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
     }
@@ -44,11 +44,11 @@ public interface IControlUiRangeTM10
     /// </summary>
     public IReadOnlyList<ISceneObjectLinkTM10>? ObjectLink
     {
-        get => ((GBXNET)this).ObjectLink is null
+        get => ((ControlUiRange)this).ObjectLink is null
             ? null
             : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(
-                ((GBXNET)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
-        set => ((GBXNET)this).ObjectLink = value is null
+                ((ControlUiRange)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink));
+        set => ((ControlUiRange)this).ObjectLink = value is null
             ? null
             : new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value));
     }
