@@ -20,17 +20,17 @@ public interface IConstructionChallengeVskTMPU
         // value that is only the interface and not the concrete node class is rejected with
         // ArgumentException before anything is written, so a failed set leaves the old reference
         // in place.
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.Game.CGameCtnCollectorList? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnCollectorList __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.BlockStock = __newValue; }
+              __this.BlockStock = __newValue; }
     }
 
     GBX.NET.Interfaces.Game.IGameCtnChallengeParametersTMPU? ChallengeParameters
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnChallengeParametersTMPU?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).ChallengeParameters;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.Game.CGameCtnChallengeParameters? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnChallengeParameters __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.ChallengeParameters = __newValue; }
+              __this.ChallengeParameters = __newValue; }
     }
 }
 
@@ -48,9 +48,9 @@ public interface IConstructionChallengeVskTMSX
     GBX.NET.Interfaces.Game.IGameCtnCollectorListTMSX? BlockStock
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnCollectorListTMSX?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).BlockStock;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.Game.CGameCtnCollectorList? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnCollectorList __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.BlockStock = __newValue; }
+              __this.BlockStock = __newValue; }
     }
 
     System.Collections.Generic.IReadOnlyList<GBX.NET.Interfaces.Game.IGameCtnBlockTMSX>? Blocks
@@ -68,9 +68,9 @@ public interface IConstructionChallengeVskTMSX
     GBX.NET.Interfaces.Game.IGameCtnChallengeParametersTMSX? ChallengeParameters
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnChallengeParametersTMSX?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).ChallengeParameters;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.Game.CGameCtnChallengeParameters? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnChallengeParameters __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.ChallengeParameters = __newValue; }
+              __this.ChallengeParameters = __newValue; }
     }
 }
 
@@ -85,17 +85,17 @@ public interface IConstructionChallengeVskTMNESWC
     GBX.NET.Interfaces.Game.IGameCtnCollectorListTMNESWC? BlockStock
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnCollectorListTMNESWC?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).BlockStock;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.Game.CGameCtnCollectorList? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnCollectorList __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.BlockStock = __newValue; }
+              __this.BlockStock = __newValue; }
     }
 
     GBX.NET.Interfaces.Game.IGameCtnChallengeParametersTMNESWC? ChallengeParameters
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnChallengeParametersTMNESWC?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).ChallengeParameters;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.Game.CGameCtnChallengeParameters? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnChallengeParameters __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.ChallengeParameters = __newValue; }
+              __this.ChallengeParameters = __newValue; }
     }
 }
 
@@ -110,17 +110,17 @@ public interface IConstructionChallengeVskTMU
     GBX.NET.Interfaces.Game.IGameCtnCollectorListTMU? BlockStock
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnCollectorListTMU?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).BlockStock;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.Game.CGameCtnCollectorList? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnCollectorList __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.BlockStock = __newValue; }
+              __this.BlockStock = __newValue; }
     }
 
     GBX.NET.Interfaces.Game.IGameCtnChallengeParametersTMU? ChallengeParameters
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnChallengeParametersTMU?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).ChallengeParameters;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.Game.CGameCtnChallengeParameters? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnChallengeParameters __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.ChallengeParameters = __newValue; }
+              __this.ChallengeParameters = __newValue; }
     }
 }
 
@@ -138,35 +138,35 @@ public interface IConstructionChallengeVskVSK5
     GBX.NET.Interfaces.Game.IGameCtnCollectorListVSK5? BlockStock
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnCollectorListVSK5?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).BlockStock;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.Game.CGameCtnCollectorList? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnCollectorList __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.BlockStock = __newValue; }
+              __this.BlockStock = __newValue; }
     }
 
     GBX.NET.Interfaces.Game.IGameCtnChallengeParametersVSK5? ChallengeParameters
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnChallengeParametersVSK5?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).ChallengeParameters;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.Game.CGameCtnChallengeParameters? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnChallengeParameters __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.ChallengeParameters = __newValue; }
+              __this.ChallengeParameters = __newValue; }
     }
 
     IVskCourseVSK5? Course
     {
         get => (IVskCourseVSK5?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).Course;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               // Course and Traffic follow the same rule as the other references: they must be the
               // concrete CVskCourse or CVskTraffic node, or null to clear.
               GBX.NET.Engines.VirtualSkipper.CVskCourse? __newValue; if (value != null) { if (value is not GBX.NET.Engines.VirtualSkipper.CVskCourse __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.Course = __newValue; }
+              __this.Course = __newValue; }
     }
 
     IVskTrafficVSK5? Traffic
     {
         get => (IVskTrafficVSK5?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).Traffic;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.VirtualSkipper.CVskTraffic? __newValue; if (value != null) { if (value is not GBX.NET.Engines.VirtualSkipper.CVskTraffic __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.Traffic = __newValue; }
+              __this.Traffic = __newValue; }
     }
 }
 
@@ -181,9 +181,9 @@ public interface IConstructionChallengeVskTMF
     GBX.NET.Interfaces.Game.IGameCtnCollectorListTMF? BlockStock
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnCollectorListTMF?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).BlockStock;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.Game.CGameCtnCollectorList? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnCollectorList __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.BlockStock = __newValue; }
+              __this.BlockStock = __newValue; }
     }
 
     /// <summary>
@@ -199,9 +199,9 @@ public interface IConstructionChallengeVskTMF
     GBX.NET.Interfaces.Game.IGameCtnChallengeParametersTMF? ChallengeParameters
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnChallengeParametersTMF?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).ChallengeParameters;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.Game.CGameCtnChallengeParameters? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnChallengeParameters __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.ChallengeParameters = __newValue; }
+              __this.ChallengeParameters = __newValue; }
     }
 }
 
@@ -216,17 +216,17 @@ public interface IConstructionChallengeVskMP3
     GBX.NET.Interfaces.Game.IGameCtnCollectorListMP3? BlockStock
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnCollectorListMP3?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).BlockStock;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.Game.CGameCtnCollectorList? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnCollectorList __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.BlockStock = __newValue; }
+              __this.BlockStock = __newValue; }
     }
 
     GBX.NET.Interfaces.Game.IGameCtnChallengeParametersMP3? ChallengeParameters
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnChallengeParametersMP3?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).ChallengeParameters;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.Game.CGameCtnChallengeParameters? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnChallengeParameters __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.ChallengeParameters = __newValue; }
+              __this.ChallengeParameters = __newValue; }
     }
 }
 
@@ -241,17 +241,17 @@ public interface IConstructionChallengeVskTMT
     GBX.NET.Interfaces.Game.IGameCtnCollectorListTMT? BlockStock
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnCollectorListTMT?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).BlockStock;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.Game.CGameCtnCollectorList? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnCollectorList __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.BlockStock = __newValue; }
+              __this.BlockStock = __newValue; }
     }
 
     GBX.NET.Interfaces.Game.IGameCtnChallengeParametersTMT? ChallengeParameters
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnChallengeParametersTMT?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).ChallengeParameters;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.Game.CGameCtnChallengeParameters? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnChallengeParameters __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.ChallengeParameters = __newValue; }
+              __this.ChallengeParameters = __newValue; }
     }
 }
 
@@ -266,9 +266,9 @@ public interface IConstructionChallengeVskMP4
     GBX.NET.Interfaces.Game.IGameCtnCollectorListMP4? BlockStock
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnCollectorListMP4?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).BlockStock;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.Game.CGameCtnCollectorList? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnCollectorList __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.BlockStock = __newValue; }
+              __this.BlockStock = __newValue; }
     }
 
     /// <summary>
@@ -283,9 +283,9 @@ public interface IConstructionChallengeVskMP4
     GBX.NET.Interfaces.Game.IGameCtnChallengeParametersMP4? ChallengeParameters
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnChallengeParametersMP4?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).ChallengeParameters;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.Game.CGameCtnChallengeParameters? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnChallengeParameters __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.ChallengeParameters = __newValue; }
+              __this.ChallengeParameters = __newValue; }
     }
 }
 
@@ -300,9 +300,9 @@ public interface IConstructionChallengeVskTM2020
     GBX.NET.Interfaces.Game.IGameCtnCollectorListTM2020? BlockStock
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnCollectorListTM2020?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).BlockStock;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.Game.CGameCtnCollectorList? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnCollectorList __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.BlockStock = __newValue; }
+              __this.BlockStock = __newValue; }
     }
 
     /// <summary>
@@ -318,9 +318,9 @@ public interface IConstructionChallengeVskTM2020
     GBX.NET.Interfaces.Game.IGameCtnChallengeParametersTM2020? ChallengeParameters
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnChallengeParametersTM2020?)((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this).ChallengeParameters;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CConstructionChallengeVsk)this);
               GBX.NET.Engines.Game.CGameCtnChallengeParameters? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnChallengeParameters __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.ChallengeParameters = __newValue; }
+              __this.ChallengeParameters = __newValue; }
     }
 }
 

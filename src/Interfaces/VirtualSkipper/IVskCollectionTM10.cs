@@ -22,34 +22,34 @@ public interface IVskCollectionTM10
     GBX.NET.Interfaces.Game.IGameCtnDecorationTM10? DefaultDecoration
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnDecorationTM10?)((GBX.NET.Engines.VirtualSkipper.CVskCollection)this).DefaultDecoration;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CVskCollection)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CVskCollection)this);
               GBX.NET.Engines.Game.CGameCtnDecoration? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnDecoration __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.DefaultDecoration = __newValue; }
+              __this.DefaultDecoration = __newValue; }
     }
 
     GBX.NET.Interfaces.Game.IGameCtnZoneTM10? DefaultZone
     {
         get => (GBX.NET.Interfaces.Game.IGameCtnZoneTM10?)((GBX.NET.Engines.VirtualSkipper.CVskCollection)this).DefaultZone;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CVskCollection)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CVskCollection)this);
               GBX.NET.Engines.Game.CGameCtnZone? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Game.CGameCtnZone __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.DefaultZone = __newValue; }
+              __this.DefaultZone = __newValue; }
     }
 
     GBX.NET.Interfaces.Plug.IPlugBitmapTM10? IconFid
     {
         get => (GBX.NET.Interfaces.Plug.IPlugBitmapTM10?)((GBX.NET.Engines.VirtualSkipper.CVskCollection)this).IconFid;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CVskCollection)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CVskCollection)this);
               // Both icon setters accept only a concrete CPlugBitmap or null.
               GBX.NET.Engines.Plug.CPlugBitmap? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Plug.CPlugBitmap __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.IconFid = __newValue; }
+              __this.IconFid = __newValue; }
     }
 
     GBX.NET.Interfaces.Plug.IPlugBitmapTM10? IconSmallFid
     {
         get => (GBX.NET.Interfaces.Plug.IPlugBitmapTM10?)((GBX.NET.Engines.VirtualSkipper.CVskCollection)this).IconSmallFid;
-        set { var __value = ((GBX.NET.Engines.VirtualSkipper.CVskCollection)this);
+        set { var __this = ((GBX.NET.Engines.VirtualSkipper.CVskCollection)this);
               GBX.NET.Engines.Plug.CPlugBitmap? __newValue; if (value != null) { if (value is not GBX.NET.Engines.Plug.CPlugBitmap __node) { throw new ArgumentException("A GBX.NET node is required.", nameof(value)); } __newValue = __node; } else { __newValue = null; }
-              __value.IconSmallFid = __newValue; }
+              __this.IconSmallFid = __newValue; }
     }
 }
 
