@@ -80,9 +80,9 @@ public interface IPlugBitmapRenderMembers2<T0> where T0 : class
 			// This default member works only when the implementing object is a CPlugBitmapRender.
 			// Any other implementer gets an InvalidCastException here, before the value is looked
 			// at.
-			GBX.NET.Engines.Plug.CPlugBitmapRender obj = (GBX.NET.Engines.Plug.CPlugBitmapRender)this;
+			GBX.NET.Engines.Plug.CPlugBitmapRender node = (GBX.NET.Engines.Plug.CPlugBitmapRender)this;
 			
-			GBX.NET.Engines.Plug.CPlugBitmap? value2;
+			GBX.NET.Engines.Plug.CPlugBitmap? newValue;
 			
 			// A null value skips the type test and clears the link.
 			if (value is not null)
@@ -90,22 +90,22 @@ public interface IPlugBitmapRenderMembers2<T0> where T0 : class
 				// The value is cast to object before the pattern test because a type parameter
 				// constrained only to class can't be matched against CPlugBitmap directly.
 				// Subclasses of CPlugBitmap pass the test.
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap valueNode)
 				{
 					// The target field is left unchanged when this throws, because the assignment
 					// comes after the check.
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
 			// The assignment is the last step, so a failed check never leaves a half-set value.
-			obj.BitmapClear = value2;
+			node.BitmapClear = newValue;
 		}
 	}
 }
@@ -129,29 +129,29 @@ public interface IPlugBitmapRenderMembers3<T0> where T0 : class
 		set
 		{
 			// This throws InvalidCastException if the implementer is not a CPlugBitmapRender.
-			GBX.NET.Engines.Plug.CPlugBitmapRender obj = (GBX.NET.Engines.Plug.CPlugBitmapRender)this;
+			GBX.NET.Engines.Plug.CPlugBitmapRender node = (GBX.NET.Engines.Plug.CPlugBitmapRender)this;
 			
-			GBX.NET.Engines.Plug.CPlugBitmapRenderSub? value2;
+			GBX.NET.Engines.Plug.CPlugBitmapRenderSub? newValue;
 			
 			if (value is not null)
 			{
 				// Anything that is not a CPlugBitmapRenderSub, including subtypes of unrelated
 				// nodes, is rejected with an ArgumentException that names the value parameter.
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmapRenderSub obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmapRenderSub valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
 			// A null value clears RenderSub. Otherwise it stores the same instance that was passed
 			// in.
-			obj.RenderSub = value2;
+			node.RenderSub = newValue;
 		}
 	}
 }
@@ -181,27 +181,27 @@ public interface IPlugBitmapRenderCubeMapMembers2<T0> where T0 : class
 		set
 		{
 			// This default member works only when the implementer is a CPlugBitmapRenderCubeMap.
-			GBX.NET.Engines.Plug.CPlugBitmapRenderCubeMap obj = (GBX.NET.Engines.Plug.CPlugBitmapRenderCubeMap)this;
+			GBX.NET.Engines.Plug.CPlugBitmapRenderCubeMap node = (GBX.NET.Engines.Plug.CPlugBitmapRenderCubeMap)this;
 			
-			GBX.NET.Engines.Plug.CPlugBitmap? value2;
+			GBX.NET.Engines.Plug.CPlugBitmap? newValue;
 			
 			if (value is not null)
 			{
 				// The value must be a CPlugBitmap or a subclass of it. A null value skips this
 				// check.
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.BitmapImageSpace = value2;
+			node.BitmapImageSpace = newValue;
 		}
 	}
 }
@@ -230,27 +230,27 @@ public interface IPlugBitmapRenderLightFromMapMembers1<T0> where T0 : class
 		get => (T0?)(object?)((GBX.NET.Engines.Plug.CPlugBitmapRenderLightFromMap)this).BitmapLightHistory;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBitmapRenderLightFromMap obj = (GBX.NET.Engines.Plug.CPlugBitmapRenderLightFromMap)this;
+			GBX.NET.Engines.Plug.CPlugBitmapRenderLightFromMap node = (GBX.NET.Engines.Plug.CPlugBitmapRenderLightFromMap)this;
 			
-			GBX.NET.Engines.Plug.CPlugBitmap? value2;
+			GBX.NET.Engines.Plug.CPlugBitmap? newValue;
 			
 			if (value is not null)
 			{
 				// Values that are not a CPlugBitmap are rejected before BitmapLightHistory is
 				// touched.
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.BitmapLightHistory = value2;
+			node.BitmapLightHistory = newValue;
 		}
 	}
 }
@@ -279,27 +279,27 @@ public interface IPlugBitmapRenderLightOccMembers1<T0> where T0 : class
 		get => (T0?)(object?)((GBX.NET.Engines.Plug.CPlugBitmapRenderLightOcc)this).BitmapToModulate;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBitmapRenderLightOcc obj = (GBX.NET.Engines.Plug.CPlugBitmapRenderLightOcc)this;
+			GBX.NET.Engines.Plug.CPlugBitmapRenderLightOcc node = (GBX.NET.Engines.Plug.CPlugBitmapRenderLightOcc)this;
 			
-			GBX.NET.Engines.Plug.CPlugBitmap? value2;
+			GBX.NET.Engines.Plug.CPlugBitmap? newValue;
 			
 			if (value is not null)
 			{
 				// Values that are not a CPlugBitmap are rejected, and BitmapToModulate keeps its
 				// old value.
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.BitmapToModulate = value2;
+			node.BitmapToModulate = newValue;
 		}
 	}
 }
@@ -328,27 +328,27 @@ public interface IPlugBitmapRenderSubMembers1<T0> where T0 : class
 		get => (T0?)(object?)((GBX.NET.Engines.Plug.CPlugBitmapRenderSub)this).ShaderToForce;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBitmapRenderSub obj = (GBX.NET.Engines.Plug.CPlugBitmapRenderSub)this;
+			GBX.NET.Engines.Plug.CPlugBitmapRenderSub node = (GBX.NET.Engines.Plug.CPlugBitmapRenderSub)this;
 			
-			GBX.NET.Engines.Plug.CPlugShader? value2;
+			GBX.NET.Engines.Plug.CPlugShader? newValue;
 			
 			if (value is not null)
 			{
 				// The value must be a CPlugShader, not a bitmap. A null value clears
 				// ShaderToForce.
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugShader obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugShader valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.ShaderToForce = value2;
+			node.ShaderToForce = newValue;
 		}
 	}
 }
@@ -369,27 +369,27 @@ public interface IPlugBitmapSampler
 		get => (IPlugBitmap?)(object?)((GBX.NET.Engines.Plug.CPlugBitmapSampler)this).Bitmap;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBitmapSampler obj = (GBX.NET.Engines.Plug.CPlugBitmapSampler)this;
+			GBX.NET.Engines.Plug.CPlugBitmapSampler node = (GBX.NET.Engines.Plug.CPlugBitmapSampler)this;
 			
-			GBX.NET.Engines.Plug.CPlugBitmap? value2;
+			GBX.NET.Engines.Plug.CPlugBitmap? newValue;
 			
 			if (value is not null)
 			{
 				// Even though the value is typed IPlugBitmap, another class could implement that
 				// interface without being a CPlugBitmap. Such a value is rejected here.
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.Bitmap = value2;
+			node.Bitmap = newValue;
 		}
 	}
 }
@@ -412,25 +412,25 @@ public interface IPlugBitmapSamplerMembers2<T0> where T0 : class
 		get => (T0?)(object?)((GBX.NET.Engines.Plug.CPlugBitmapSampler)this).Bitmap;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBitmapSampler obj = (GBX.NET.Engines.Plug.CPlugBitmapSampler)this;
+			GBX.NET.Engines.Plug.CPlugBitmapSampler node = (GBX.NET.Engines.Plug.CPlugBitmapSampler)this;
 			
-			GBX.NET.Engines.Plug.CPlugBitmap? value2;
+			GBX.NET.Engines.Plug.CPlugBitmap? newValue;
 			
 			if (value is not null)
 			{
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.Bitmap = value2;
+			node.Bitmap = newValue;
 		}
 	}
 }
@@ -451,27 +451,27 @@ public interface IPlugBitmapShader
 		get => (IPlugBitmap?)(object?)((GBX.NET.Engines.Plug.CPlugBitmapShader)this).BitmapToSwap;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBitmapShader obj = (GBX.NET.Engines.Plug.CPlugBitmapShader)this;
+			GBX.NET.Engines.Plug.CPlugBitmapShader node = (GBX.NET.Engines.Plug.CPlugBitmapShader)this;
 			
-			GBX.NET.Engines.Plug.CPlugBitmap? value2;
+			GBX.NET.Engines.Plug.CPlugBitmap? newValue;
 			
 			if (value is not null)
 			{
 				// An IPlugBitmap that is not a CPlugBitmap is rejected, so interface
 				// implementations outside the node classes cannot be stored.
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.BitmapToSwap = value2;
+			node.BitmapToSwap = newValue;
 		}
 	}
 	/// <summary>
@@ -484,26 +484,26 @@ public interface IPlugBitmapShader
 		get => (IPlugShader?)(object?)((GBX.NET.Engines.Plug.CPlugBitmapShader)this).Shader;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBitmapShader obj = (GBX.NET.Engines.Plug.CPlugBitmapShader)this;
+			GBX.NET.Engines.Plug.CPlugBitmapShader node = (GBX.NET.Engines.Plug.CPlugBitmapShader)this;
 			
-			GBX.NET.Engines.Plug.CPlugShader? value2;
+			GBX.NET.Engines.Plug.CPlugShader? newValue;
 			
 			if (value is not null)
 			{
 				// Only a CPlugShader, or a subclass of it, is accepted as the Shader.
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugShader obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugShader valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.Shader = value2;
+			node.Shader = newValue;
 		}
 	}
 }
@@ -548,25 +548,25 @@ public interface IPlugBitmapShaderMembers2<T0, T1> where T0 : class where T1 : c
 		get => (T0?)(object?)((GBX.NET.Engines.Plug.CPlugBitmapShader)this).BitmapToSwap;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBitmapShader obj = (GBX.NET.Engines.Plug.CPlugBitmapShader)this;
+			GBX.NET.Engines.Plug.CPlugBitmapShader node = (GBX.NET.Engines.Plug.CPlugBitmapShader)this;
 			
-			GBX.NET.Engines.Plug.CPlugBitmap? value2;
+			GBX.NET.Engines.Plug.CPlugBitmap? newValue;
 			
 			if (value is not null)
 			{
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.BitmapToSwap = value2;
+			node.BitmapToSwap = newValue;
 		}
 	}
 	/// <summary>
@@ -578,27 +578,27 @@ public interface IPlugBitmapShaderMembers2<T0, T1> where T0 : class where T1 : c
 		get => (T1?)(object?)((GBX.NET.Engines.Plug.CPlugBitmapShader)this).Shader;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBitmapShader obj = (GBX.NET.Engines.Plug.CPlugBitmapShader)this;
+			GBX.NET.Engines.Plug.CPlugBitmapShader node = (GBX.NET.Engines.Plug.CPlugBitmapShader)this;
 			
-			GBX.NET.Engines.Plug.CPlugShader? value2;
+			GBX.NET.Engines.Plug.CPlugShader? newValue;
 			
 			if (value is not null)
 			{
 				// The shader link checks for CPlugShader, which is separate from the CPlugBitmap
 				// check used for BitmapToSwap.
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugShader obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugShader valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.Shader = value2;
+			node.Shader = newValue;
 		}
 	}
 }
@@ -633,26 +633,26 @@ public interface IPlugBulletModelMembers2<T0, T1, T2, T3, T4> where T0 : class w
 			// Every setter in this interface casts this to CPlugBulletModel first. If the
 			// implementer is not a CPlugBulletModel, it throws InvalidCastException before any
 			// check on the value.
-			GBX.NET.Engines.Plug.CPlugBulletModel obj = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
+			GBX.NET.Engines.Plug.CPlugBulletModel node = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
 			
-			GBX.NET.Engines.Plug.CPlugBeamEmitterModel? value2;
+			GBX.NET.Engines.Plug.CPlugBeamEmitterModel? newValue;
 			
 			if (value is not null)
 			{
 				// Only a CPlugBeamEmitterModel is accepted. A null value clears BeamVisualModel.
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBeamEmitterModel obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBeamEmitterModel valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.BeamVisualModel = value2;
+			node.BeamVisualModel = newValue;
 		}
 	}
 	/// <summary>
@@ -664,27 +664,27 @@ public interface IPlugBulletModelMembers2<T0, T1, T2, T3, T4> where T0 : class w
 		get => (T1?)(object?)((GBX.NET.Engines.Plug.CPlugBulletModel)this).BitmapCrosshair;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBulletModel obj = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
+			GBX.NET.Engines.Plug.CPlugBulletModel node = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
 			
-			GBX.NET.Engines.Plug.CPlugBitmap? value2;
+			GBX.NET.Engines.Plug.CPlugBitmap? newValue;
 			
 			if (value is not null)
 			{
 				// The bitmap links BitmapCrosshair, BitmapCrosshairTriLaser, BitmapLasersight and
 				// Icon all share T1 and the same CPlugBitmap check.
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.BitmapCrosshair = value2;
+			node.BitmapCrosshair = newValue;
 		}
 	}
 	/// <summary>
@@ -696,25 +696,25 @@ public interface IPlugBulletModelMembers2<T0, T1, T2, T3, T4> where T0 : class w
 		get => (T1?)(object?)((GBX.NET.Engines.Plug.CPlugBulletModel)this).BitmapCrosshairTriLaser;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBulletModel obj = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
+			GBX.NET.Engines.Plug.CPlugBulletModel node = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
 			
-			GBX.NET.Engines.Plug.CPlugBitmap? value2;
+			GBX.NET.Engines.Plug.CPlugBitmap? newValue;
 			
 			if (value is not null)
 			{
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.BitmapCrosshairTriLaser = value2;
+			node.BitmapCrosshairTriLaser = newValue;
 		}
 	}
 	/// <summary>
@@ -726,25 +726,25 @@ public interface IPlugBulletModelMembers2<T0, T1, T2, T3, T4> where T0 : class w
 		get => (T1?)(object?)((GBX.NET.Engines.Plug.CPlugBulletModel)this).BitmapLasersight;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBulletModel obj = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
+			GBX.NET.Engines.Plug.CPlugBulletModel node = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
 			
-			GBX.NET.Engines.Plug.CPlugBitmap? value2;
+			GBX.NET.Engines.Plug.CPlugBitmap? newValue;
 			
 			if (value is not null)
 			{
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.BitmapLasersight = value2;
+			node.BitmapLasersight = newValue;
 		}
 	}
 	/// <summary>
@@ -756,27 +756,27 @@ public interface IPlugBulletModelMembers2<T0, T1, T2, T3, T4> where T0 : class w
 		get => (T2?)(object?)((GBX.NET.Engines.Plug.CPlugBulletModel)this).ExplosionBullet;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBulletModel obj = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
+			GBX.NET.Engines.Plug.CPlugBulletModel node = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
 			
-			GBX.NET.Engines.Plug.CPlugParticleMaterialImpactModel? value2;
+			GBX.NET.Engines.Plug.CPlugParticleMaterialImpactModel? newValue;
 			
 			if (value is not null)
 			{
 				// The impact links ExplosionBullet, ExplosionSurface and ImpactBounce share T2 and
 				// require a CPlugParticleMaterialImpactModel.
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugParticleMaterialImpactModel obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugParticleMaterialImpactModel valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.ExplosionBullet = value2;
+			node.ExplosionBullet = newValue;
 		}
 	}
 	/// <summary>
@@ -788,25 +788,25 @@ public interface IPlugBulletModelMembers2<T0, T1, T2, T3, T4> where T0 : class w
 		get => (T2?)(object?)((GBX.NET.Engines.Plug.CPlugBulletModel)this).ExplosionSurface;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBulletModel obj = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
+			GBX.NET.Engines.Plug.CPlugBulletModel node = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
 			
-			GBX.NET.Engines.Plug.CPlugParticleMaterialImpactModel? value2;
+			GBX.NET.Engines.Plug.CPlugParticleMaterialImpactModel? newValue;
 			
 			if (value is not null)
 			{
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugParticleMaterialImpactModel obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugParticleMaterialImpactModel valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.ExplosionSurface = value2;
+			node.ExplosionSurface = newValue;
 		}
 	}
 	/// <summary>
@@ -818,25 +818,25 @@ public interface IPlugBulletModelMembers2<T0, T1, T2, T3, T4> where T0 : class w
 		get => (T1?)(object?)((GBX.NET.Engines.Plug.CPlugBulletModel)this).Icon;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBulletModel obj = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
+			GBX.NET.Engines.Plug.CPlugBulletModel node = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
 			
-			GBX.NET.Engines.Plug.CPlugBitmap? value2;
+			GBX.NET.Engines.Plug.CPlugBitmap? newValue;
 			
 			if (value is not null)
 			{
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugBitmap valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.Icon = value2;
+			node.Icon = newValue;
 		}
 	}
 	/// <summary>
@@ -848,25 +848,25 @@ public interface IPlugBulletModelMembers2<T0, T1, T2, T3, T4> where T0 : class w
 		get => (T2?)(object?)((GBX.NET.Engines.Plug.CPlugBulletModel)this).ImpactBounce;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBulletModel obj = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
+			GBX.NET.Engines.Plug.CPlugBulletModel node = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
 			
-			GBX.NET.Engines.Plug.CPlugParticleMaterialImpactModel? value2;
+			GBX.NET.Engines.Plug.CPlugParticleMaterialImpactModel? newValue;
 			
 			if (value is not null)
 			{
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugParticleMaterialImpactModel obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugParticleMaterialImpactModel valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.ImpactBounce = value2;
+			node.ImpactBounce = newValue;
 		}
 	}
 	/// <summary>
@@ -878,27 +878,27 @@ public interface IPlugBulletModelMembers2<T0, T1, T2, T3, T4> where T0 : class w
 		get => (T3?)(object?)((GBX.NET.Engines.Plug.CPlugBulletModel)this).ParticleModelAlive;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBulletModel obj = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
+			GBX.NET.Engines.Plug.CPlugBulletModel node = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
 			
-			GBX.NET.Engines.Plug.CPlugParticleEmitterModel? value2;
+			GBX.NET.Engines.Plug.CPlugParticleEmitterModel? newValue;
 			
 			if (value is not null)
 			{
 				// The particle links ParticleModelAlive and ParticleModelFire share T3 and require
 				// a CPlugParticleEmitterModel.
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugParticleEmitterModel obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugParticleEmitterModel valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.ParticleModelAlive = value2;
+			node.ParticleModelAlive = newValue;
 		}
 	}
 	/// <summary>
@@ -910,25 +910,25 @@ public interface IPlugBulletModelMembers2<T0, T1, T2, T3, T4> where T0 : class w
 		get => (T3?)(object?)((GBX.NET.Engines.Plug.CPlugBulletModel)this).ParticleModelFire;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBulletModel obj = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
+			GBX.NET.Engines.Plug.CPlugBulletModel node = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
 			
-			GBX.NET.Engines.Plug.CPlugParticleEmitterModel? value2;
+			GBX.NET.Engines.Plug.CPlugParticleEmitterModel? newValue;
 			
 			if (value is not null)
 			{
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugParticleEmitterModel obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugParticleEmitterModel valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.ParticleModelFire = value2;
+			node.ParticleModelFire = newValue;
 		}
 	}
 	/// <summary>
@@ -940,27 +940,27 @@ public interface IPlugBulletModelMembers2<T0, T1, T2, T3, T4> where T0 : class w
 		get => (T4?)(object?)((GBX.NET.Engines.Plug.CPlugBulletModel)this).SoundAlive;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBulletModel obj = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
+			GBX.NET.Engines.Plug.CPlugBulletModel node = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
 			
-			GBX.NET.Engines.Plug.CPlugSound? value2;
+			GBX.NET.Engines.Plug.CPlugSound? newValue;
 			
 			if (value is not null)
 			{
 				// The sound links SoundAlive, SoundFire, SoundGauge and SoundReloading share T4
 				// and require a CPlugSound.
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugSound obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugSound valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.SoundAlive = value2;
+			node.SoundAlive = newValue;
 		}
 	}
 	/// <summary>
@@ -972,25 +972,25 @@ public interface IPlugBulletModelMembers2<T0, T1, T2, T3, T4> where T0 : class w
 		get => (T4?)(object?)((GBX.NET.Engines.Plug.CPlugBulletModel)this).SoundFire;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBulletModel obj = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
+			GBX.NET.Engines.Plug.CPlugBulletModel node = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
 			
-			GBX.NET.Engines.Plug.CPlugSound? value2;
+			GBX.NET.Engines.Plug.CPlugSound? newValue;
 			
 			if (value is not null)
 			{
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugSound obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugSound valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.SoundFire = value2;
+			node.SoundFire = newValue;
 		}
 	}
 	/// <summary>
@@ -1002,25 +1002,25 @@ public interface IPlugBulletModelMembers2<T0, T1, T2, T3, T4> where T0 : class w
 		get => (T4?)(object?)((GBX.NET.Engines.Plug.CPlugBulletModel)this).SoundGauge;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBulletModel obj = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
+			GBX.NET.Engines.Plug.CPlugBulletModel node = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
 			
-			GBX.NET.Engines.Plug.CPlugSound? value2;
+			GBX.NET.Engines.Plug.CPlugSound? newValue;
 			
 			if (value is not null)
 			{
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugSound obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugSound valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.SoundGauge = value2;
+			node.SoundGauge = newValue;
 		}
 	}
 	/// <summary>
@@ -1032,25 +1032,25 @@ public interface IPlugBulletModelMembers2<T0, T1, T2, T3, T4> where T0 : class w
 		get => (T4?)(object?)((GBX.NET.Engines.Plug.CPlugBulletModel)this).SoundReloading;
 		set
 		{
-			GBX.NET.Engines.Plug.CPlugBulletModel obj = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
+			GBX.NET.Engines.Plug.CPlugBulletModel node = (GBX.NET.Engines.Plug.CPlugBulletModel)this;
 			
-			GBX.NET.Engines.Plug.CPlugSound? value2;
+			GBX.NET.Engines.Plug.CPlugSound? newValue;
 			
 			if (value is not null)
 			{
-				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugSound obj2)
+				if (((System.Object)value) is not GBX.NET.Engines.Plug.CPlugSound valueNode)
 				{
 					throw new global::System.ArgumentException("A GBX.NET node is required.", nameof(value));
 				}
 				
-				value2 = obj2;
+				newValue = valueNode;
 			}
 			else
 			{
-				value2 = null;
+				newValue = null;
 			}
 			
-			obj.SoundReloading = value2;
+			node.SoundReloading = newValue;
 		}
 	}
 }
