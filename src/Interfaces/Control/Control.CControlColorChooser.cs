@@ -20,14 +20,14 @@ public interface IControlColorChooserVSK5
     /// CMwCmdBlockMain instance, not just some other type implementing the view interface, or an
     /// ArgumentException is thrown and the stored script is left unchanged.
     /// </summary>
-    IMwCmdBlockMainVSK5 CreateScript { get => (IMwCmdBlockMainVSK5)((CControlColorChooser)this).CreateScript; set => ((CControlColorChooser)this).CreateScript = (CMwCmdBlockMain)(value is null ? null : value is CMwCmdBlockMain node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+    IMwCmdBlockMainVSK5 CreateScript { get => (IMwCmdBlockMainVSK5)((CControlColorChooser)this).CreateScript; set => ((CControlColorChooser)this).CreateScript = value is null ? null : value is CMwCmdBlockMain node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     /// <summary>
     /// The getter's cast to the view interface assumes the stored layout node implements it. A null
     /// layout passes through the cast and comes back as null.
     /// </summary>
-    IControlLayoutVSK5 Layout { get => (IControlLayoutVSK5)((CControlColorChooser)this).Layout; set => ((CControlColorChooser)this).Layout = (CControlLayout)(value is null ? null : value is CControlLayout node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-    IControlStyleVSK5 LegacyStyle { get => (IControlStyleVSK5)((CControlColorChooser)this).LegacyStyle; set => ((CControlColorChooser)this).LegacyStyle = (CControlStyle)(value is null ? null : value is CControlStyle node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-    IMotionVSK5 Motion { get => (IMotionVSK5)((CControlColorChooser)this).Motion; set => ((CControlColorChooser)this).Motion = (CMotion)(value is null ? null : value is CMotion node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+    IControlLayoutVSK5 Layout { get => (IControlLayoutVSK5)((CControlColorChooser)this).Layout; set => ((CControlColorChooser)this).Layout = value is null ? null : value is CControlLayout node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlStyleVSK5 LegacyStyle { get => (IControlStyleVSK5)((CControlColorChooser)this).LegacyStyle; set => ((CControlColorChooser)this).LegacyStyle = value is null ? null : value is CControlStyle node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMotionVSK5 Motion { get => (IMotionVSK5)((CControlColorChooser)this).Motion; set => ((CControlColorChooser)this).Motion = value is null ? null : value is CMotion node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     /// <summary>
     /// A null backing list reads as null, not as an empty list, so callers can tell a missing list
     /// from an empty one. When a list exists, a new ScopedNodeList wrapper is built on every read
@@ -43,10 +43,10 @@ public interface IControlColorChooserVSK5
 /// </summary>
 public interface IControlColorChooserTMF
 {
-    IMwCmdBlockMainTMF CreateScript { get => (IMwCmdBlockMainTMF)((CControlColorChooser)this).CreateScript; set => ((CControlColorChooser)this).CreateScript = (CMwCmdBlockMain)(value is null ? null : value is CMwCmdBlockMain node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-    IControlLayoutTMF Layout { get => (IControlLayoutTMF)((CControlColorChooser)this).Layout; set => ((CControlColorChooser)this).Layout = (CControlLayout)(value is null ? null : value is CControlLayout node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-    IControlStyleTMF LegacyStyle { get => (IControlStyleTMF)((CControlColorChooser)this).LegacyStyle; set => ((CControlColorChooser)this).LegacyStyle = (CControlStyle)(value is null ? null : value is CControlStyle node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-    IMotionTMF Motion { get => (IMotionTMF)((CControlColorChooser)this).Motion; set => ((CControlColorChooser)this).Motion = (CMotion)(value is null ? null : value is CMotion node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+    IMwCmdBlockMainTMF CreateScript { get => (IMwCmdBlockMainTMF)((CControlColorChooser)this).CreateScript; set => ((CControlColorChooser)this).CreateScript = value is null ? null : value is CMwCmdBlockMain node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlLayoutTMF Layout { get => (IControlLayoutTMF)((CControlColorChooser)this).Layout; set => ((CControlColorChooser)this).Layout = value is null ? null : value is CControlLayout node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlStyleTMF LegacyStyle { get => (IControlStyleTMF)((CControlColorChooser)this).LegacyStyle; set => ((CControlColorChooser)this).LegacyStyle = value is null ? null : value is CControlStyle node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMotionTMF Motion { get => (IMotionTMF)((CControlColorChooser)this).Motion; set => ((CControlColorChooser)this).Motion = value is null ? null : value is CMotion node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IReadOnlyList<ISceneObjectLinkTMF>? ObjectLink { get => ((CControlColorChooser)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMF>(((CControlColorChooser)this).GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null; set => ((CControlColorChooser)this).ObjectLink = value == null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMF>(value, false)); }
 }
 
@@ -60,8 +60,8 @@ public interface IControlColorChooserMP3
     /// Null clears the style. A value that implements the interface but is not a CControlStyle
     /// throws ArgumentException before anything is stored.
     /// </summary>
-    IControlStyleMP3 LegacyStyle { get => (IControlStyleMP3)((CControlColorChooser)this).LegacyStyle; set => ((CControlColorChooser)this).LegacyStyle = (CControlStyle)(value is null ? null : value is CControlStyle node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-    IMotionMP3 Motion { get => (IMotionMP3)((CControlColorChooser)this).Motion; set => ((CControlColorChooser)this).Motion = (CMotion)(value is null ? null : value is CMotion node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+    IControlStyleMP3 LegacyStyle { get => (IControlStyleMP3)((CControlColorChooser)this).LegacyStyle; set => ((CControlColorChooser)this).LegacyStyle = value is null ? null : value is CControlStyle node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMotionMP3 Motion { get => (IMotionMP3)((CControlColorChooser)this).Motion; set => ((CControlColorChooser)this).Motion = value is null ? null : value is CMotion node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     /// <summary>
     /// Reading gives null when no list is stored. Writing null removes the list, while writing an
     /// empty sequence stores an empty one.
@@ -75,9 +75,9 @@ public interface IControlColorChooserMP3
 /// </summary>
 public interface IControlColorChooserTMT
 {
-    IControlLayoutTMT Layout { get => (IControlLayoutTMT)((CControlColorChooser)this).Layout; set => ((CControlColorChooser)this).Layout = (CControlLayout)(value is null ? null : value is CControlLayout node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-    IControlStyleTMT LegacyStyle { get => (IControlStyleTMT)((CControlColorChooser)this).LegacyStyle; set => ((CControlColorChooser)this).LegacyStyle = (CControlStyle)(value is null ? null : value is CControlStyle node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-    IMotionTMT Motion { get => (IMotionTMT)((CControlColorChooser)this).Motion; set => ((CControlColorChooser)this).Motion = (CMotion)(value is null ? null : value is CMotion node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+    IControlLayoutTMT Layout { get => (IControlLayoutTMT)((CControlColorChooser)this).Layout; set => ((CControlColorChooser)this).Layout = value is null ? null : value is CControlLayout node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlStyleTMT LegacyStyle { get => (IControlStyleTMT)((CControlColorChooser)this).LegacyStyle; set => ((CControlColorChooser)this).LegacyStyle = value is null ? null : value is CControlStyle node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMotionTMT Motion { get => (IMotionTMT)((CControlColorChooser)this).Motion; set => ((CControlColorChooser)this).Motion = value is null ? null : value is CMotion node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IReadOnlyList<ISceneObjectLinkTMT>? ObjectLink { get => ((CControlColorChooser)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMT>(((CControlColorChooser)this).GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null; set => ((CControlColorChooser)this).ObjectLink = value == null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMT>(value, false)); }
 }
 
@@ -86,9 +86,9 @@ public interface IControlColorChooserTMT
 /// </summary>
 public interface IControlColorChooserMP4
 {
-    IControlLayoutMP4 Layout { get => (IControlLayoutMP4)((CControlColorChooser)this).Layout; set => ((CControlColorChooser)this).Layout = (CControlLayout)(value is null ? null : value is CControlLayout node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-    IControlStyleMP4 LegacyStyle { get => (IControlStyleMP4)((CControlColorChooser)this).LegacyStyle; set => ((CControlColorChooser)this).LegacyStyle = (CControlStyle)(value is null ? null : value is CControlStyle node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-    IMotionMP4 Motion { get => (IMotionMP4)((CControlColorChooser)this).Motion; set => ((CControlColorChooser)this).Motion = (CMotion)(value is null ? null : value is CMotion node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+    IControlLayoutMP4 Layout { get => (IControlLayoutMP4)((CControlColorChooser)this).Layout; set => ((CControlColorChooser)this).Layout = value is null ? null : value is CControlLayout node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlStyleMP4 LegacyStyle { get => (IControlStyleMP4)((CControlColorChooser)this).LegacyStyle; set => ((CControlColorChooser)this).LegacyStyle = value is null ? null : value is CControlStyle node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMotionMP4 Motion { get => (IMotionMP4)((CControlColorChooser)this).Motion; set => ((CControlColorChooser)this).Motion = value is null ? null : value is CMotion node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IReadOnlyList<ISceneObjectLinkMP4>? ObjectLink { get => ((CControlColorChooser)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlColorChooser)this).GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null; set => ((CControlColorChooser)this).ObjectLink = value == null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value, false)); }
 }
 
@@ -98,7 +98,7 @@ public interface IControlColorChooserMP4
 /// </summary>
 public interface IControlColorChooserTM2020
 {
-    IControlLayoutTM2020 Layout { get => (IControlLayoutTM2020)((CControlColorChooser)this).Layout; set => ((CControlColorChooser)this).Layout = (CControlLayout)(value is null ? null : value is CControlLayout node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-    IControlStyleTM2020 LegacyStyle { get => (IControlStyleTM2020)((CControlColorChooser)this).LegacyStyle; set => ((CControlColorChooser)this).LegacyStyle = (CControlStyle)(value is null ? null : value is CControlStyle node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-    IMotionTM2020 Motion { get => (IMotionTM2020)((CControlColorChooser)this).Motion; set => ((CControlColorChooser)this).Motion = (CMotion)(value is null ? null : value is CMotion node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+    IControlLayoutTM2020 Layout { get => (IControlLayoutTM2020)((CControlColorChooser)this).Layout; set => ((CControlColorChooser)this).Layout = value is null ? null : value is CControlLayout node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlStyleTM2020 LegacyStyle { get => (IControlStyleTM2020)((CControlColorChooser)this).LegacyStyle; set => ((CControlColorChooser)this).LegacyStyle = value is null ? null : value is CControlStyle node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMotionTM2020 Motion { get => (IMotionTM2020)((CControlColorChooser)this).Motion; set => ((CControlColorChooser)this).Motion = value is null ? null : value is CMotion node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
 }

@@ -19,10 +19,10 @@ public interface IControlColorChooser2TM10
     /// Null clears the script. A non-null value must be a real CMwCmdBlockMain, otherwise
     /// ArgumentException is thrown and the field is left untouched.
     /// </summary>
-    IMwCmdBlockMainTM10 CreateScript { get => (IMwCmdBlockMainTM10)((CControlColorChooser2)this).CreateScript; set => ((CControlColorChooser2)this).CreateScript = (CMwCmdBlockMain)(value is null ? null : value is CMwCmdBlockMain node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-    IControlLayoutTM10 Layout { get => (IControlLayoutTM10)((CControlColorChooser2)this).Layout; set => ((CControlColorChooser2)this).Layout = (CControlLayout)(value is null ? null : value is CControlLayout node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-    IControlStyleTM10 LegacyStyle { get => (IControlStyleTM10)((CControlColorChooser2)this).LegacyStyle; set => ((CControlColorChooser2)this).LegacyStyle = (CControlStyle)(value is null ? null : value is CControlStyle node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-    IMotionTM10 Motion { get => (IMotionTM10)((CControlColorChooser2)this).Motion; set => ((CControlColorChooser2)this).Motion = (CMotion)(value is null ? null : value is CMotion node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+    IMwCmdBlockMainTM10 CreateScript { get => (IMwCmdBlockMainTM10)((CControlColorChooser2)this).CreateScript; set => ((CControlColorChooser2)this).CreateScript = value is null ? null : value is CMwCmdBlockMain node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlLayoutTM10 Layout { get => (IControlLayoutTM10)((CControlColorChooser2)this).Layout; set => ((CControlColorChooser2)this).Layout = value is null ? null : value is CControlLayout node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlStyleTM10 LegacyStyle { get => (IControlStyleTM10)((CControlColorChooser2)this).LegacyStyle; set => ((CControlColorChooser2)this).LegacyStyle = value is null ? null : value is CControlStyle node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMotionTM10 Motion { get => (IMotionTM10)((CControlColorChooser2)this).Motion; set => ((CControlColorChooser2)this).Motion = value is null ? null : value is CMotion node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     /// <summary>
     /// A missing list reads as null. Setting a value replaces the stored list with a new
     /// NodeRefList built from the items, instead of modifying the current one.
@@ -35,9 +35,9 @@ public interface IControlColorChooser2TM10
 /// </summary>
 public interface IControlColorChooser2TMPU
 {
-    IMwCmdBlockMainTMPU CreateScript { get => (IMwCmdBlockMainTMPU)((CControlColorChooser2)this).CreateScript; set => ((CControlColorChooser2)this).CreateScript = (CMwCmdBlockMain)(value is null ? null : value is CMwCmdBlockMain node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-    IControlLayoutTMPU Layout { get => (IControlLayoutTMPU)((CControlColorChooser2)this).Layout; set => ((CControlColorChooser2)this).Layout = (CControlLayout)(value is null ? null : value is CControlLayout node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-    IControlStyleTMPU LegacyStyle { get => (IControlStyleTMPU)((CControlColorChooser2)this).LegacyStyle; set => ((CControlColorChooser2)this).LegacyStyle = (CControlStyle)(value is null ? null : value is CControlStyle node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
-    IMotionTMPU Motion { get => (IMotionTMPU)((CControlColorChooser2)this).Motion; set => ((CControlColorChooser2)this).Motion = (CMotion)(value is null ? null : value is CMotion node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value))); }
+    IMwCmdBlockMainTMPU CreateScript { get => (IMwCmdBlockMainTMPU)((CControlColorChooser2)this).CreateScript; set => ((CControlColorChooser2)this).CreateScript = value is null ? null : value is CMwCmdBlockMain node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlLayoutTMPU Layout { get => (IControlLayoutTMPU)((CControlColorChooser2)this).Layout; set => ((CControlColorChooser2)this).Layout = value is null ? null : value is CControlLayout node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IControlStyleTMPU LegacyStyle { get => (IControlStyleTMPU)((CControlColorChooser2)this).LegacyStyle; set => ((CControlColorChooser2)this).LegacyStyle = value is null ? null : value is CControlStyle node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
+    IMotionTMPU Motion { get => (IMotionTMPU)((CControlColorChooser2)this).Motion; set => ((CControlColorChooser2)this).Motion = value is null ? null : value is CMotion node ? node : throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     IReadOnlyList<ISceneObjectLinkTMPU>? ObjectLink { get => ((CControlColorChooser2)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CControlColorChooser2)this).GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null; set => ((CControlColorChooser2)this).ObjectLink = value == null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value, false)); }
 }

@@ -27,6 +27,6 @@ public interface IControlBaseMP4
 		get => ((CControlBase)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlBase)this).GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
 		// The new list is rebuilt from the given items, so later edits to the passed collection
 		// are not seen by the node.
-		set => ((CControlBase)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>((IEnumerable<CSceneObjectLink>)NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value, false));
+		set => ((CControlBase)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value, false));
 	}
 }

@@ -38,6 +38,6 @@ public interface IControlButtonTMU
 		// Returns null when no links are set, else a new ScopedNodeList per read.
 		get => ((CControlButton)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CControlButton)this).GetObjectLinkInterfaceReferences, true, nameof(ObjectLink));
 		// Copies the items into a new NodeRefList; null removes all links.
-		set => ((CControlButton)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>((IEnumerable<CSceneObjectLink>)NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(value, false));
+		set => ((CControlButton)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(value, false));
 	}
 }

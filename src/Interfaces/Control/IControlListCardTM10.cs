@@ -64,6 +64,6 @@ public partial interface IControlListCardTM10
         // each read.
         get => ((CControlListCard)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CControlListCard)this).GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
         // Items are turned back into nodes before storing; null clears the links.
-        set => ((CControlListCard)this).ObjectLink = value is not null ? new((IEnumerable<CSceneObjectLink>)NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value)) : null;
+        set => ((CControlListCard)this).ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value)) : null;
     }
 }

@@ -64,6 +64,6 @@ public partial interface IControlListCardTMPU
         // each read.
         get => ((CControlListCard)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMPU>(((CControlListCard)this).GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
         // Items are turned back into nodes before storing; null clears the links.
-        set => ((CControlListCard)this).ObjectLink = value is not null ? new((IEnumerable<CSceneObjectLink>)NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value)) : null;
+        set => ((CControlListCard)this).ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMPU>(value)) : null;
     }
 }

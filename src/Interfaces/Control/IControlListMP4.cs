@@ -50,6 +50,6 @@ public partial interface IControlListMP4
         // each read.
         get => ((CControlList)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkMP4>(((CControlList)this).GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
         // Items are turned back into nodes before storing; null clears the links.
-        set => ((CControlList)this).ObjectLink = value is not null ? new((IEnumerable<CSceneObjectLink>)NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value)) : null;
+        set => ((CControlList)this).ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkMP4>(value)) : null;
     }
 }

@@ -65,6 +65,6 @@ public partial interface IControlListTMU
         get => ((CControlList)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CControlList)this).GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
         // Each interface item is turned back into its node before the new list is stored. Null
         // clears the links.
-        set => ((CControlList)this).ObjectLink = value is not null ? new((IEnumerable<CSceneObjectLink>)NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(value)) : null;
+        set => ((CControlList)this).ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(value)) : null;
     }
 }

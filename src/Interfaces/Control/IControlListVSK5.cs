@@ -65,6 +65,6 @@ public partial interface IControlListVSK5
         get => ((CControlList)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkVSK5>(((CControlList)this).GetObjectLinkInterfaceReferences, true, nameof(ObjectLink)) : null;
         // Items are turned back into nodes before storing. Null clears the links rather than
         // storing an empty list.
-        set => ((CControlList)this).ObjectLink = value is not null ? new((IEnumerable<CSceneObjectLink>)NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(value)) : null;
+        set => ((CControlList)this).ObjectLink = value is not null ? new(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkVSK5>(value)) : null;
     }
 }

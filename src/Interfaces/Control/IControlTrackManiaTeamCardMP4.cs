@@ -28,21 +28,21 @@ public interface IControlTrackManiaTeamCardMP4
 		// Null clears the layout. Any non-null value must be a ControlLayout node, because only a
 		// concrete node can be stored, so a foreign implementation of the interface is rejected
 		// with ArgumentException.
-		set => ((ControlTrackManiaTeamCard)this).Layout = value is null ? null : (ControlLayout?)(value as ControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((ControlTrackManiaTeamCard)this).Layout = value is null ? null : value as ControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	/// <inheritdoc cref="ControlTrackManiaTeamCard.LegacyStyle"/>
 	IControlStyleMP4? LegacyStyle
 	{
 		get => (IControlStyleMP4?)((ControlTrackManiaTeamCard)this).LegacyStyle;
-		set => ((ControlTrackManiaTeamCard)this).LegacyStyle = value is null ? null : (ControlStyle?)(value as ControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((ControlTrackManiaTeamCard)this).LegacyStyle = value is null ? null : value as ControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	/// <inheritdoc cref="ControlTrackManiaTeamCard.Motion"/>
 	IMotionMP4? Motion
 	{
 		get => (IMotionMP4?)((ControlTrackManiaTeamCard)this).Motion;
-		set => ((ControlTrackManiaTeamCard)this).Motion = value is null ? null : (CMotion?)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((ControlTrackManiaTeamCard)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	/// <inheritdoc cref="ControlTrackManiaTeamCard.ObjectLink"/>

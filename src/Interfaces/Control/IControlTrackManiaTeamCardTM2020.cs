@@ -23,14 +23,14 @@ public interface IControlTrackManiaTeamCardTM2020
 		get => (IControlLayoutTM2020?)((ControlTrackManiaTeamCard)this).Layout;
 		// Null clears the layout. Any other value must be a ControlLayout node, or
 		// ArgumentException is thrown before the assignment, leaving the old value in place.
-		set => ((ControlTrackManiaTeamCard)this).Layout = value is null ? null : (ControlLayout?)(value as ControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((ControlTrackManiaTeamCard)this).Layout = value is null ? null : value as ControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	/// <inheritdoc cref="ControlTrackManiaTeamCard.LegacyStyle"/>
 	IControlStyleTM2020? LegacyStyle
 	{
 		get => (IControlStyleTM2020?)((ControlTrackManiaTeamCard)this).LegacyStyle;
-		set => ((ControlTrackManiaTeamCard)this).LegacyStyle = value is null ? null : (ControlStyle?)(value as ControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((ControlTrackManiaTeamCard)this).LegacyStyle = value is null ? null : value as ControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	/// <inheritdoc cref="ControlTrackManiaTeamCard.Motion"/>
@@ -39,6 +39,6 @@ public interface IControlTrackManiaTeamCardTM2020
 		get => (IMotionTM2020?)((ControlTrackManiaTeamCard)this).Motion;
 		// Null clears the motion. A non-null value that is not a CMotion node is rejected with
 		// ArgumentException.
-		set => ((ControlTrackManiaTeamCard)this).Motion = value is null ? null : (CMotion?)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((ControlTrackManiaTeamCard)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 }

@@ -28,28 +28,28 @@ public interface IControlUiDockableTM10
 		get => (IMwCmdBlockMainTM10?)((ControlUiDockable)this).CreateScript;
 		// Null clears the script. Otherwise only a concrete MwCmdBlockMain node is accepted, and
 		// the check throws before assignment, so a rejected value leaves the old one intact.
-		set => ((ControlUiDockable)this).CreateScript = value is null ? null : (MwCmdBlockMain?)(value as MwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((ControlUiDockable)this).CreateScript = value is null ? null : value as MwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	/// <inheritdoc cref="ControlUiDockable.Layout"/>
 	IControlLayoutTM10? Layout
 	{
 		get => (IControlLayoutTM10?)((ControlUiDockable)this).Layout;
-		set => ((ControlUiDockable)this).Layout = value is null ? null : (ControlLayout?)(value as ControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((ControlUiDockable)this).Layout = value is null ? null : value as ControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	/// <inheritdoc cref="ControlUiDockable.LegacyStyle"/>
 	IControlStyleTM10? LegacyStyle
 	{
 		get => (IControlStyleTM10?)((ControlUiDockable)this).LegacyStyle;
-		set => ((ControlUiDockable)this).LegacyStyle = value is null ? null : (ControlStyle?)(value as ControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((ControlUiDockable)this).LegacyStyle = value is null ? null : value as ControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	/// <inheritdoc cref="ControlUiDockable.Motion"/>
 	IMotionTM10? Motion
 	{
 		get => (IMotionTM10?)((ControlUiDockable)this).Motion;
-		set => ((ControlUiDockable)this).Motion = value is null ? null : (CMotion?)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((ControlUiDockable)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	/// <inheritdoc cref="ControlUiDockable.ObjectLink"/>

@@ -22,14 +22,14 @@ public interface IGameControlCardCtnChallengeInfoMP3
         get => (IControlStyleMP3?)((CGameControlCardCtnChallengeInfo)this).LegacyStyle;
         // Null clears the style; a value that is not a CControlStyle throws ArgumentException and
         // nothing is assigned.
-        set => ((CGameControlCardCtnChallengeInfo)this).LegacyStyle = value is null ? null : (CControlStyle)(value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChallengeInfo)this).LegacyStyle = value is null ? null : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     /// <summary>Scene motion element</summary>
     IMotionMP3? Motion
     {
         get => (IMotionMP3?)((CGameControlCardCtnChallengeInfo)this).Motion;
-        set => ((CGameControlCardCtnChallengeInfo)this).Motion = value is null ? null : (CMotion)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChallengeInfo)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     /// <summary>Scene object links</summary>

@@ -22,21 +22,21 @@ public interface IGameControlCardCtnChallengeInfoMP4
         get => (IControlLayoutMP4?)((CGameControlCardCtnChallengeInfo)this).Layout;
         // Null clears the layout; a value that is not a CControlLayout throws ArgumentException
         // naming "value".
-        set => ((CGameControlCardCtnChallengeInfo)this).Layout = value is null ? null : (CControlLayout)(value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChallengeInfo)this).Layout = value is null ? null : value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     /// <summary>Scene control UI style</summary>
     IControlStyleMP4? LegacyStyle
     {
         get => (IControlStyleMP4?)((CGameControlCardCtnChallengeInfo)this).LegacyStyle;
-        set => ((CGameControlCardCtnChallengeInfo)this).LegacyStyle = value is null ? null : (CControlStyle)(value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChallengeInfo)this).LegacyStyle = value is null ? null : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     /// <summary>Scene motion element</summary>
     IMotionMP4? Motion
     {
         get => (IMotionMP4?)((CGameControlCardCtnChallengeInfo)this).Motion;
-        set => ((CGameControlCardCtnChallengeInfo)this).Motion = value is null ? null : (CMotion)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChallengeInfo)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     /// <summary>Scene object links</summary>

@@ -19,14 +19,14 @@ public interface IGameControlCardCtnChallengeInfoTM2020
         get => (IControlLayoutTM2020?)((CGameControlCardCtnChallengeInfo)this).Layout;
         // Null clears the layout; a value that is not a CControlLayout throws ArgumentException
         // and the node is unchanged.
-        set => ((CGameControlCardCtnChallengeInfo)this).Layout = value is null ? null : (CControlLayout)(value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChallengeInfo)this).Layout = value is null ? null : value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     /// <summary>Scene control UI style</summary>
     IControlStyleTM2020? LegacyStyle
     {
         get => (IControlStyleTM2020?)((CGameControlCardCtnChallengeInfo)this).LegacyStyle;
-        set => ((CGameControlCardCtnChallengeInfo)this).LegacyStyle = value is null ? null : (CControlStyle)(value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChallengeInfo)this).LegacyStyle = value is null ? null : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     /// <summary>Scene motion element</summary>
@@ -35,6 +35,6 @@ public interface IGameControlCardCtnChallengeInfoTM2020
         get => (IMotionTM2020?)((CGameControlCardCtnChallengeInfo)this).Motion;
         // Null clears the motion; a value that is not a CMotion throws ArgumentException naming
         // "value".
-        set => ((CGameControlCardCtnChallengeInfo)this).Motion = value is null ? null : (CMotion)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChallengeInfo)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 }

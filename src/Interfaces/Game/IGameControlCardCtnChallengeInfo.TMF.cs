@@ -24,28 +24,28 @@ public interface IGameControlCardCtnChallengeInfoTMF
         get => (IMwCmdBlockMainTMF?)((CGameControlCardCtnChallengeInfo)this).CreateScript;
         // Null clears the script; a value that is not a CMwCmdBlockMain throws ArgumentException
         // naming "value", leaving the node unchanged.
-        set => ((CGameControlCardCtnChallengeInfo)this).CreateScript = value is null ? null : (CMwCmdBlockMain)(value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChallengeInfo)this).CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     /// <summary>Scene control UI layout</summary>
     IControlLayoutTMF? Layout
     {
         get => (IControlLayoutTMF?)((CGameControlCardCtnChallengeInfo)this).Layout;
-        set => ((CGameControlCardCtnChallengeInfo)this).Layout = value is null ? null : (CControlLayout)(value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChallengeInfo)this).Layout = value is null ? null : value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     /// <summary>Scene control UI style</summary>
     IControlStyleTMF? LegacyStyle
     {
         get => (IControlStyleTMF?)((CGameControlCardCtnChallengeInfo)this).LegacyStyle;
-        set => ((CGameControlCardCtnChallengeInfo)this).LegacyStyle = value is null ? null : (CControlStyle)(value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChallengeInfo)this).LegacyStyle = value is null ? null : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     /// <summary>Scene motion element</summary>
     IMotionTMF? Motion
     {
         get => (IMotionTMF?)((CGameControlCardCtnChallengeInfo)this).Motion;
-        set => ((CGameControlCardCtnChallengeInfo)this).Motion = value is null ? null : (CMotion)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChallengeInfo)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     /// <summary>Scene object links</summary>

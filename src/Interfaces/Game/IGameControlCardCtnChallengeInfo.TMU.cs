@@ -24,28 +24,28 @@ public interface IGameControlCardCtnChallengeInfoTMU
         get => (IMwCmdBlockMainTMU?)((CGameControlCardCtnChallengeInfo)this).CreateScript;
         // A null value clears the script. Any other value must be a CMwCmdBlockMain, else
         // ArgumentException naming "value" is thrown before anything is assigned.
-        set => ((CGameControlCardCtnChallengeInfo)this).CreateScript = value is null ? null : (CMwCmdBlockMain)(value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChallengeInfo)this).CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     /// <summary>Scene control UI layout</summary>
     IControlLayoutTMU? Layout
     {
         get => (IControlLayoutTMU?)((CGameControlCardCtnChallengeInfo)this).Layout;
-        set => ((CGameControlCardCtnChallengeInfo)this).Layout = value is null ? null : (CControlLayout)(value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChallengeInfo)this).Layout = value is null ? null : value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     /// <summary>Scene control UI style</summary>
     IControlStyleTMU? LegacyStyle
     {
         get => (IControlStyleTMU?)((CGameControlCardCtnChallengeInfo)this).LegacyStyle;
-        set => ((CGameControlCardCtnChallengeInfo)this).LegacyStyle = value is null ? null : (CControlStyle)(value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChallengeInfo)this).LegacyStyle = value is null ? null : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     /// <summary>Scene motion element</summary>
     IMotionTMU? Motion
     {
         get => (IMotionTMU?)((CGameControlCardCtnChallengeInfo)this).Motion;
-        set => ((CGameControlCardCtnChallengeInfo)this).Motion = value is null ? null : (CMotion)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChallengeInfo)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     /// <summary>Scene object links</summary>

@@ -24,28 +24,28 @@ public interface IGameControlCardCtnChallengeInfoVSK5
         get => (IMwCmdBlockMainVSK5?)((CGameControlCardCtnChallengeInfo)this).CreateScript;
         // Null clears the script; any value that is not a CMwCmdBlockMain is refused with
         // ArgumentException and the node keeps its old script.
-        set => ((CGameControlCardCtnChallengeInfo)this).CreateScript = value is null ? null : (CMwCmdBlockMain)(value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChallengeInfo)this).CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     /// <summary>Scene control UI layout</summary>
     IControlLayoutVSK5? Layout
     {
         get => (IControlLayoutVSK5?)((CGameControlCardCtnChallengeInfo)this).Layout;
-        set => ((CGameControlCardCtnChallengeInfo)this).Layout = value is null ? null : (CControlLayout)(value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChallengeInfo)this).Layout = value is null ? null : value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     /// <summary>Scene control UI style</summary>
     IControlStyleVSK5? LegacyStyle
     {
         get => (IControlStyleVSK5?)((CGameControlCardCtnChallengeInfo)this).LegacyStyle;
-        set => ((CGameControlCardCtnChallengeInfo)this).LegacyStyle = value is null ? null : (CControlStyle)(value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChallengeInfo)this).LegacyStyle = value is null ? null : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     /// <summary>Scene motion element</summary>
     IMotionVSK5? Motion
     {
         get => (IMotionVSK5?)((CGameControlCardCtnChallengeInfo)this).Motion;
-        set => ((CGameControlCardCtnChallengeInfo)this).Motion = value is null ? null : (CMotion)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChallengeInfo)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     /// <summary>Scene object links</summary>

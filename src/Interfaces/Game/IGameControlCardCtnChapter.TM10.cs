@@ -23,25 +23,25 @@ public interface IGameControlCardCtnChapterTM10
         get => (IMwCmdBlockMainTM10?)((CGameControlCardCtnChapter)this).CreateScript;
         // Null clears the script; a value that is not a CMwCmdBlockMain throws ArgumentException
         // before the node changes.
-        set => ((CGameControlCardCtnChapter)this).CreateScript = value is null ? null : (CMwCmdBlockMain)(value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChapter)this).CreateScript = value is null ? null : value as CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     IControlLayoutTM10? Layout
     {
         get => (IControlLayoutTM10?)((CGameControlCardCtnChapter)this).Layout;
-        set => ((CGameControlCardCtnChapter)this).Layout = value is null ? null : (CControlLayout)(value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChapter)this).Layout = value is null ? null : value as CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     IControlStyleTM10? LegacyStyle
     {
         get => (IControlStyleTM10?)((CGameControlCardCtnChapter)this).LegacyStyle;
-        set => ((CGameControlCardCtnChapter)this).LegacyStyle = value is null ? null : (CControlStyle)(value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChapter)this).LegacyStyle = value is null ? null : value as CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     IMotionTM10? Motion
     {
         get => (IMotionTM10?)((CGameControlCardCtnChapter)this).Motion;
-        set => ((CGameControlCardCtnChapter)this).Motion = value is null ? null : (CMotion)(value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", "value"));
+        set => ((CGameControlCardCtnChapter)this).Motion = value is null ? null : value as CMotion ?? throw new ArgumentException("A GBX.NET node is required.", "value");
     }
 
     IReadOnlyList<ISceneObjectLinkTM10>? ObjectLink

@@ -9,14 +9,14 @@ public interface IGameControlFrameInventoryMP3
     Interfaces.Control.IControlStyleMP3? LegacyStyle
     {
         get => (Interfaces.Control.IControlStyleMP3?)((Engines.Game.CGameControlFrameInventory)this).LegacyStyle;
-        set => ((Engines.Game.CGameControlFrameInventory)this).LegacyStyle = (Engines.Control.CControlStyle?)(value is not null ? (value as Engines.Control.CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventory)this).LegacyStyle = value is not null ? (value as Engines.Control.CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     Interfaces.Motion.IMotionMP3? Motion
     {
         get => (Interfaces.Motion.IMotionMP3?)((Engines.Game.CGameControlFrameInventory)this).Motion;
         // Null clears the motion; a value not backed by a library CMotion throws
         // ArgumentException.
-        set => ((Engines.Game.CGameControlFrameInventory)this).Motion = (Engines.Motion.CMotion?)(value is not null ? (value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventory)this).Motion = value is not null ? (value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     IReadOnlyList<Interfaces.Scene.ISceneObjectLinkMP3>? ObjectLink
     {

@@ -11,17 +11,17 @@ public interface IGameControlFrameInventoryMP4
         get => (Interfaces.Control.IControlLayoutMP4?)((Engines.Game.CGameControlFrameInventory)this).Layout;
         // Null clears the layout; a foreign implementation of the layout interface throws
         // ArgumentException.
-        set => ((Engines.Game.CGameControlFrameInventory)this).Layout = (Engines.Control.CControlLayout?)(value is not null ? (value as Engines.Control.CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventory)this).Layout = value is not null ? (value as Engines.Control.CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     Interfaces.Control.IControlStyleMP4? LegacyStyle
     {
         get => (Interfaces.Control.IControlStyleMP4?)((Engines.Game.CGameControlFrameInventory)this).LegacyStyle;
-        set => ((Engines.Game.CGameControlFrameInventory)this).LegacyStyle = (Engines.Control.CControlStyle?)(value is not null ? (value as Engines.Control.CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventory)this).LegacyStyle = value is not null ? (value as Engines.Control.CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     Interfaces.Motion.IMotionMP4? Motion
     {
         get => (Interfaces.Motion.IMotionMP4?)((Engines.Game.CGameControlFrameInventory)this).Motion;
-        set => ((Engines.Game.CGameControlFrameInventory)this).Motion = (Engines.Motion.CMotion?)(value is not null ? (value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventory)this).Motion = value is not null ? (value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     IReadOnlyList<Interfaces.Scene.ISceneObjectLinkMP4>? ObjectLink
     {

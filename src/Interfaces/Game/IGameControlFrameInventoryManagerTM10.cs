@@ -11,24 +11,24 @@ public interface IGameControlFrameInventoryManagerTM10
         get => (Interfaces.MwFoundations.IMwCmdBlockMainTM10?)((Engines.Game.CGameControlFrameInventoryManager)this).CreateScript;
         // Null clears the script; a non-library CMwCmdBlockMain throws ArgumentException and
         // leaves the field as it was.
-        set => ((Engines.Game.CGameControlFrameInventoryManager)this).CreateScript = (Engines.MwFoundations.CMwCmdBlockMain?)(value is not null ? (value as Engines.MwFoundations.CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventoryManager)this).CreateScript = value is not null ? (value as Engines.MwFoundations.CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     Interfaces.Control.IControlLayoutTM10? Layout
     {
         get => (Interfaces.Control.IControlLayoutTM10?)((Engines.Game.CGameControlFrameInventoryManager)this).Layout;
-        set => ((Engines.Game.CGameControlFrameInventoryManager)this).Layout = (Engines.Control.CControlLayout?)(value is not null ? (value as Engines.Control.CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventoryManager)this).Layout = value is not null ? (value as Engines.Control.CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     Interfaces.Control.IControlStyleTM10? LegacyStyle
     {
         get => (Interfaces.Control.IControlStyleTM10?)((Engines.Game.CGameControlFrameInventoryManager)this).LegacyStyle;
         // Null clears the style; a value not backed by a library CControlStyle throws
         // ArgumentException.
-        set => ((Engines.Game.CGameControlFrameInventoryManager)this).LegacyStyle = (Engines.Control.CControlStyle?)(value is not null ? (value as Engines.Control.CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventoryManager)this).LegacyStyle = value is not null ? (value as Engines.Control.CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     Interfaces.Motion.IMotionTM10? Motion
     {
         get => (Interfaces.Motion.IMotionTM10?)((Engines.Game.CGameControlFrameInventoryManager)this).Motion;
-        set => ((Engines.Game.CGameControlFrameInventoryManager)this).Motion = (Engines.Motion.CMotion?)(value is not null ? (value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventoryManager)this).Motion = value is not null ? (value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTM10>? ObjectLink
     {

@@ -11,23 +11,23 @@ public interface IGameControlFrameInventoryManagerTMPU
         get => (Interfaces.MwFoundations.IMwCmdBlockMainTMPU?)((Engines.Game.CGameControlFrameInventoryManager)this).CreateScript;
         // Null clears the script; any non-library value throws ArgumentException before
         // assignment.
-        set => ((Engines.Game.CGameControlFrameInventoryManager)this).CreateScript = (Engines.MwFoundations.CMwCmdBlockMain?)(value is not null ? (value as Engines.MwFoundations.CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventoryManager)this).CreateScript = value is not null ? (value as Engines.MwFoundations.CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     Interfaces.Control.IControlLayoutTMPU? Layout
     {
         get => (Interfaces.Control.IControlLayoutTMPU?)((Engines.Game.CGameControlFrameInventoryManager)this).Layout;
         // Null clears the layout; only a library CControlLayout is accepted.
-        set => ((Engines.Game.CGameControlFrameInventoryManager)this).Layout = (Engines.Control.CControlLayout?)(value is not null ? (value as Engines.Control.CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventoryManager)this).Layout = value is not null ? (value as Engines.Control.CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     Interfaces.Control.IControlStyleTMPU? LegacyStyle
     {
         get => (Interfaces.Control.IControlStyleTMPU?)((Engines.Game.CGameControlFrameInventoryManager)this).LegacyStyle;
-        set => ((Engines.Game.CGameControlFrameInventoryManager)this).LegacyStyle = (Engines.Control.CControlStyle?)(value is not null ? (value as Engines.Control.CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventoryManager)this).LegacyStyle = value is not null ? (value as Engines.Control.CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     Interfaces.Motion.IMotionTMPU? Motion
     {
         get => (Interfaces.Motion.IMotionTMPU?)((Engines.Game.CGameControlFrameInventoryManager)this).Motion;
-        set => ((Engines.Game.CGameControlFrameInventoryManager)this).Motion = (Engines.Motion.CMotion?)(value is not null ? (value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventoryManager)this).Motion = value is not null ? (value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     IReadOnlyList<Interfaces.Scene.ISceneObjectLinkTMPU>? ObjectLink
     {

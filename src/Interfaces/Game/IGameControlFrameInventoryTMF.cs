@@ -11,12 +11,12 @@ public interface IGameControlFrameInventoryTMF
         get => (Interfaces.MwFoundations.IMwCmdBlockMainTMF?)((Engines.Game.CGameControlFrameInventory)this).CreateScript;
         // Null clears the script; any non-null value that is not a library CMwCmdBlockMain throws
         // ArgumentException before anything is assigned.
-        set => ((Engines.Game.CGameControlFrameInventory)this).CreateScript = (Engines.MwFoundations.CMwCmdBlockMain?)(value is not null ? (value as Engines.MwFoundations.CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventory)this).CreateScript = value is not null ? (value as Engines.MwFoundations.CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     Interfaces.Control.IControlLayoutTMF? Layout
     {
         get => (Interfaces.Control.IControlLayoutTMF?)((Engines.Game.CGameControlFrameInventory)this).Layout;
-        set => ((Engines.Game.CGameControlFrameInventory)this).Layout = (Engines.Control.CControlLayout?)(value is not null ? (value as Engines.Control.CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventory)this).Layout = value is not null ? (value as Engines.Control.CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     /// <summary>
     /// The style setter keeps the same rule: null clears, and only library CControlStyle nodes are
@@ -25,12 +25,12 @@ public interface IGameControlFrameInventoryTMF
     Interfaces.Control.IControlStyleTMF? LegacyStyle
     {
         get => (Interfaces.Control.IControlStyleTMF?)((Engines.Game.CGameControlFrameInventory)this).LegacyStyle;
-        set => ((Engines.Game.CGameControlFrameInventory)this).LegacyStyle = (Engines.Control.CControlStyle?)(value is not null ? (value as Engines.Control.CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventory)this).LegacyStyle = value is not null ? (value as Engines.Control.CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     Interfaces.Motion.IMotionTMF? Motion
     {
         get => (Interfaces.Motion.IMotionTMF?)((Engines.Game.CGameControlFrameInventory)this).Motion;
-        set => ((Engines.Game.CGameControlFrameInventory)this).Motion = (Engines.Motion.CMotion?)(value is not null ? (value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventory)this).Motion = value is not null ? (value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     /// <summary>
     /// Null only when no link list is stored; an empty stored list still yields an empty view, not

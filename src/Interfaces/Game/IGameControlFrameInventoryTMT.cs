@@ -11,17 +11,17 @@ public interface IGameControlFrameInventoryTMT
         get => (Interfaces.Control.IControlLayoutTMT?)((Engines.Game.CGameControlFrameInventory)this).Layout;
         // Null clears the layout; only a library CControlLayout is accepted, otherwise
         // ArgumentException.
-        set => ((Engines.Game.CGameControlFrameInventory)this).Layout = (Engines.Control.CControlLayout?)(value is not null ? (value as Engines.Control.CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventory)this).Layout = value is not null ? (value as Engines.Control.CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     Interfaces.Control.IControlStyleTMT? LegacyStyle
     {
         get => (Interfaces.Control.IControlStyleTMT?)((Engines.Game.CGameControlFrameInventory)this).LegacyStyle;
-        set => ((Engines.Game.CGameControlFrameInventory)this).LegacyStyle = (Engines.Control.CControlStyle?)(value is not null ? (value as Engines.Control.CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventory)this).LegacyStyle = value is not null ? (value as Engines.Control.CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     Interfaces.Motion.IMotionTMT? Motion
     {
         get => (Interfaces.Motion.IMotionTMT?)((Engines.Game.CGameControlFrameInventory)this).Motion;
-        set => ((Engines.Game.CGameControlFrameInventory)this).Motion = (Engines.Motion.CMotion?)(value is not null ? (value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventory)this).Motion = value is not null ? (value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     /// <summary>
     /// Null means no stored list; an empty list means a stored list with no links.

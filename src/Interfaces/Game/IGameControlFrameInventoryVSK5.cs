@@ -11,24 +11,24 @@ public interface IGameControlFrameInventoryVSK5
         get => (Interfaces.MwFoundations.IMwCmdBlockMainVSK5?)((Engines.Game.CGameControlFrameInventory)this).CreateScript;
         // Null clears the script; a non-null value must be a library CMwCmdBlockMain, otherwise
         // ArgumentException is thrown and the stored script stays unchanged.
-        set => ((Engines.Game.CGameControlFrameInventory)this).CreateScript = (Engines.MwFoundations.CMwCmdBlockMain?)(value is not null ? (value as Engines.MwFoundations.CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventory)this).CreateScript = value is not null ? (value as Engines.MwFoundations.CMwCmdBlockMain ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     Interfaces.Control.IControlLayoutVSK5? Layout
     {
         get => (Interfaces.Control.IControlLayoutVSK5?)((Engines.Game.CGameControlFrameInventory)this).Layout;
         // Only library CControlLayout nodes are accepted; a foreign implementation of the
         // interface throws ArgumentException.
-        set => ((Engines.Game.CGameControlFrameInventory)this).Layout = (Engines.Control.CControlLayout?)(value is not null ? (value as Engines.Control.CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventory)this).Layout = value is not null ? (value as Engines.Control.CControlLayout ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     Interfaces.Control.IControlStyleVSK5? LegacyStyle
     {
         get => (Interfaces.Control.IControlStyleVSK5?)((Engines.Game.CGameControlFrameInventory)this).LegacyStyle;
-        set => ((Engines.Game.CGameControlFrameInventory)this).LegacyStyle = (Engines.Control.CControlStyle?)(value is not null ? (value as Engines.Control.CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventory)this).LegacyStyle = value is not null ? (value as Engines.Control.CControlStyle ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     Interfaces.Motion.IMotionVSK5? Motion
     {
         get => (Interfaces.Motion.IMotionVSK5?)((Engines.Game.CGameControlFrameInventory)this).Motion;
-        set => ((Engines.Game.CGameControlFrameInventory)this).Motion = (Engines.Motion.CMotion?)(value is not null ? (value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null);
+        set => ((Engines.Game.CGameControlFrameInventory)this).Motion = value is not null ? (value as Engines.Motion.CMotion ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))) : null;
     }
     /// <summary>
     /// Null when the frame has no link list; the list returned wraps the stored references rather

@@ -26,7 +26,7 @@ public interface IGameCtnBlockInfoMembers4<T0, T1, T2>
         get => ((CGameCtnBlockInfo)(object)this).AirBlockUnitInfos is null ? null : new ScopedNodeList<CGameCtnBlockUnitInfo, T0>(((CGameCtnBlockInfo)(object)this).GetAirBlockUnitInfosInterfaceReferences, true, nameof(AirBlockUnitInfos));
         // The whole list is replaced, never merged. Each element must convert to a
         // CGameCtnBlockUnitInfo node, and null clears the field.
-        set => ((CGameCtnBlockInfo)(object)this).AirBlockUnitInfos = value is null ? null : new NodeRefList<CGameCtnBlockUnitInfo>((IEnumerable<CGameCtnBlockUnitInfo>)NodeInterfaceReferences.ToNodes<CGameCtnBlockUnitInfo, T0>(value, false));
+        set => ((CGameCtnBlockInfo)(object)this).AirBlockUnitInfos = value is null ? null : new NodeRefList<CGameCtnBlockUnitInfo>(NodeInterfaceReferences.ToNodes<CGameCtnBlockUnitInfo, T0>(value, false));
     }
     /// <summary>
     /// The setter rejects anything that is not a CSceneMobil node with ArgumentException, while
@@ -40,7 +40,7 @@ public interface IGameCtnBlockInfoMembers4<T0, T1, T2>
     public IReadOnlyList<T0>? GroundBlockUnitInfos
     {
         get => ((CGameCtnBlockInfo)(object)this).GroundBlockUnitInfos is null ? null : new ScopedNodeList<CGameCtnBlockUnitInfo, T0>(((CGameCtnBlockInfo)(object)this).GetGroundBlockUnitInfosInterfaceReferences, true, nameof(GroundBlockUnitInfos));
-        set => ((CGameCtnBlockInfo)(object)this).GroundBlockUnitInfos = value is null ? null : new NodeRefList<CGameCtnBlockUnitInfo>((IEnumerable<CGameCtnBlockUnitInfo>)NodeInterfaceReferences.ToNodes<CGameCtnBlockUnitInfo, T0>(value, false));
+        set => ((CGameCtnBlockInfo)(object)this).GroundBlockUnitInfos = value is null ? null : new NodeRefList<CGameCtnBlockUnitInfo>(NodeInterfaceReferences.ToNodes<CGameCtnBlockUnitInfo, T0>(value, false));
     }
     public T1? GroundHelperMobil { get => (T1?)(object?)((CGameCtnBlockInfo)(object)this).GroundHelperMobil; set => ((CGameCtnBlockInfo)(object)this).GroundHelperMobil = value is null ? null : (object)value as CSceneMobil ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)); }
     /// <summary>

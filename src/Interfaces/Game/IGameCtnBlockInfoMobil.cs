@@ -20,6 +20,6 @@ public interface IGameCtnBlockInfoMobil
     public IReadOnlyList<IGameCtnSolidDecals>? SolidDecals
     {
         get => ((CGameCtnBlockInfoMobil)(object)this).SolidDecals is null ? null : new ScopedNodeList<CGameCtnSolidDecals, IGameCtnSolidDecals>(((CGameCtnBlockInfoMobil)(object)this).GetSolidDecalsInterfaceReferences, true, nameof(SolidDecals));
-        set => ((CGameCtnBlockInfoMobil)(object)this).SolidDecals = value is null ? null : new NodeRefList<CGameCtnSolidDecals>((IEnumerable<CGameCtnSolidDecals>)NodeInterfaceReferences.ToNodes<CGameCtnSolidDecals, IGameCtnSolidDecals>(value, false));
+        set => ((CGameCtnBlockInfoMobil)(object)this).SolidDecals = value is null ? null : new NodeRefList<CGameCtnSolidDecals>(NodeInterfaceReferences.ToNodes<CGameCtnSolidDecals, IGameCtnSolidDecals>(value, false));
     }
 }

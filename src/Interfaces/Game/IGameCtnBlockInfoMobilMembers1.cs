@@ -23,6 +23,6 @@ public interface IGameCtnBlockInfoMobilMembers1<T0, T1>
         get => ((CGameCtnBlockInfoMobil)(object)this).SolidDecals is null ? null : new ScopedNodeList<CGameCtnSolidDecals, T1>(((CGameCtnBlockInfoMobil)(object)this).GetSolidDecalsInterfaceReferences, true, nameof(SolidDecals));
         // Assigning replaces the list wholesale; every element must map to a CGameCtnSolidDecals
         // node.
-        set => ((CGameCtnBlockInfoMobil)(object)this).SolidDecals = value is null ? null : new NodeRefList<CGameCtnSolidDecals>((IEnumerable<CGameCtnSolidDecals>)NodeInterfaceReferences.ToNodes<CGameCtnSolidDecals, T1>(value, false));
+        set => ((CGameCtnBlockInfoMobil)(object)this).SolidDecals = value is null ? null : new NodeRefList<CGameCtnSolidDecals>(NodeInterfaceReferences.ToNodes<CGameCtnSolidDecals, T1>(value, false));
     }
 }

@@ -17,7 +17,7 @@ public interface IGameCtnBlockInfoMobilTM2020
     public IReadOnlyList<IPlugRoadChunkCitizenTM2020>? CitizenRoadChunks
     {
         get => ((CGameCtnBlockInfoMobil)(object)this).CitizenRoadChunks is null ? null : new ScopedNodeList<CPlugRoadChunkCitizen, IPlugRoadChunkCitizenTM2020>(((CGameCtnBlockInfoMobil)(object)this).GetCitizenRoadChunksInterfaceReferences, true, nameof(CitizenRoadChunks));
-        set => ((CGameCtnBlockInfoMobil)(object)this).CitizenRoadChunks = value is null ? null : new NodeRefList<CPlugRoadChunkCitizen>((IEnumerable<CPlugRoadChunkCitizen>)NodeInterfaceReferences.ToNodes<CPlugRoadChunkCitizen, IPlugRoadChunkCitizenTM2020>(value, false));
+        set => ((CGameCtnBlockInfoMobil)(object)this).CitizenRoadChunks = value is null ? null : new NodeRefList<CPlugRoadChunkCitizen>(NodeInterfaceReferences.ToNodes<CPlugRoadChunkCitizen, IPlugRoadChunkCitizenTM2020>(value, false));
     }
 
     /// <summary>
@@ -26,7 +26,7 @@ public interface IGameCtnBlockInfoMobilTM2020
     public IReadOnlyList<IPlugPlacementPatchTM2020>? PlacementPatches
     {
         get => ((CGameCtnBlockInfoMobil)(object)this).PlacementPatches is null ? null : new ScopedNodeList<CPlugPlacementPatch, IPlugPlacementPatchTM2020>(((CGameCtnBlockInfoMobil)(object)this).GetPlacementPatchesInterfaceReferences, true, nameof(PlacementPatches));
-        set => ((CGameCtnBlockInfoMobil)(object)this).PlacementPatches = value is null ? null : new NodeRefList<CPlugPlacementPatch>((IEnumerable<CPlugPlacementPatch>)NodeInterfaceReferences.ToNodes<CPlugPlacementPatch, IPlugPlacementPatchTM2020>(value, false));
+        set => ((CGameCtnBlockInfoMobil)(object)this).PlacementPatches = value is null ? null : new NodeRefList<CPlugPlacementPatch>(NodeInterfaceReferences.ToNodes<CPlugPlacementPatch, IPlugPlacementPatchTM2020>(value, false));
     }
 
     /// <summary>
@@ -41,7 +41,7 @@ public interface IGameCtnBlockInfoMobilTM2020
     public IReadOnlyList<IPlugRoadChunkTrafficTM2020>? RoadChunks
     {
         get => ((CGameCtnBlockInfoMobil)(object)this).RoadChunks is null ? null : new ScopedNodeList<CPlugRoadChunkTraffic, IPlugRoadChunkTrafficTM2020>(((CGameCtnBlockInfoMobil)(object)this).GetRoadChunksInterfaceReferences, true, nameof(RoadChunks));
-        set => ((CGameCtnBlockInfoMobil)(object)this).RoadChunks = value is null ? null : new NodeRefList<CPlugRoadChunkTraffic>((IEnumerable<CPlugRoadChunkTraffic>)NodeInterfaceReferences.ToNodes<CPlugRoadChunkTraffic, IPlugRoadChunkTrafficTM2020>(value, false));
+        set => ((CGameCtnBlockInfoMobil)(object)this).RoadChunks = value is null ? null : new NodeRefList<CPlugRoadChunkTraffic>(NodeInterfaceReferences.ToNodes<CPlugRoadChunkTraffic, IPlugRoadChunkTrafficTM2020>(value, false));
     }
 
     /// <summary>

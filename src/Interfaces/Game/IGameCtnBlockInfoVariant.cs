@@ -40,9 +40,9 @@ public interface IGameCtnBlockInfoVariant
     Interfaces.Plug.IPlugProbe? Probe
     {
         get => (Interfaces.Plug.IPlugProbe?)((CGameCtnBlockInfoVariant)this).Probe;
-        set => ((CGameCtnBlockInfoVariant)this).Probe = (CPlugProbe?)(value is not null
+        set => ((CGameCtnBlockInfoVariant)this).Probe = value is not null
             ? value as CPlugProbe ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 
     /// <summary>
@@ -51,25 +51,25 @@ public interface IGameCtnBlockInfoVariant
     Interfaces.GameData.IGameGateModel? Gate
     {
         get => (Interfaces.GameData.IGameGateModel?)((CGameCtnBlockInfoVariant)this).Gate;
-        set => ((CGameCtnBlockInfoVariant)this).Gate = (GBX.NET.Engines.GameData.CGameGateModel)(value is not null
+        set => ((CGameCtnBlockInfoVariant)this).Gate = value is not null
             ? value as CGameGateModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 
     Interfaces.GameData.IGameTeleporterModel? Teleporter
     {
         get => (Interfaces.GameData.IGameTeleporterModel?)((CGameCtnBlockInfoVariant)this).Teleporter;
-        set => ((CGameCtnBlockInfoVariant)this).Teleporter = (GBX.NET.Engines.GameData.CGameTeleporterModel)(value is not null
+        set => ((CGameCtnBlockInfoVariant)this).Teleporter = value is not null
             ? value as CGameTeleporterModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 
     Interfaces.GameData.IGameTurbineModel? Turbine
     {
         get => (Interfaces.GameData.IGameTurbineModel?)((CGameCtnBlockInfoVariant)this).Turbine;
-        set => ((CGameCtnBlockInfoVariant)this).Turbine = (GBX.NET.Engines.GameData.CGameTurbineModel)(value is not null
+        set => ((CGameCtnBlockInfoVariant)this).Turbine = value is not null
             ? value as CGameTurbineModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 
     /// <summary>
@@ -79,17 +79,17 @@ public interface IGameCtnBlockInfoVariant
     Interfaces.Plug.IPlugSolid? WaypointTriggerSolid
     {
         get => (Interfaces.Plug.IPlugSolid?)((CGameCtnBlockInfoVariant)this).WaypointTriggerSolid;
-        set => ((CGameCtnBlockInfoVariant)this).WaypointTriggerSolid = (CPlugSolid?)(value is not null
+        set => ((CGameCtnBlockInfoVariant)this).WaypointTriggerSolid = value is not null
             ? value as CPlugSolid ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 
     Interfaces.Plug.IPlugSolid? ScreenInteractionTriggerSolid
     {
         get => (Interfaces.Plug.IPlugSolid?)((CGameCtnBlockInfoVariant)this).ScreenInteractionTriggerSolid;
-        set => ((CGameCtnBlockInfoVariant)this).ScreenInteractionTriggerSolid = (CPlugSolid?)(value is not null
+        set => ((CGameCtnBlockInfoVariant)this).ScreenInteractionTriggerSolid = value is not null
             ? value as CPlugSolid ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 }
 
@@ -109,9 +109,9 @@ public interface IGameCtnBlockInfoVariantMembers3<T0> where T0 : class
         get => (T0)(object)((CGameCtnBlockInfoVariant)this).SpawnModel;
         // Null is passed through even though T0 is not declared nullable; any non-null value must
         // be a CGameSpawnModel.
-        set => ((CGameCtnBlockInfoVariant)this).SpawnModel = (GBX.NET.Engines.GameData.CGameSpawnModel)(value is not null
+        set => ((CGameCtnBlockInfoVariant)this).SpawnModel = value is not null
             ? value as GBX.NET.Engines.GameData.CGameSpawnModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 }
 
@@ -129,17 +129,17 @@ public interface IGameCtnBlockInfoVariantMembers4<T0, T1> where T0 : class where
     T0 HelperSolidFid
     {
         get => (T0)(object)((CGameCtnBlockInfoVariant)this).HelperSolidFid;
-        set => ((CGameCtnBlockInfoVariant)this).HelperSolidFid = (GBX.NET.Engines.Plug.CPlugSolid)(value is not null
+        set => ((CGameCtnBlockInfoVariant)this).HelperSolidFid = value is not null
             ? value as GBX.NET.Engines.Plug.CPlugSolid ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 
     T0 FacultativeHelperSolidFid
     {
         get => (T0)(object)((CGameCtnBlockInfoVariant)this).FacultativeHelperSolidFid;
-        set => ((CGameCtnBlockInfoVariant)this).FacultativeHelperSolidFid = (GBX.NET.Engines.Plug.CPlugSolid)(value is not null
+        set => ((CGameCtnBlockInfoVariant)this).FacultativeHelperSolidFid = value is not null
             ? value as GBX.NET.Engines.Plug.CPlugSolid ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 
     /// <summary>
@@ -149,8 +149,8 @@ public interface IGameCtnBlockInfoVariantMembers4<T0, T1> where T0 : class where
     T1 FlockModel
     {
         get => (T1)(object)((CGameCtnBlockInfoVariant)this).FlockModel;
-        set => ((CGameCtnBlockInfoVariant)this).FlockModel = (GBX.NET.Engines.Plug.CPlugFlockModel)(value is not null
+        set => ((CGameCtnBlockInfoVariant)this).FlockModel = value is not null
             ? value as GBX.NET.Engines.Plug.CPlugFlockModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 }

@@ -36,9 +36,9 @@ public interface IGameCtnBlockInfoVariantAirMP3
     Interfaces.Plug.IPlugProbeMP3? Probe
     {
         get => (Interfaces.Plug.IPlugProbeMP3?)((CGameCtnBlockInfoVariantAir)this).Probe;
-        set => ((CGameCtnBlockInfoVariantAir)this).Probe = (CPlugProbe?)(value is not null
+        set => ((CGameCtnBlockInfoVariantAir)this).Probe = value is not null
             ? value as CPlugProbe ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 
     /// <summary>
@@ -48,25 +48,25 @@ public interface IGameCtnBlockInfoVariantAirMP3
     Interfaces.GameData.IGameGateModelMP3? Gate
     {
         get => (Interfaces.GameData.IGameGateModelMP3?)((CGameCtnBlockInfoVariantAir)this).Gate;
-        set => ((CGameCtnBlockInfoVariantAir)this).Gate = (GBX.NET.Engines.GameData.CGameGateModel)(value is not null
+        set => ((CGameCtnBlockInfoVariantAir)this).Gate = value is not null
             ? value as CGameGateModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 
     Interfaces.GameData.IGameTeleporterModelMP3? Teleporter
     {
         get => (Interfaces.GameData.IGameTeleporterModelMP3?)((CGameCtnBlockInfoVariantAir)this).Teleporter;
-        set => ((CGameCtnBlockInfoVariantAir)this).Teleporter = (GBX.NET.Engines.GameData.CGameTeleporterModel)(value is not null
+        set => ((CGameCtnBlockInfoVariantAir)this).Teleporter = value is not null
             ? value as CGameTeleporterModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 
     Interfaces.GameData.IGameTurbineModelMP3? Turbine
     {
         get => (Interfaces.GameData.IGameTurbineModelMP3?)((CGameCtnBlockInfoVariantAir)this).Turbine;
-        set => ((CGameCtnBlockInfoVariantAir)this).Turbine = (GBX.NET.Engines.GameData.CGameTurbineModel)(value is not null
+        set => ((CGameCtnBlockInfoVariantAir)this).Turbine = value is not null
             ? value as CGameTurbineModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 
     /// <summary>
@@ -76,16 +76,16 @@ public interface IGameCtnBlockInfoVariantAirMP3
     Interfaces.Plug.IPlugSolidMP3? WaypointTriggerSolid
     {
         get => (Interfaces.Plug.IPlugSolidMP3?)((CGameCtnBlockInfoVariantAir)this).WaypointTriggerSolid;
-        set => ((CGameCtnBlockInfoVariantAir)this).WaypointTriggerSolid = (CPlugSolid?)(value is not null
+        set => ((CGameCtnBlockInfoVariantAir)this).WaypointTriggerSolid = value is not null
             ? value as CPlugSolid ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 
     Interfaces.Plug.IPlugSolidMP3? ScreenInteractionTriggerSolid
     {
         get => (Interfaces.Plug.IPlugSolidMP3?)((CGameCtnBlockInfoVariantAir)this).ScreenInteractionTriggerSolid;
-        set => ((CGameCtnBlockInfoVariantAir)this).ScreenInteractionTriggerSolid = (CPlugSolid?)(value is not null
+        set => ((CGameCtnBlockInfoVariantAir)this).ScreenInteractionTriggerSolid = value is not null
             ? value as CPlugSolid ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 }

@@ -35,9 +35,9 @@ public interface IGameCtnBlockInfoVariantAirTMT
     Interfaces.Plug.IPlugProbeTMT? Probe
     {
         get => (Interfaces.Plug.IPlugProbeTMT?)((CGameCtnBlockInfoVariantAir)this).Probe;
-        set => ((CGameCtnBlockInfoVariantAir)this).Probe = (CPlugProbe?)(value is not null
+        set => ((CGameCtnBlockInfoVariantAir)this).Probe = value is not null
             ? value as CPlugProbe ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 
     /// <summary>
@@ -47,25 +47,25 @@ public interface IGameCtnBlockInfoVariantAirTMT
     Interfaces.GameData.IGameGateModelTMT? Gate
     {
         get => (Interfaces.GameData.IGameGateModelTMT?)((CGameCtnBlockInfoVariantAir)this).Gate;
-        set => ((CGameCtnBlockInfoVariantAir)this).Gate = (GBX.NET.Engines.GameData.CGameGateModel)(value is not null
+        set => ((CGameCtnBlockInfoVariantAir)this).Gate = value is not null
             ? value as CGameGateModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 
     Interfaces.GameData.IGameTeleporterModelTMT? Teleporter
     {
         get => (Interfaces.GameData.IGameTeleporterModelTMT?)((CGameCtnBlockInfoVariantAir)this).Teleporter;
-        set => ((CGameCtnBlockInfoVariantAir)this).Teleporter = (GBX.NET.Engines.GameData.CGameTeleporterModel)(value is not null
+        set => ((CGameCtnBlockInfoVariantAir)this).Teleporter = value is not null
             ? value as CGameTeleporterModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 
     Interfaces.GameData.IGameTurbineModelTMT? Turbine
     {
         get => (Interfaces.GameData.IGameTurbineModelTMT?)((CGameCtnBlockInfoVariantAir)this).Turbine;
-        set => ((CGameCtnBlockInfoVariantAir)this).Turbine = (GBX.NET.Engines.GameData.CGameTurbineModel)(value is not null
+        set => ((CGameCtnBlockInfoVariantAir)this).Turbine = value is not null
             ? value as CGameTurbineModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 
     /// <summary>
@@ -75,16 +75,16 @@ public interface IGameCtnBlockInfoVariantAirTMT
     Interfaces.Plug.IPlugSolidTMT? WaypointTriggerSolid
     {
         get => (Interfaces.Plug.IPlugSolidTMT?)((CGameCtnBlockInfoVariantAir)this).WaypointTriggerSolid;
-        set => ((CGameCtnBlockInfoVariantAir)this).WaypointTriggerSolid = (CPlugSolid?)(value is not null
+        set => ((CGameCtnBlockInfoVariantAir)this).WaypointTriggerSolid = value is not null
             ? value as CPlugSolid ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 
     Interfaces.Plug.IPlugSolidTMT? ScreenInteractionTriggerSolid
     {
         get => (Interfaces.Plug.IPlugSolidTMT?)((CGameCtnBlockInfoVariantAir)this).ScreenInteractionTriggerSolid;
-        set => ((CGameCtnBlockInfoVariantAir)this).ScreenInteractionTriggerSolid = (CPlugSolid?)(value is not null
+        set => ((CGameCtnBlockInfoVariantAir)this).ScreenInteractionTriggerSolid = value is not null
             ? value as CPlugSolid ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 }

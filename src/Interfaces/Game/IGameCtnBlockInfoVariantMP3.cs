@@ -14,16 +14,16 @@ public interface IGameCtnBlockInfoVariantMP3
     Scene.ISceneMobilMP3? HelperMobil
     {
         get => (Scene.ISceneMobilMP3?)((CGameCtnBlockInfoVariant)this).HelperMobil;
-        set => ((CGameCtnBlockInfoVariant)this).HelperMobil = (GBX.NET.Engines.Scene.CSceneMobil?)(value is not null
+        set => ((CGameCtnBlockInfoVariant)this).HelperMobil = value is not null
             ? value as CSceneMobil ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 
     Scene.ISceneMobilMP3? FacultativeHelperMobil
     {
         get => (Scene.ISceneMobilMP3?)((CGameCtnBlockInfoVariant)this).FacultativeHelperMobil;
-        set => ((CGameCtnBlockInfoVariant)this).FacultativeHelperMobil = (GBX.NET.Engines.Scene.CSceneMobil?)(value is not null
+        set => ((CGameCtnBlockInfoVariant)this).FacultativeHelperMobil = value is not null
             ? value as CSceneMobil ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 }

@@ -26,7 +26,7 @@ public interface IGameCtnBlockInfoVariantMembers1<T0, T1, T2, T3, T4, T5>
     public IReadOnlyList<T0>? BlockUnitModels
     {
         get => ((CGameCtnBlockInfoVariant)(object)this).BlockUnitModels is null ? null : new ScopedNodeList<CGameCtnBlockUnitInfo, T0>(((CGameCtnBlockInfoVariant)(object)this).GetBlockUnitModelsInterfaceReferences, true, nameof(BlockUnitModels));
-        set => ((CGameCtnBlockInfoVariant)(object)this).BlockUnitModels = value is null ? null : new NodeRefList<CGameCtnBlockUnitInfo>((IEnumerable<CGameCtnBlockUnitInfo>)NodeInterfaceReferences.ToNodes<CGameCtnBlockUnitInfo, T0>(value, false));
+        set => ((CGameCtnBlockInfoVariant)(object)this).BlockUnitModels = value is null ? null : new NodeRefList<CGameCtnBlockUnitInfo>(NodeInterfaceReferences.ToNodes<CGameCtnBlockUnitInfo, T0>(value, false));
     }
     /// <summary>
     /// Each single-node setter accepts only its own node class (CGameGateModel, CPlugProbe,

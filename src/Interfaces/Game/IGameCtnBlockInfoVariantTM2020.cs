@@ -14,16 +14,16 @@ public interface IGameCtnBlockInfoVariantTM2020
     Interfaces.Plug.IPlugSurfaceTM2020? WaypointTriggerShape
     {
         get => (Interfaces.Plug.IPlugSurfaceTM2020?)((CGameCtnBlockInfoVariant)this).WaypointTriggerShape;
-        set => ((CGameCtnBlockInfoVariant)this).WaypointTriggerShape = (CPlugSurface?)(value is not null
+        set => ((CGameCtnBlockInfoVariant)this).WaypointTriggerShape = value is not null
             ? value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 
     Interfaces.Plug.IPlugSurfaceTM2020? ScreenInteractionTriggerShape
     {
         get => (Interfaces.Plug.IPlugSurfaceTM2020?)((CGameCtnBlockInfoVariant)this).ScreenInteractionTriggerShape;
-        set => ((CGameCtnBlockInfoVariant)this).ScreenInteractionTriggerShape = (CPlugSurface?)(value is not null
+        set => ((CGameCtnBlockInfoVariant)this).ScreenInteractionTriggerShape = value is not null
             ? value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value))
-            : null);
+            : null;
     }
 }

@@ -200,7 +200,7 @@ public interface IPlugVehicleVisModelSharedMembers4<T0, T1, T2, T3, T4> where T0
 		// by ToNodes with false passed as its second argument.
 		set => ((CPlugVehicleVisModelShared)(object)this).Materials = value is null
 			? null
-			: new NodeRefList<CPlugMaterial>((IEnumerable<CPlugMaterial>)NodeInterfaceReferences.ToNodes<CPlugMaterial, T1>(value, false));
+			: new NodeRefList<CPlugMaterial>(NodeInterfaceReferences.ToNodes<CPlugMaterial, T1>(value, false));
 	}
 
 	public T2 NullMesh

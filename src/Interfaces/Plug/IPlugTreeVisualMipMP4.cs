@@ -27,24 +27,24 @@ public interface IPlugTreeVisualMipMP4
 		get => (IFuncTreeMP4)((CPlugTreeVisualMip)this).FuncTree;
 		// Only a real CFuncTree is accepted. Another object implementing the interface throws
 		// ArgumentException, and null clears the field.
-		set => ((CPlugTreeVisualMip)this).FuncTree = value is null ? null : (CFuncTree)(value as CFuncTree ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugTreeVisualMip)this).FuncTree = value is null ? null : value as CFuncTree ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IPlugTreeGeneratorMP4 Generator
 	{
 		get => (IPlugTreeGeneratorMP4)((CPlugTreeVisualMip)this).Generator;
-		set => ((CPlugTreeVisualMip)this).Generator = value is null ? null : (CPlugTreeGenerator)(value as CPlugTreeGenerator ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugTreeVisualMip)this).Generator = value is null ? null : value as CPlugTreeGenerator ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IPlugSolidMP4 ModelSolid
 	{
 		get => (IPlugSolidMP4)((CPlugTreeVisualMip)this).ModelSolid;
-		set => ((CPlugTreeVisualMip)this).ModelSolid = value is null ? null : (CPlugSolid)(value as CPlugSolid ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugTreeVisualMip)this).ModelSolid = value is null ? null : value as CPlugSolid ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IPlugVisualMP4 Visual
 	{
 		get => (IPlugVisualMP4)((CPlugTreeVisualMip)this).Visual;
-		set => ((CPlugTreeVisualMip)this).Visual = value is null ? null : (CPlugVisual)(value as CPlugVisual ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugTreeVisualMip)this).Visual = value is null ? null : value as CPlugVisual ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 }

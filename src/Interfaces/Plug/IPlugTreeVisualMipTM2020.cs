@@ -27,24 +27,24 @@ public interface IPlugTreeVisualMipTM2020
 		get => (IFuncTreeTM2020)((CPlugTreeVisualMip)this).FuncTree;
 		// Null clears the field. Any non-null value that is not an actual CFuncTree throws
 		// ArgumentException instead of being wrapped.
-		set => ((CPlugTreeVisualMip)this).FuncTree = value is null ? null : (CFuncTree)(value as CFuncTree ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugTreeVisualMip)this).FuncTree = value is null ? null : value as CFuncTree ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IPlugTreeGeneratorTM2020 Generator
 	{
 		get => (IPlugTreeGeneratorTM2020)((CPlugTreeVisualMip)this).Generator;
-		set => ((CPlugTreeVisualMip)this).Generator = value is null ? null : (CPlugTreeGenerator)(value as CPlugTreeGenerator ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugTreeVisualMip)this).Generator = value is null ? null : value as CPlugTreeGenerator ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IPlugSolidTM2020 ModelSolid
 	{
 		get => (IPlugSolidTM2020)((CPlugTreeVisualMip)this).ModelSolid;
-		set => ((CPlugTreeVisualMip)this).ModelSolid = value is null ? null : (CPlugSolid)(value as CPlugSolid ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugTreeVisualMip)this).ModelSolid = value is null ? null : value as CPlugSolid ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	IPlugVisualTM2020 Visual
 	{
 		get => (IPlugVisualTM2020)((CPlugTreeVisualMip)this).Visual;
-		set => ((CPlugTreeVisualMip)this).Visual = value is null ? null : (CPlugVisual)(value as CPlugVisual ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugTreeVisualMip)this).Visual = value is null ? null : value as CPlugVisual ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 }

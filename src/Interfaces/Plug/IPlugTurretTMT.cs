@@ -19,7 +19,7 @@ public interface IPlugTurret
 		get => (IPlugBulletModel)((CPlugTurret)this).BulletModel;
 		// Only a real CPlugBulletModel can be stored, and other implementers throw
 		// ArgumentException. The same rule holds for every setter in this file.
-		set => ((CPlugTurret)this).BulletModel = value is null ? null : (CPlugBulletModel)(value as CPlugBulletModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugTurret)this).BulletModel = value is null ? null : value as CPlugBulletModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 	/// <summary>
 	/// Turret mesh model
@@ -27,7 +27,7 @@ public interface IPlugTurret
 	IPlugSolid2Model Mesh
 	{
 		get => (IPlugSolid2Model)((CPlugTurret)this).Mesh;
-		set => ((CPlugTurret)this).Mesh = value is null ? null : (CPlugSolid2Model)(value as CPlugSolid2Model ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugTurret)this).Mesh = value is null ? null : value as CPlugSolid2Model ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 	/// <summary>
 	/// Particle emitter for fire of the turret
@@ -35,7 +35,7 @@ public interface IPlugTurret
 	IPlugParticleEmitterModel OnFireParticle
 	{
 		get => (IPlugParticleEmitterModel)((CPlugTurret)this).OnFireParticle;
-		set => ((CPlugTurret)this).OnFireParticle = value is null ? null : (CPlugParticleEmitterModel)(value as CPlugParticleEmitterModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugTurret)this).OnFireParticle = value is null ? null : value as CPlugParticleEmitterModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 	/// <summary>
 	/// Surface model of the turret
@@ -43,7 +43,7 @@ public interface IPlugTurret
 	IPlugSurface Shape
 	{
 		get => (IPlugSurface)((CPlugTurret)this).Shape;
-		set => ((CPlugTurret)this).Shape = value is null ? null : (CPlugSurface)(value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugTurret)this).Shape = value is null ? null : value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 	/// <summary>
 	/// Turret skel
@@ -51,7 +51,7 @@ public interface IPlugTurret
 	IPlugSkel Skel
 	{
 		get => (IPlugSkel)((CPlugTurret)this).Skel;
-		set => ((CPlugTurret)this).Skel = value is null ? null : (CPlugSkel)(value as CPlugSkel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugTurret)this).Skel = value is null ? null : value as CPlugSkel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 	/// <summary>
 	/// Visual effects of the turret
@@ -59,7 +59,7 @@ public interface IPlugTurret
 	IPlugVisEntFxModel VisEntFx
 	{
 		get => (IPlugVisEntFxModel)((CPlugTurret)this).VisEntFx;
-		set => ((CPlugTurret)this).VisEntFx = value is null ? null : (CPlugVisEntFxModel)(value as CPlugVisEntFxModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugTurret)this).VisEntFx = value is null ? null : value as CPlugVisEntFxModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 }
 
@@ -83,36 +83,36 @@ public interface IPlugTurretMembers1<T0, T1, T2, T3, T4, T5>
 		get => (T0)(object)((CPlugTurret)this).BulletModel;
 		// The setter ignores T0 and requires the concrete CPlugBulletModel, so a T0 value of
 		// another class throws.
-		set => ((CPlugTurret)this).BulletModel = value is null ? null : (CPlugBulletModel)(value as CPlugBulletModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugTurret)this).BulletModel = value is null ? null : value as CPlugBulletModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	T1 Mesh
 	{
 		get => (T1)(object)((CPlugTurret)this).Mesh;
-		set => ((CPlugTurret)this).Mesh = value is null ? null : (CPlugSolid2Model)(value as CPlugSolid2Model ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugTurret)this).Mesh = value is null ? null : value as CPlugSolid2Model ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	T2 OnFireParticle
 	{
 		get => (T2)(object)((CPlugTurret)this).OnFireParticle;
-		set => ((CPlugTurret)this).OnFireParticle = value is null ? null : (CPlugParticleEmitterModel)(value as CPlugParticleEmitterModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugTurret)this).OnFireParticle = value is null ? null : value as CPlugParticleEmitterModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	T3 Shape
 	{
 		get => (T3)(object)((CPlugTurret)this).Shape;
-		set => ((CPlugTurret)this).Shape = value is null ? null : (CPlugSurface)(value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugTurret)this).Shape = value is null ? null : value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	T4 Skel
 	{
 		get => (T4)(object)((CPlugTurret)this).Skel;
-		set => ((CPlugTurret)this).Skel = value is null ? null : (CPlugSkel)(value as CPlugSkel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugTurret)this).Skel = value is null ? null : value as CPlugSkel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	T5 VisEntFx
 	{
 		get => (T5)(object)((CPlugTurret)this).VisEntFx;
-		set => ((CPlugTurret)this).VisEntFx = value is null ? null : (CPlugVisEntFxModel)(value as CPlugVisEntFxModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugTurret)this).VisEntFx = value is null ? null : value as CPlugVisEntFxModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 }

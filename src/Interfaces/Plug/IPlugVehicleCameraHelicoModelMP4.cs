@@ -18,6 +18,6 @@ public interface IPlugVehicleCameraHelicoModelMP4
 		get => (IPlugCamShakeModelMP4)((CPlugVehicleCameraHelicoModel)this).Shake;
 		// Null clears Shake. Non-null values must be real CPlugCamShakeModel nodes, otherwise
 		// ArgumentException is thrown.
-		set => ((CPlugVehicleCameraHelicoModel)this).Shake = value is null ? null : (CPlugCamShakeModel)(value as CPlugCamShakeModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugVehicleCameraHelicoModel)this).Shake = value is null ? null : value as CPlugCamShakeModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 }

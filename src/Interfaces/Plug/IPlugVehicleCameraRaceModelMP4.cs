@@ -18,6 +18,6 @@ public interface IPlugVehicleCameraRaceModelMP4
 		get => (IPlugCamShakeModelMP4)((CPlugVehicleCameraRaceModel)this).Shake;
 		// Only an actual CPlugCamShakeModel node is stored. Null clears the field, and other
 		// implementers throw.
-		set => ((CPlugVehicleCameraRaceModel)this).Shake = value is null ? null : (CPlugCamShakeModel)(value as CPlugCamShakeModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugVehicleCameraRaceModel)this).Shake = value is null ? null : value as CPlugCamShakeModel ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 }

@@ -19,7 +19,7 @@ public interface IPlugVehicleCarPhyShape
 		get => (IPlugSurface)((CPlugVehicleCarPhyShape)this).CarVsCarShape;
 		// Null clears the field. Any other value must be a real CPlugSurface, or ArgumentException
 		// is thrown; the other surface setters follow the same rule.
-		set => ((CPlugVehicleCarPhyShape)this).CarVsCarShape = value is null ? null : (CPlugSurface)(value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugVehicleCarPhyShape)this).CarVsCarShape = value is null ? null : value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 	/// <summary>
 	/// Hit shape surface
@@ -27,7 +27,7 @@ public interface IPlugVehicleCarPhyShape
 	IPlugSurface HitShape
 	{
 		get => (IPlugSurface)((CPlugVehicleCarPhyShape)this).HitShape;
-		set => ((CPlugVehicleCarPhyShape)this).HitShape = value is null ? null : (CPlugSurface)(value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugVehicleCarPhyShape)this).HitShape = value is null ? null : value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 	/// <summary>
 	/// Move shape surface
@@ -35,7 +35,7 @@ public interface IPlugVehicleCarPhyShape
 	IPlugSurface MoveShape
 	{
 		get => (IPlugSurface)((CPlugVehicleCarPhyShape)this).MoveShape;
-		set => ((CPlugVehicleCarPhyShape)this).MoveShape = value is null ? null : (CPlugSurface)(value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugVehicleCarPhyShape)this).MoveShape = value is null ? null : value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 	/// <summary>
 	/// Solid surface
@@ -44,7 +44,7 @@ public interface IPlugVehicleCarPhyShape
 	{
 		get => (IPlugSolid)((CPlugVehicleCarPhyShape)this).SurfSolid;
 		// This is the one member that takes a CPlugSolid instead of a surface.
-		set => ((CPlugVehicleCarPhyShape)this).SurfSolid = value is null ? null : (CPlugSolid)(value as CPlugSolid ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugVehicleCarPhyShape)this).SurfSolid = value is null ? null : value as CPlugSolid ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 	/// <summary>
 	/// Water shape surface
@@ -52,7 +52,7 @@ public interface IPlugVehicleCarPhyShape
 	IPlugSurface WaterShape
 	{
 		get => (IPlugSurface)((CPlugVehicleCarPhyShape)this).WaterShape;
-		set => ((CPlugVehicleCarPhyShape)this).WaterShape = value is null ? null : (CPlugSurface)(value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugVehicleCarPhyShape)this).WaterShape = value is null ? null : value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 }
 
@@ -74,19 +74,19 @@ public interface IPlugVehicleCarPhyShapeMembers1<T0, T1>
 		// Going through object lets the cast to T0 compile. It fails at runtime if the stored node
 		// does not implement T0.
 		get => (T0)(object)((CPlugVehicleCarPhyShape)this).CarVsCarShape;
-		set => ((CPlugVehicleCarPhyShape)this).CarVsCarShape = value is null ? null : (CPlugSurface)(value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugVehicleCarPhyShape)this).CarVsCarShape = value is null ? null : value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	T0 HitShape
 	{
 		get => (T0)(object)((CPlugVehicleCarPhyShape)this).HitShape;
-		set => ((CPlugVehicleCarPhyShape)this).HitShape = value is null ? null : (CPlugSurface)(value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugVehicleCarPhyShape)this).HitShape = value is null ? null : value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	T0 MoveShape
 	{
 		get => (T0)(object)((CPlugVehicleCarPhyShape)this).MoveShape;
-		set => ((CPlugVehicleCarPhyShape)this).MoveShape = value is null ? null : (CPlugSurface)(value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugVehicleCarPhyShape)this).MoveShape = value is null ? null : value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	/// <summary>
@@ -97,12 +97,12 @@ public interface IPlugVehicleCarPhyShapeMembers1<T0, T1>
 		get => (T1)(object)((CPlugVehicleCarPhyShape)this).SurfSolid;
 		// The setter checks the concrete CPlugSolid, not T1, so a T1 value of any other class
 		// throws ArgumentException.
-		set => ((CPlugVehicleCarPhyShape)this).SurfSolid = value is null ? null : (CPlugSolid)(value as CPlugSolid ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugVehicleCarPhyShape)this).SurfSolid = value is null ? null : value as CPlugSolid ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 
 	T0 WaterShape
 	{
 		get => (T0)(object)((CPlugVehicleCarPhyShape)this).WaterShape;
-		set => ((CPlugVehicleCarPhyShape)this).WaterShape = value is null ? null : (CPlugSurface)(value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value)));
+		set => ((CPlugVehicleCarPhyShape)this).WaterShape = value is null ? null : value as CPlugSurface ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 }

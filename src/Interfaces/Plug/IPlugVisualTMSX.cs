@@ -16,6 +16,6 @@ public interface IPlugVisualTMSX
         // IPlugVehicleVisStyles.
         set => ((CPlugVisual)this).VertexStreams = value is null
             ? throw new ArgumentNullException(nameof(value))
-            : new NodeRefList<CPlugVertexStream>((IEnumerable<CPlugVertexStream>)NodeInterfaceReferences.ToNodes<CPlugVertexStream, IPlugVertexStreamTMSX>(value, false));
+            : new NodeRefList<CPlugVertexStream>(NodeInterfaceReferences.ToNodes<CPlugVertexStream, IPlugVertexStreamTMSX>(value, false));
     }
 }

@@ -18,7 +18,7 @@ public interface IPlugVehicleVisStylesMembers1<T0> where T0 : class
         get => ((CPlugVehicleVisStyles)this).RandomGroups is null ? null : new ScopedNodeList<CPlugVehicleVisStyleRandomGroup, T0>(((CPlugVehicleVisStyles)this).GetRandomGroupsInterfaceReferences, true, nameof(RandomGroups));
         // Null clears the list; any other value is converted element by element into nodes before
         // being stored.
-        set => ((CPlugVehicleVisStyles)this).RandomGroups = value is null ? null : new NodeRefList<CPlugVehicleVisStyleRandomGroup>((IEnumerable<CPlugVehicleVisStyleRandomGroup>)NodeInterfaceReferences.ToNodes<CPlugVehicleVisStyleRandomGroup, T0>(value, false));
+        set => ((CPlugVehicleVisStyles)this).RandomGroups = value is null ? null : new NodeRefList<CPlugVehicleVisStyleRandomGroup>(NodeInterfaceReferences.ToNodes<CPlugVehicleVisStyleRandomGroup, T0>(value, false));
     }
 }
 
@@ -30,6 +30,6 @@ public interface IPlugVehicleVisStyles
     IReadOnlyList<IPlugVehicleVisStyleRandomGroup>? RandomGroups
     {
         get => ((CPlugVehicleVisStyles)this).RandomGroups is null ? null : new ScopedNodeList<CPlugVehicleVisStyleRandomGroup, IPlugVehicleVisStyleRandomGroup>(((CPlugVehicleVisStyles)this).GetRandomGroupsInterfaceReferences, true, nameof(RandomGroups));
-        set => ((CPlugVehicleVisStyles)this).RandomGroups = value is null ? null : new NodeRefList<CPlugVehicleVisStyleRandomGroup>((IEnumerable<CPlugVehicleVisStyleRandomGroup>)NodeInterfaceReferences.ToNodes<CPlugVehicleVisStyleRandomGroup, IPlugVehicleVisStyleRandomGroup>(value, false));
+        set => ((CPlugVehicleVisStyles)this).RandomGroups = value is null ? null : new NodeRefList<CPlugVehicleVisStyleRandomGroup>(NodeInterfaceReferences.ToNodes<CPlugVehicleVisStyleRandomGroup, IPlugVehicleVisStyleRandomGroup>(value, false));
     }
 }
