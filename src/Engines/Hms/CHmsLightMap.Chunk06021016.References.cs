@@ -8,9 +8,9 @@ public partial class CHmsLightMap
 		{
 			// Entries from the base chunk come first, so keys from this section always follow them
 			// in the sequence.
-			foreach (var nodeRefView in base.EnumerateReferences())
+			foreach (var pair in base.EnumerateReferences())
 			{
-				yield return nodeRefView;
+				yield return pair;
 			}
 
 			// A null U01 adds no entries at all, while an empty one also adds none; a caller

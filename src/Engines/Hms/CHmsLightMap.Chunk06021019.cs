@@ -21,9 +21,9 @@ public partial class CHmsLightMap
 
 		public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
-			foreach (var nodeRefView in base.EnumerateReferences())
+			foreach (var pair in base.EnumerateReferences())
 			{
-				yield return nodeRefView;
+				yield return pair;
 			}
 
 			// This entry is always yielded, even when nothing has been set, since GetOrCreate is

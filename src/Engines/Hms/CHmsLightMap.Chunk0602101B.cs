@@ -22,9 +22,9 @@ public partial class CHmsLightMap
 
 		public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
-			foreach (var nodeRefView in base.EnumerateReferences())
+			foreach (var pair in base.EnumerateReferences())
 			{
-				yield return nodeRefView;
+				yield return pair;
 			}
 
 			// The single U01 entry is always yielded, before any U02 entries, so its position does

@@ -23,9 +23,9 @@ public partial class CHmsLightMap
 
 		public override IEnumerable<KeyValuePair<string, NodeRef>> EnumerateReferences()
 		{
-			foreach (var nodeRefView in base.EnumerateReferences())
+			foreach (var pair in base.EnumerateReferences())
 			{
-				yield return nodeRefView;
+				yield return pair;
 			}
 
 			// Yielded on every enumeration, whether or not U01 was ever assigned.
