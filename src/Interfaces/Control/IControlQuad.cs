@@ -24,7 +24,7 @@ public interface IControlQuadTM10
         get => (IControlLayoutTM10)((CControlQuad)this).Layout;
         set => ((CControlQuad)this).Layout = value is null
                 ? null
-                : ((CControlLayout?)value as CControlLayout) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CControlLayout?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     /// <summary>
     /// Null clears the style. Only a library CControlStyle is accepted.
@@ -34,7 +34,7 @@ public interface IControlQuadTM10
         get => (IControlStyleTM10)((CControlQuad)this).LegacyStyle;
         set => ((CControlQuad)this).LegacyStyle = value is null
                 ? null
-                : ((CControlStyle?)value as CControlStyle) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CControlStyle?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     /// <summary>
     /// Null clears the motion. Only a library CMotion is accepted, and reading it back requires
@@ -45,7 +45,7 @@ public interface IControlQuadTM10
         get => (Interfaces.Motion.IMotionTM10)((CControlQuad)this).Motion;
         set => ((CControlQuad)this).Motion = value is null
                 ? null
-                : ((CMotion?)value as CMotion) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CMotion?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     /// <summary>
     /// Null means the quad has no link list. An empty list is a separate, valid state.
@@ -80,21 +80,21 @@ public interface IControlQuadTMPU
         get => (IControlLayoutTMPU)((CControlQuad)this).Layout;
         set => ((CControlQuad)this).Layout = value is null
                 ? null
-                : ((CControlLayout?)value as CControlLayout) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CControlLayout?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public IControlStyleTMPU LegacyStyle
     {
         get => (IControlStyleTMPU)((CControlQuad)this).LegacyStyle;
         set => ((CControlQuad)this).LegacyStyle = value is null
                 ? null
-                : ((CControlStyle?)value as CControlStyle) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CControlStyle?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public Interfaces.Motion.IMotionTMPU Motion
     {
         get => (Interfaces.Motion.IMotionTMPU)((CControlQuad)this).Motion;
         set => ((CControlQuad)this).Motion = value is null
                 ? null
-                : ((CMotion?)value as CMotion) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CMotion?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     /// <summary>
     /// A null return means no list, not an empty one.
@@ -127,21 +127,21 @@ public interface IControlQuadTMSX
         get => (IControlLayoutTMSX)((CControlQuad)this).Layout;
         set => ((CControlQuad)this).Layout = value is null
                 ? null
-                : ((CControlLayout?)value as CControlLayout) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CControlLayout?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public IControlStyleTMSX LegacyStyle
     {
         get => (IControlStyleTMSX)((CControlQuad)this).LegacyStyle;
         set => ((CControlQuad)this).LegacyStyle = value is null
                 ? null
-                : ((CControlStyle?)value as CControlStyle) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CControlStyle?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public Interfaces.Motion.IMotionTMSX Motion
     {
         get => (Interfaces.Motion.IMotionTMSX)((CControlQuad)this).Motion;
         set => ((CControlQuad)this).Motion = value is null
                 ? null
-                : ((CMotion?)value as CMotion) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CMotion?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     /// <summary>
     /// Null and empty are distinct here. Reads create a fresh wrapper each time.
@@ -172,21 +172,21 @@ public interface IControlQuadTMNESWC
         get => (IControlLayoutTMNESWC)((CControlQuad)this).Layout;
         set => ((CControlQuad)this).Layout = value is null
                 ? null
-                : ((CControlLayout?)value as CControlLayout) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CControlLayout?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public IControlStyleTMNESWC LegacyStyle
     {
         get => (IControlStyleTMNESWC)((CControlQuad)this).LegacyStyle;
         set => ((CControlQuad)this).LegacyStyle = value is null
                 ? null
-                : ((CControlStyle?)value as CControlStyle) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CControlStyle?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public Interfaces.Motion.IMotionTMNESWC Motion
     {
         get => (Interfaces.Motion.IMotionTMNESWC)((CControlQuad)this).Motion;
         set => ((CControlQuad)this).Motion = value is null
                 ? null
-                : ((CMotion?)value as CMotion) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CMotion?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public IReadOnlyList<ISceneObjectLinkTMNESWC>? ObjectLink
     {
@@ -216,21 +216,21 @@ public interface IControlQuadTMU
         get => (IControlLayoutTMU)((CControlQuad)this).Layout;
         set => ((CControlQuad)this).Layout = value is null
                 ? null
-                : ((CControlLayout?)value as CControlLayout) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CControlLayout?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public IControlStyleTMU LegacyStyle
     {
         get => (IControlStyleTMU)((CControlQuad)this).LegacyStyle;
         set => ((CControlQuad)this).LegacyStyle = value is null
                 ? null
-                : ((CControlStyle?)value as CControlStyle) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CControlStyle?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public Interfaces.Motion.IMotionTMU Motion
     {
         get => (Interfaces.Motion.IMotionTMU)((CControlQuad)this).Motion;
         set => ((CControlQuad)this).Motion = value is null
                 ? null
-                : ((CMotion?)value as CMotion) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CMotion?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     /// <summary>
     /// Null means the list is absent. An empty list is kept as empty.
@@ -261,21 +261,21 @@ public interface IControlQuadVSK5
         get => (IControlLayoutVSK5)((CControlQuad)this).Layout;
         set => ((CControlQuad)this).Layout = value is null
                 ? null
-                : ((CControlLayout?)value as CControlLayout) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CControlLayout?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public IControlStyleVSK5 LegacyStyle
     {
         get => (IControlStyleVSK5)((CControlQuad)this).LegacyStyle;
         set => ((CControlQuad)this).LegacyStyle = value is null
                 ? null
-                : ((CControlStyle?)value as CControlStyle) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CControlStyle?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public Interfaces.Motion.IMotionVSK5 Motion
     {
         get => (Interfaces.Motion.IMotionVSK5)((CControlQuad)this).Motion;
         set => ((CControlQuad)this).Motion = value is null
                 ? null
-                : ((CMotion?)value as CMotion) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CMotion?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public IReadOnlyList<ISceneObjectLinkVSK5>? ObjectLink
     {
@@ -304,21 +304,21 @@ public interface IControlQuadTMF
         get => (IControlLayoutTMF)((CControlQuad)this).Layout;
         set => ((CControlQuad)this).Layout = value is null
                 ? null
-                : ((CControlLayout?)value as CControlLayout) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CControlLayout?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public IControlStyleTMF LegacyStyle
     {
         get => (IControlStyleTMF)((CControlQuad)this).LegacyStyle;
         set => ((CControlQuad)this).LegacyStyle = value is null
                 ? null
-                : ((CControlStyle?)value as CControlStyle) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CControlStyle?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public Interfaces.Motion.IMotionTMF Motion
     {
         get => (Interfaces.Motion.IMotionTMF)((CControlQuad)this).Motion;
         set => ((CControlQuad)this).Motion = value is null
                 ? null
-                : ((CMotion?)value as CMotion) ?? throw new ArgumentException("A GBX.NET node is required.");
+                : (CMotion?)value ?? throw new ArgumentException("A GBX.NET node is required.");
     }
     public IReadOnlyList<ISceneObjectLinkTMF>? ObjectLink
     {
