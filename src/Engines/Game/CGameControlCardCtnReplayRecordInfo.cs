@@ -70,7 +70,7 @@ public class CGameControlCardCtnReplayRecordInfo : CGameControlCard, IClass, Int
 
 		// Any non-null value that is not a TNode fails here rather than being stored as null, so a
 		// foreign implementation of the version interface cannot silently clear the property. A
-		// null value is passed through on line 55 and clears the property.
+		// null value is passed through above and clears the property.
 		return value as TNode ?? throw new ArgumentException("A GBX.NET node is required.", nameof(value));
 	}
 

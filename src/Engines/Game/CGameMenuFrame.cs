@@ -790,8 +790,8 @@ public partial class CGameMenuFrame : Control.CControlFrame, IClass,
 			rw.NodeRef(ref onShowScriptRef);
 			rw.NodeRef(ref onHideScriptRef);
 
-			// A version 0 block leaves AutoBackButtonId at whatever it already held, which is null
-			// on a fresh instance. It is not the node's "CardBack" default.
+			// A version 0 block leaves AutoBackButtonId at whatever it already held, which is
+			// "CardBack" on a fresh instance.
 			if (Version >= 1)
 			{
 				rw.Id(ref autoBackButtonId);
