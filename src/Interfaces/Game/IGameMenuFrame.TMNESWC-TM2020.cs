@@ -82,7 +82,7 @@ public partial interface IGameMenuFrameTMU
     }
     public IReadOnlyList<ISceneObjectLinkTMU>? ObjectLink
     {
-        // The view is built with strict: true and the parent property name "ObjectLink", so it
+        // The view is built with original: true and the parent property name "ObjectLink", so it
         // applies the same read rules as the other versions' views of this list.
         get => ((CGameMenuFrame)this).ObjectLink is not null ? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTMU>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, original: true, propertyName: "ObjectLink") : null;
         set => ((CGameMenuFrame)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTMU>(value));
