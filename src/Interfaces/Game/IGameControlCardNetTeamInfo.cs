@@ -35,7 +35,7 @@ public interface IGameControlCardNetTeamInfoTM10
 
     /// <summary>
     /// Read gives null when the node has no list. Otherwise each read wraps
-    /// GetObjectLinkInterfaceReferences in a fresh ScopedNodeList with owner set to true, and the
+    /// GetObjectLinkInterfaceReferences in a fresh ScopedNodeList with original set to true, and the
     /// property name labels that list.
     /// </summary>
     public IReadOnlyList<ISceneObjectLinkTM10>? ObjectLink { get => ((CGameControlCardNetTeamInfo)this).ObjectLink is null ? null : new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CGameControlCardNetTeamInfo)this).GetObjectLinkInterfaceReferences, original: true, nameof(ObjectLink)); set => ((CGameControlCardNetTeamInfo)this).ObjectLink = value is null ? null : new NodeRefList<CSceneObjectLink>(NodeInterfaceReferences.ToNodes<CSceneObjectLink, ISceneObjectLinkTM10>(value)); }

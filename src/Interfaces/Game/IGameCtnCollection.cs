@@ -10,7 +10,7 @@ namespace GBX.NET.Interfaces.Game;
 public interface IGameCtnCollection
 {
 	/// <summary>
-	/// Null stays null. The returned list is a ScopedNodeList built with modify: true over the zone
+	/// Null stays null. The returned list is a ScopedNodeList built with original: true over the zone
 	/// references. Assigning a list replaces the field with a new NodeRefList converted through
 	/// ToNodes.
 	/// </summary>

@@ -22,7 +22,7 @@ public interface IGameManiaTitleMembers1<
 			? new ScopedNodeList<CPlugSound, T0>(((CGameManiaTitle)this).GetMusicInterfaceReferences, original: true, "Music")
 			: null;
 		// Null clears the node list; otherwise elements are converted to CPlugSound nodes with
-		// write false, so the passed list itself is not kept.
+		// original false, so the passed list itself is not kept.
 		set => ((CGameManiaTitle)this).Music = value is null
 			? null
 			: new(NodeInterfaceReferences.ToNodes<CPlugSound, T0>(value, original: false));

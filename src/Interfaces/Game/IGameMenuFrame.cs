@@ -119,7 +119,7 @@ public interface IGameMenuFrameTM10
 		get => ((CGameMenuFrame)this).ObjectLink is not null
 			? new ScopedNodeList<CSceneObjectLink, ISceneObjectLinkTM10>(((CGameMenuFrame)this).GetObjectLinkInterfaceReferences, original: true, "ObjectLink")
 			: null;
-		// Elements are mapped to CSceneObjectLink nodes with write false; a null value clears the
+		// Elements are mapped to CSceneObjectLink nodes with original false; a null value clears the
 		// field.
 		set => ((CGameMenuFrame)this).ObjectLink = value is null
 			? null
